@@ -26,6 +26,17 @@ namespace ClassManager
 		Char = 2
 	}
 
+	/// <summary>
+	/// Outcome of one insert, update or delete statement.
+	/// </summary>
+	public enum RecordStatus
+	{
+		OK = 0,
+		Fail = 1,
+		RecordExist = 2,
+		RecordNotExist = 3
+	}
+
 	public enum EditState
 	{
 		DoView = 0,

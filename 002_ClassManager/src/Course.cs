@@ -56,7 +56,7 @@ namespace ClassManager
 
 		public override bool ValidateInsert(out string Mesg)
 		{
-			ZENDAVO_DataBase pDB = ZENDAVO_DataBase.GetInstance();
+			NCS_DataBase pDB = NCS_DataBase.GetInstance();
 			Mesg = "";
 
 			// A name of only whitespace is treated as empty, so it fails here before any database

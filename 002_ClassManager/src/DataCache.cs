@@ -39,7 +39,7 @@ namespace ClassManager
 
 		private ClassManagerTool Cst;
 
-		private ZENDAVO_DataBase LessonDb;
+		private NCS_DataBase LessonDb;
 
 	
 		private long gLastCourseMember_CourseID;	   
@@ -86,7 +86,7 @@ namespace ClassManager
 
 			this.Cst = new ClassManagerTool();
 
-			this.LessonDb = ZENDAVO_DataBase.GetInstance();
+			this.LessonDb = NCS_DataBase.GetInstance();
 
 			this.gLastCourseMember_CourseID = -1;					   
 		}

@@ -47,7 +47,7 @@ namespace ClassManager
 		public bool gImportSuccess;
 
 		private UserConfig ZENDAVO_UserConfig=UserConfig.GetInstance();
-		private ZENDAVO_DataBase LessonDb=ZENDAVO_DataBase.GetInstance();
+		private NCS_DataBase LessonDb=NCS_DataBase.GetInstance();
 		private ImportUtil ImpUtil=new ImportUtil();
 
 		#region private classes

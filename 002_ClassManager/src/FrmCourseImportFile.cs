@@ -73,7 +73,7 @@ namespace ClassManager
 		private UserConfig ZENDAVO_UserConfig = UserConfig.GetInstance();
 		private System.Windows.Forms.TabPage tabPageDummy;
 		private ArrayList ArImpList = new ArrayList();
-		private ZENDAVO_DataBase LessonDb = ZENDAVO_DataBase.GetInstance();
+		private NCS_DataBase LessonDb = NCS_DataBase.GetInstance();
 		private DataCache DC = DataCache.GetInstance();
 
 		//----- Constructor ------

@@ -5,9 +5,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace ClassManager {
-	public delegate void NewCourseHandlerNEW(Course pNewCourse, ArrayList pArStudentCourse, ArrayList pArStudentGroupCourse, ArrayList pArTeacherCourse, ArrayList pArTeacherGroupCourse);
-	public delegate void NewCourse_DoEvent(int pEvent);
-	public delegate void NewCourse_DoChangeLesson(Lesson pLesson);
 
 	public class FrmEditCourseNew : ClassManager.FrmBaseMain {
 		private System.Windows.Forms.GroupBox groupBoxCourse;

@@ -8,7 +8,6 @@ namespace ClassManager
 	using System.Windows.Forms;
 	
 
-	public delegate void EditLessonHandler( Lesson pLesson, int gLessonIndex, bool Recurring );
 
 
 	public class FrmEditLesson : FrmBaseMain 
@@ -664,7 +663,7 @@ namespace ClassManager
 			string			tmpCheckInfo;
 			bool			PassedLesson	= false;
 
-                        ZENDAVO_DataBase     ZENDAVO_DB         = ZENDAVO_DataBase.GetInstance();
+                        NCS_DataBase     ZENDAVO_DB         = NCS_DataBase.GetInstance();
                         DataCache        ZENDAVO_DC         = DataCache.GetInstance();
 
 			//

@@ -441,7 +441,7 @@ namespace ClassManager
 			gPeriodID = gPeriod.ID ;
 			// Dates are loaded only for stored terms; for a new term the calendars keep the
 			// defaults from DoInit.
-			if(pBaseStatus == BaseStatus.Changed ||pBaseStatus == BaseStatus.Deleted || pBaseStatus == BaseStatus.NoChanged)
+			if(pBaseStatus == BaseStatus.Changed ||pBaseStatus == BaseStatus.Deleted || pBaseStatus == BaseStatus.NotChanged)
 			{
 				// Dates are stored as "yyyyMMdd" strings; e.g. "20240915" gives y=2024, m=9, d=15.
 				// The date is rebuilt by shifting today's date rather than constructing it, so the

@@ -49,7 +49,7 @@ namespace ClassManager
 
       DebugToTile          MyDebug = DebugToTile.GetInstance();
       UserConfig           ZENDAVO_UserConfig = UserConfig.GetInstance();
-      ZENDAVO_DataBase         LessonDb = ZENDAVO_DataBase.GetInstance();
+      NCS_DataBase         LessonDb = NCS_DataBase.GetInstance();
       DataCache            DC = DataCache.GetInstance();
 
       ArrayList            ArImpList = new ArrayList();

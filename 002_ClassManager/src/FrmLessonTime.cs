@@ -9,8 +9,6 @@ using System.ComponentModel;
 using DevExpress.XtraEditors;
 
 using cyvoTia;
-using Ini_File;
-using ADONET_Db;
 
 #endregion
 
@@ -40,7 +38,7 @@ namespace ClassManager
         private UserConfig ZENDAVO_UserConfig = UserConfig.GetInstance();
 		private DevExpress.XtraEditors.TimeEdit timeEditLessonStart;
 		private DevExpress.XtraEditors.TimeEdit timeEditLessonEnd;
-        private ZENDAVO_DataBase LessonDb = ZENDAVO_DataBase.GetInstance();
+        private NCS_DataBase LessonDb = NCS_DataBase.GetInstance();
 		private System.Windows.Forms.Button buttonHelp;
 		private ArrayList ArLocalTimeTable;
 		private DevExpress.XtraEditors.TimeEdit timeEditDummy;
@@ -479,7 +477,7 @@ namespace ClassManager
 			// Only compares counts, element order, LessonName, TimeFrom and TimeTo. A table that
 			// is not Original is always saved, so renaming it through textBoxName2 forces a save
 			// even when no lesson changed.
-			if (gTimeTables.TimeElemets.Count != ArLocalTimeTable.Count || gTimeTables.BaseStatus != BaseStatus.Original ) 
+			if (gTimeTables.TimeElemets.Count != ArLocalTimeTable.Count || gTimeTables.BaseStatus != BaseStatus.NotChanged ) 
 			{
 				DoUpdate = true;
 			}
@@ -980,7 +978,7 @@ namespace ClassManager
 		private void textBoxName2_TextChanged(object sender, System.EventArgs e)
 		{
 			// Any change to the table name marks the table Changed. This forces a save on OK.
-			if( gTimeTables.BaseStatus == BaseStatus.Original )
+			if( gTimeTables.BaseStatus == BaseStatus.NotChanged )
 				gTimeTables.BaseStatus = BaseStatus.Changed;
 		}
 		private void textBoxName2_Enter(object sender, System.EventArgs e)

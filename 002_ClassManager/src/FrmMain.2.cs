@@ -124,7 +124,7 @@ namespace ClassManager
 					
 					// Only an unchanged lesson becomes Changed; a New or already Changed status is
 					// kept so the record is still saved with the right kind of write.
-					if (pLesson.BaseStatus == BaseStatus.Nothing)
+					if (pLesson.BaseStatus == BaseStatus.NotChanged)
 						pNewLesson.BaseStatus = BaseStatus.Changed;
 				
 					// Compares the stored date strings as text, which orders dates correctly only
@@ -384,7 +384,7 @@ namespace ClassManager
 					pNewLesson.TimeFrom = Cst.TimeString(e.theDataEntity.Start);
 					pNewLesson.TimeTo = Cst.TimeString(e.theDataEntity.Stop);
 					
-					if (pLesson.BaseStatus == BaseStatus.Nothing)
+					if (pLesson.BaseStatus == BaseStatus.NotChanged)
 						pNewLesson.BaseStatus = BaseStatus.Changed;
 				
 					// The control has already moved the bar, so a rejected change must remove it

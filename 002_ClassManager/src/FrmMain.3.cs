@@ -1,5 +1,4 @@
 using System;
-using WLib = WDCsharpLib.WDWindowsLib;
 using System.Collections;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -12,7 +11,6 @@ using System.Windows.Forms;
 using cyvoTia;
 using DataTable = System.Data.DataTable;
 
-using CalterixSchedule_BaseDll;
 
 
 namespace ClassManager
@@ -92,7 +90,7 @@ namespace ClassManager
 
                     // Only a lesson loaded from the database becomes Changed; a lesson still
                     // marked New keeps that status so it is inserted rather than updated.
-                    if (vLesson.BaseStatus == BaseStatus.Database)
+                    if (vLesson.BaseStatus == BaseStatus.NotChanged)
                     {
                         vLessonUpdate.BaseStatus = BaseStatus.Changed;
                     }

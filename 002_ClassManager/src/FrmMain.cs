@@ -3,7 +3,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
-using DW.DWListViewSort;
 using ADODB;
 
 using DevExpress.XtraTreeList;

@@ -24,7 +24,7 @@ namespace ClassManager
 		/// </summary>
 		private System.ComponentModel.Container components = null;
 		private ClassManagerTool Cst = new ClassManagerTool();
-		private ZENDAVO_DataBase LessonDb = ZENDAVO_DataBase.GetInstance();
+		private NCS_DataBase LessonDb = NCS_DataBase.GetInstance();
 
 		/// <summary>
 		/// Tells the caller whether a database was created, the user chose to update instead, or

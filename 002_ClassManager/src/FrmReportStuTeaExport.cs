@@ -4,8 +4,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using D2.Conversations;
-using ClassManagerUI;
 #endregion
 
 namespace ClassManager

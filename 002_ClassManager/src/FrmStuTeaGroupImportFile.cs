@@ -123,7 +123,7 @@ namespace ClassManager
 		private DataCache			DC						= DataCache.GetInstance();
  
 		public bool					gImportSuccess;
-		private ZENDAVO_DataBase		LessonDb				= ZENDAVO_DataBase.GetInstance();
+		private NCS_DataBase		LessonDb				= NCS_DataBase.GetInstance();
 
 
 		private System.Collections.ArrayList	ArImportStuTeaGroup;

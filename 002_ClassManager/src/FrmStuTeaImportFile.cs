@@ -7,8 +7,6 @@ using System.IO;
 
 namespace ClassManager
 {
-	public delegate void ImportStuTeaHandler(StuTeaRecordType Type, StuTea Record, BaseStatus Action);
-	public delegate void ImportStuTea_DoEvent(StuTeaRecordType Types, int DoAction);
 	
 	/// <summary>
 	/// FrmStuTeaImportFile handles data passed to the system from files.

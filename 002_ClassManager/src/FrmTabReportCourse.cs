@@ -24,7 +24,7 @@ namespace ClassManager
 		private System.Windows.Forms.TabPage tabPageStuInLesson;
 		private System.Windows.Forms.TabPage tabPageEventInLesson;
 		private System.ComponentModel.IContainer components;
-		private ZENDAVO_DataBase LessonDb = ZENDAVO_DataBase.GetInstance();
+		private NCS_DataBase LessonDb = NCS_DataBase.GetInstance();
 		private DataCache DC = DataCache.GetInstance();
 		private DebugToTile MyDebug = DebugToTile.GetInstance();
 		private ClassManagerTool Cst = new ClassManagerTool();

@@ -11,13 +11,12 @@ using DevExpress.XtraTreeList.Columns;
 using ADODB;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Native;
-using ZENDAVO.PlanGantt;
 
 namespace ClassManager
 {
     public class FrmTabReportStuTea : ClassManager.FrmBaseMain
     {
-        ZENDAVO_DataBase			LessonDb = ZENDAVO_DataBase.GetInstance();
+        NCS_DataBase			LessonDb = NCS_DataBase.GetInstance();
         DataCache				DC = DataCache.GetInstance();
         DebugToTile				MyDebug = DebugToTile.GetInstance();
         UserConfig				ZENDAVO_UserConfig = UserConfig.GetInstance();

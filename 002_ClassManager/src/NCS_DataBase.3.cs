@@ -306,7 +306,7 @@ namespace ClassManager
 			// Insert
 			if (StuTea.BaseStatus == BaseStatus.New)
 			{
-				if (RecordType == StuTeaRecordType.Stu)
+				if (RecordType == StuTeaRecordType.Student)
 				{
 					mCommand = "insert into " + GetRealTableName(BaseSize.TabStudent) + " (ID, AltKey, aName, AltInfo, Deleted) values(";
 				}
@@ -330,7 +330,7 @@ namespace ClassManager
 			// Update
 			if (StuTea.BaseStatus == BaseStatus.Changed)
 			{
-				if (RecordType == StuTeaRecordType.Stu)
+				if (RecordType == StuTeaRecordType.Student)
 				{
 					mCommand = "update " + GetRealTableName(BaseSize.TabStudent) + " set ";
 				}
@@ -348,7 +348,7 @@ namespace ClassManager
 			// mStatus.
 			if ((StuTea.BaseStatus == BaseStatus.New) || (StuTea.BaseStatus == BaseStatus.Changed))
 			{	// Login-Name's
-				if (RecordType == StuTeaRecordType.Stu)
+				if (RecordType == StuTeaRecordType.Student)
 				{
 					// Students get three login types: Windows, Comm and the student name.
 					InsertLoginName(GetRealTableName(BaseSize.TabStudentLogin), "StudentID",
@@ -374,7 +374,7 @@ namespace ClassManager
 			// Delete
 			if (StuTea.BaseStatus == BaseStatus.Deleted)
 			{
-				if (RecordType == StuTeaRecordType.Stu)
+				if (RecordType == StuTeaRecordType.Student)
 				{
 					mCommand = "update " + GetRealTableName(BaseSize.TabStudent) + " set ";
 				}
@@ -613,7 +613,7 @@ namespace ClassManager
 			// Insert
 			if (StuTeaGroup.BaseStatus == BaseStatus.New)
 			{
-				if (StuTeaGroup.RecordType == StuTeaRecordType.Stu)
+				if (StuTeaGroup.RecordType == StuTeaRecordType.Student)
 				{
 					mCommand = "insert into " + GetRealTableName(BaseSize.TabStudentGroup) + " (ID, aName, AltKey, AltInfo, Deleted) values(";
 				}
@@ -632,7 +632,7 @@ namespace ClassManager
 			// Update
 			if (StuTeaGroup.BaseStatus == BaseStatus.Changed)
 			{
-				if (StuTeaGroup.RecordType == StuTeaRecordType.Stu)
+				if (StuTeaGroup.RecordType == StuTeaRecordType.Student)
 				{
 					mCommand = "update " + GetRealTableName(BaseSize.TabStudentGroup) + " set ";
 				}
@@ -649,7 +649,7 @@ namespace ClassManager
 			// Delete
 			if (StuTeaGroup.BaseStatus == BaseStatus.Deleted)
 			{
-				if (StuTeaGroup.RecordType == StuTeaRecordType.Stu)
+				if (StuTeaGroup.RecordType == StuTeaRecordType.Student)
 				{
 					mCommand = "update " + GetRealTableName(BaseSize.TabStudentGroup) + " set ";
 				}
@@ -673,7 +673,7 @@ namespace ClassManager
 			if (!AllowWrite()) return false;
 
 			string mCommand;
-			if (RecordType == StuTeaRecordType.Stu)
+			if (RecordType == StuTeaRecordType.Student)
 			{
 				mCommand = "Delete from " + GetRealTableName(BaseSize.TabStudentGrMember)
 					+ " where StudentGroupID = " + GroupID.ToString();
@@ -689,7 +689,7 @@ namespace ClassManager
 			for (int i=0; i<ArLi.Count; i++)
 			{
 				StuTea mTeac = (StuTea)ArLi[i];
-				if (RecordType == StuTeaRecordType.Stu)
+				if (RecordType == StuTeaRecordType.Student)
 				{
 					mCommand += "; insert into " + GetRealTableName(BaseSize.TabStudentGrMember)
 						+ " (StudentID, StudentGroupID) values(";

@@ -63,7 +63,7 @@ namespace ClassManager {
                             }
                             // Int columns take their length from NUMERIC_PRECISION, all others
                             // from CHARACTER_MAXIMUM_LENGTH.
-                            if (tempDef.Type == ClassManagerTypeFieldDB.Int) {
+                            if (tempDef.Type == DataType.Numeric) {
                                 tempDef.ColumnLength = GetTableFieldInt(row, columns, "NUMERIC_PRECISION");
                             } else {
                                 tempDef.ColumnLength = GetTableFieldInt(row, columns, "CHARACTER_MAXIMUM_LENGTH");

@@ -13,8 +13,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraTreeList.Menu;
-using DevExpress.XtraTreeList.Nodes.Operations;
 
 namespace ClassManager
 {

@@ -6,7 +6,7 @@ using System.Data.OleDb;
 
 namespace ClassManager
 {
-	public partial class ZENDAVO_DataBase
+	public partial class NCS_DataBase
 	{
 		#region Database Import/Export
 		// PURPOSE:  Insert StudentTeacherGroup in CourseGroupMember	

@@ -4,12 +4,10 @@ using System.Data.OleDb;
 using System.Collections;
 using System.Diagnostics;
 using System.Windows.Forms;
-using DebugTool;
-using LanguageTool;
 
 namespace ClassManager
 {
-	public partial class ZENDAVO_DataBase
+	public partial class NCS_DataBase
 	{
 		/// <summary>
 		/// Rejects a student or teacher whose logins or AltKey are already used by another record

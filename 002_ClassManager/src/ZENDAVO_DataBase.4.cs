@@ -6,7 +6,7 @@ using Microsoft.Win32;
 
 namespace ClassManager
 {
-   public partial class ZENDAVO_DataBase
+   public partial class NCS_DataBase
     {
         /// <summary>
         /// Compares the expected definition of every table with the live database and appends any

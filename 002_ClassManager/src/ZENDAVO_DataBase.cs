@@ -9,7 +9,7 @@ namespace ClassManager
 
 	using System.Globalization;
 
-	public partial class ZENDAVO_DataBase
+	public partial class NCS_DataBase
 	{
 		/// <summary>
 		/// Appends one StuTeaInLesson per row of the student or teacher entry table to ArLi; the
@@ -30,7 +30,7 @@ namespace ClassManager
 
 			try
 			{
-				if(RecordType == StuTeaRecordType.RecordStudent)
+				if(RecordType == StuTeaRecordType.Student)
 				{
 				 	cmdText = "Select StudentID, ";
 					TableCaption = GetRealTableName(BaseSize.TabStudInLesson);

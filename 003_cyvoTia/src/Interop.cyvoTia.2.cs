@@ -257,7 +257,7 @@ namespace cyvoTia {
 	/// IphDataEntity_Tree.
 	/// </summary>
 	[ComImport, TypeLibType((short) 0x1040), Guid("E324A9BB-1716-4877-9469-D287B6AB5F3D")]
-	public interface IphDataEntity_Tree2 : IphDataEntity
+	public partial interface IphDataEntity_Tree2 : IphDataEntity
     {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(1)]
@@ -283,7 +283,7 @@ namespace cyvoTia {
 	/// Flat list of entries; Delete works by position, while Remove and IndexOf work by entry.
 	/// </summary>
 	[ComImport, TypeLibType((short) 0x1040), Guid("0F119D1B-6600-11D3-9ECA-CE04FC000000")]
-	public interface IphDataList
+	public partial interface IphDataList
 	{
         /// <summary>
         /// True sorts descending, false ascending.
@@ -402,7 +402,7 @@ namespace cyvoTia {
 	/// Find methods work on the entries inside them.
 	/// </summary>
 	[ComImport, TypeLibType((short) 0x1040), Guid("0F119D4D-6600-11D3-9ECA-CE04FC000000")]
-	public interface IphDataList2lev
+	public partial interface IphDataList2lev
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(1)]

@@ -11,7 +11,7 @@ namespace cyvoTia {
     [InterfaceType(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
     [TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [Guid("1A9D2E1B-63A4-11D3-9EC5-5C91AD000000")]
-    public interface IphGantXEvents {
+    public partial interface IphGantXEvents {
         
         /// <summary>
         /// MethodImpl InternalCall marks these as having no managed body; the runtime supplies the

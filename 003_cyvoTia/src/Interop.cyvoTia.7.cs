@@ -11,7 +11,7 @@ namespace cyvoTia
     /// </summary>
     [Guid("9F8EB910-BAC9-11D3-AD7B-0008C743FEE5"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [ComImport]
-    public interface IphSchemaXEvents
+    public partial interface IphSchemaXEvents
     {
         /// <summary>
         /// DispIds are how the native control finds each callback, so keep every DispId exactly as
@@ -161,6 +161,8 @@ namespace cyvoTia
         isNormal,
         isColorfull,
         isSober,
+        txSIOriginal,
+        xyNone,
     }
 
     [Guid("20C704D1-0545-11D4-BF9B-0040CA16652A")]
@@ -195,7 +197,7 @@ namespace cyvoTia
     /// </summary>
     [Guid("A6DDB7C4-BB81-11D3-AD7B-0008C743FEE5"), ClassInterface(ClassInterfaceType.None), ComImport]
     [TypeLibType(TypeLibTypeFlags.FHidden)]
-    public class phDataEntity_GantTimeXClass : IphDataEntity_GantTime2, phDataEntity_GantTimeX
+    public partial class phDataEntity_GantTimeXClass : IphDataEntity_GantTime2, phDataEntity_GantTimeX
     {
         /// <summary>
         /// DispId 1 is DoInfoPush in all four data-entity classes, so it must stay the same across
@@ -231,7 +233,7 @@ namespace cyvoTia
 
     [Guid("E655C225-D0FA-11D4-BFAC-0040CA16634A"), ClassInterface(ClassInterfaceType.None), ComImport]
     [TypeLibType(TypeLibTypeFlags.FHidden)]
-    public class phDataEntity_GridTreeNodeXClass : IphDataEntity_Tree2, phDataEntity_GridTreeNodeX
+    public partial class phDataEntity_GridTreeNodeXClass : IphDataEntity_Tree2, phDataEntity_GridTreeNodeX
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1)]
         public virtual extern void DoInfoPush();

@@ -187,7 +187,7 @@ namespace cyvoTia
     /// cast (QueryInterface) on the same time entry rather than through IphDataEntity_GantTime.
     /// </summary>
     [ComImport, Guid("0F1D2F29-AEBD-4413-8340-86330CD41370"), TypeLibType(4160)]
-    public interface IphDataEntity_GantTime2 : IphDataEntity
+    public interface IphDataEntity_GantTime2 : IphDataEntity_GantTime
     {
         /// <summary>
         /// Redeclared base members keep the first vtable slots in the order the type library

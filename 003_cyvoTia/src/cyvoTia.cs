@@ -196,7 +196,7 @@ namespace cyvoTia
 	[Guid("E52648F5-67F2-4889-B5F6-2552C41E2DDB")]
 	[ComImport()]
 	[TypeLibType(0x1040)]
-	public interface IphGantRow3
+	public partial interface IphGantRow3
 	{
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(1)]

@@ -55,7 +55,7 @@ namespace cyvoTia
 	/// pair. DoInfoPush and ChangeOwner keep DispIds 1 and 264 so both entity kinds dispatch alike.
 	/// </summary>
 	[global::System.Runtime.InteropServices.ComImport, global::System.Runtime.InteropServices.TypeLibType((short)16), global::System.Runtime.InteropServices.ClassInterface((short)0), global::System.Runtime.InteropServices.Guid("A6DDB7D4-BB81-11D3-AD7B-0008C743FEE5")]
-	public class phDataEntity_TreeXClass : IphDataEntity_Tree2, phDataEntity_TreeX
+	public partial class phDataEntity_TreeXClass : IphDataEntity_Tree2, phDataEntity_TreeX
 	{
 		[global::System.Runtime.InteropServices.DispId(1), global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void DoInfoPush();
@@ -83,7 +83,7 @@ namespace cyvoTia
 	/// the selection and find methods still return IphDataEntity.
 	/// </summary>
 	[global::System.Runtime.InteropServices.ComImport, global::System.Runtime.InteropServices.TypeLibType((short)16), global::System.Runtime.InteropServices.Guid("D463B709-6814-11D3-9ECD-A259D4000000"), global::System.Runtime.InteropServices.ClassInterface((short)0)]
-	public class phDataList2LevClass : IphDataList2lev, phDataList2Lev
+	public partial class phDataList2LevClass : IphDataList2lev, phDataList2Lev
 	{
 		[global::System.Runtime.InteropServices.DispId(1), global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void ClearSelections();
@@ -335,7 +335,7 @@ namespace cyvoTia
 	/// column-specific extras, so code written against one layout carries over.
 	/// </summary>
 	[global::System.Runtime.InteropServices.ComImport, global::System.Runtime.InteropServices.TypeLibType((short)16), global::System.Runtime.InteropServices.ClassInterface((short)0), global::System.Runtime.InteropServices.Guid("A6DDB7C6-BB81-11D3-AD7B-0008C743FEE5")]
-	public class phDataList_GantRowXClass : IphDataList_GantRow, phDataList_GantRowX
+	public partial class phDataList_GantRowXClass : IphDataList_GantRow, phDataList_GantRowX
 	{
 		[global::System.Runtime.InteropServices.DispId(1), global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		public virtual extern void Sort([global::System.Runtime.InteropServices.In] bool theDescending);

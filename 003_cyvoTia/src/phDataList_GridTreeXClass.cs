@@ -10,7 +10,7 @@ namespace cyvoTia
     [System.Runtime.InteropServices.ClassInterface((short)0)]
     [System.Runtime.InteropServices.TypeLibType((short)16)]
     [System.Runtime.InteropServices.Guid("E655C223-D0FA-11D4-BFAC-0040CA16634A")]
-    public class phDataList_GridTreeXClass : IphDataList_Tree, phDataList_GridTreeX
+    public partial class phDataList_GridTreeXClass : IphDataList_Tree, phDataList_GridTreeX
     {
         /// <summary>
         /// Extern InternalCall members have no managed body. The runtime forwards each call to the

@@ -9,7 +9,7 @@ namespace cyvoTia
 	[System.Runtime.InteropServices.ClassInterface((short)0)]
 	[System.Runtime.InteropServices.Guid("A6DDB7CC-BB81-11D3-AD7B-0008C743FEE5")]
 	[System.Runtime.InteropServices.TypeLibType((short)16)]
-	public class phDataList_SchemaXClass : IphDataList, phDataList_SchemaX
+	public partial class phDataList_SchemaXClass : IphDataList, phDataList_SchemaX
 	{
 		/// <summary>
 		/// Each extern call runs in the COM object, and the signature must match the interface

@@ -8,7 +8,7 @@ namespace cyvoTia
 	[System.Runtime.InteropServices.ClassInterface((short)0)]
 	[System.Runtime.InteropServices.Guid("A6DDB7C2-BB81-11D3-AD7B-0008C743FEE5")]
 	[System.Runtime.InteropServices.TypeLibType((short)16)]
-	public class phGantRowXClass : IphGantRow3, phGantRowX
+	public partial class phGantRowXClass : IphGantRow3, phGantRowX
 	{
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
 		[System.Runtime.InteropServices.DispId(1)]

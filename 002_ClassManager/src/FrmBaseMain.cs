@@ -1,0 +1,64 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+namespace ClassManager
+{
+	/// <summary>
+	/// Base of the program's windows: reads the localized texts, holds the help provider and
+	/// registers with AppSup, so a language change reaches every open window.
+	/// </summary>
+	public class FrmBaseMain : Form
+	{
+		protected System.Windows.Forms.HelpProvider helpProviderMain;
+		/// <summary>
+		/// Set when the program itself closes the window, not the user.
+		/// </summary>
+		protected bool gDoClose = false;
+
+		public FrmBaseMain()
+		{
+			helpProviderMain = new System.Windows.Forms.HelpProvider();
+			helpProviderMain.HelpNamespace = GetHelpNameSpace();
+			AppSup.GetInstance().RegisterForm(this);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			AppSup.GetInstance().UnRegisterForm(this);
+			base.Dispose(disposing);
+		}
+
+		protected override void OnLoad(EventArgs e)
+		{
+			UpdateLocalizedText();
+			base.OnLoad(e);
+		}
+
+		/// <summary>
+		/// Sets the window's texts in the current language; each window overrides it.
+		/// </summary>
+		public virtual void UpdateLocalizedText()
+		{
+		}
+
+		public string GetLocText(string Key)
+		{
+			return Language.GetInstance().Get(Key);
+		}
+
+		public string GetHelpNameSpace()
+		{
+			return Language.GetInstance().GetHelpNameSpace();
+		}
+
+		/// <summary>
+		/// Points the help of every window at the help file of the given language.
+		/// </summary>
+		public void ChangeHelpLanguage(string Culture)
+		{
+			Language.GetInstance().SetHelpNameSpace(Path.Combine(Application.StartupPath, "ClassManager_" + Culture + ".chm"));
+			helpProviderMain.HelpNamespace = GetHelpNameSpace();
+		}
+	}
+}
