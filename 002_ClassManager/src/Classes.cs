@@ -83,6 +83,44 @@ namespace ClassManager
 		GenerateTeacInCourse = 5
 	}
 
+	/// <summary>
+	/// Events FrmClassRoomImportFile raises to its owner (FrmMain: 1 new group, 2 refresh).
+	/// </summary>
+	public class ParentFunction
+	{
+		public const int CreateGroup = 1;
+		public const int UpdateData = 2;
+	}
+
+	/// <summary>
+	/// Events FrmStuTeaGroupImportFile raises to its owner (FrmMain: 1 new group, 2 refresh).
+	/// </summary>
+	public enum ImportStuTeaGroup_DoEventType
+	{
+		DoNewGroup = 1,
+		SelectGroup = 2
+	}
+
+	/// <summary>
+	/// Events FrmCourse raises to its owner (FrmMain: 1 open the course's lessons, 2 rebuild the
+	/// course tree after a delete).
+	/// </summary>
+	public class DoEventCodes
+	{
+		public const int ManageLesson = 1;
+		public const int CleanUpCmdTeach = 2;
+	}
+
+	/// <summary>
+	/// Events FrmCourseLesson raises to its owner (FrmMain: 1 a lesson's teachers changed, 2 save
+	/// the lessons).
+	/// </summary>
+	public class CourseLesson_DoEvent_Task
+	{
+		public const int CourseLesson_Assign_Modify = 1;
+		public const int CourseLesson_Assign_ReSchedule = 2;
+	}
+
 	public delegate void ClassRoomHandler(ClassRoom pClassRoom, BaseStatus pBaseStatus);
 	public delegate void ClassesImportFile_DoEvent(int Event);
 	public delegate void ClassRoomImportFile_DoEvent(int Event);

@@ -1318,6 +1318,8 @@ namespace ClassManager
 			// Multi tab index 1. The index checks across this class depend on that.
 			tabPageDummy.Dispose();
 			tabPageSingle.Select();
+			// Mono keeps the page, not the index, when the dummy goes: show the rows left on Multi.
+			if (gDoImport) tabControlImport.SelectedIndex=1;
 			// check width
 			Size sz=this.MinimumSize;
 			// The minimum width keeps the New Group button visible: twice the summed left offsets

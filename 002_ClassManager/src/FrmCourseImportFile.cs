@@ -1840,6 +1840,8 @@ namespace ClassManager
 
 			this.tabPageDummy.Dispose();
 			this.tabPageSingle.Select();
+			// Mono keeps the page, not the index, when the dummy goes: show the rows left on Multi.
+			if(gDoImport) this.tabControlImport.SelectedIndex = 1;
 			Size Size = this.MinimumSize;
 			// The minimum width is wide enough to show the New Term button, with the left margins
 			// counted on both sides.

@@ -1638,6 +1638,8 @@ namespace ClassManager
             // set active tab page and minumum window width
 
             tabPageSingle.Select();   //view first tabPage
+            // Mono keeps the page, not the index, when the dummy goes: show the rows left on Multi.
+            if (gDoImport) tabControlImport.SelectedIndex = 1;
 
             Size LocSize		= MinimumSize;
             // The minimum width keeps the New Group button fully visible: the left offsets of the

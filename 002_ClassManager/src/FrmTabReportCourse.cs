@@ -1224,8 +1224,8 @@ namespace ClassManager
 					SubItems[0] = vStu.Name;
 					SubItems[1] = vStu.AltKey;
 					SubItems[2] = vStu.AltInfo;
-					SubItems[3] = vStu.ComLoginName;
-					SubItems[4] = vStu.WinLoginName;
+					SubItems[3] = vStu.WinLoginName;
+					SubItems[4] = vStu.ComLoginName;
 					SubItems[5] = vFrom;
 					SubItems[6] = vTo;
 					if (vInLes.TimeFrom.Length == 0)
@@ -1712,9 +1712,9 @@ namespace ClassManager
 													+ Seperator
 													+ Qoute(vStu.AltInfo)
 													+ Seperator
-													+ Qoute(vStu.ComLoginName)
-													+ Seperator
 													+ Qoute(vStu.WinLoginName)
+													+ Seperator
+													+ Qoute(vStu.ComLoginName)
 													+ Seperator
 													+ Qoute(FormatTime2(vStuInLes.TimeFrom))
 													+ Seperator
