@@ -5,8 +5,8 @@ using System.Windows.Forms;
 namespace ClassManager
 {
 	/// <summary>
-	/// Base of the program's windows: reads the localized texts, holds the help provider and
-	/// registers with AppSup, so a language change reaches every open window.
+	/// Base of the program's windows: reads the localized texts, holds the help provider and,
+	/// once loaded, registers with AppSup, so a language change reaches every open window.
 	/// </summary>
 	public class FrmBaseMain : Form
 	{
@@ -20,7 +20,6 @@ namespace ClassManager
 		{
 			helpProviderMain = new System.Windows.Forms.HelpProvider();
 			helpProviderMain.HelpNamespace = GetHelpNameSpace();
-			AppSup.GetInstance().RegisterForm(this);
 		}
 
 		protected override void Dispose(bool disposing)
@@ -31,6 +30,9 @@ namespace ClassManager
 
 		protected override void OnLoad(EventArgs e)
 		{
+			// A dialog shown again loads again; it stays registered once.
+			AppSup.GetInstance().UnRegisterForm(this);
+			AppSup.GetInstance().RegisterForm(this);
 			UpdateLocalizedText();
 			base.OnLoad(e);
 		}

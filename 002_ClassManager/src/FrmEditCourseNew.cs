@@ -1612,6 +1612,8 @@ namespace ClassManager {
 			// tabs.
 			tabPageDummy.Dispose();
 			tabPageStudent.Select();
+			// Mono shows no page after the selected one is disposed; selecting away and back shows it.
+			tabControl.SelectedIndex = 1; tabControl.SelectedIndex = 0;
 		}
 
 		private void FrmEditCourseNew_Closing(object sender, System.ComponentModel.CancelEventArgs e) {

@@ -256,7 +256,7 @@ namespace ClassManager
             // Stores 1 when the tree is shown and 0 when it is hidden, because the Hide item is
             // only visible while the tree is shown. The chart is then rebuilt so the tree setting
             // takes effect.
-            NCS_UserConfig.SetUserConfigValue("FrmMainShowCRGroup", "", Convert.ToInt32(this.menuItem_TreeView_Hide.Visible));
+            ZENDAVO_UserConfig.SetUserConfigValue("FrmMainShowCRGroup", "", Convert.ToInt32(this.menuItem_TreeView_Hide.Visible));
             ClearAndInitGant();
         }
 
@@ -268,7 +268,7 @@ namespace ClassManager
             axphGantX1.ShowLinesTree = true;
             axphGantX1.ShowButtonsTree = true;
             // Same setting as in the Hide handler, stored here as 1.
-            NCS_UserConfig.SetUserConfigValue("FrmMainShowCRGroup", "", Convert.ToInt32(this.menuItem_TreeView_Hide.Visible));
+            ZENDAVO_UserConfig.SetUserConfigValue("FrmMainShowCRGroup", "", Convert.ToInt32(this.menuItem_TreeView_Hide.Visible));
             ClearAndInitGant();
         }
 
@@ -1072,14 +1072,14 @@ namespace ClassManager
                 return;
             }
 
-            if (NCS_UserConfig != null)
+            if (ZENDAVO_UserConfig != null)
             {
                 String vStr;
                 long vLong;
                 // Replays the stored toolbar-text choice through the menu handlers so button sizes
                 // are recomputed. A stored 0 hides the text; any other value, or no stored value,
                 // shows it.
-                if (NCS_UserConfig.GetUserConfigValue("FrmMainToolShowText", out vStr, out vLong))
+                if (ZENDAVO_UserConfig.GetUserConfigValue("FrmMainToolShowText", out vStr, out vLong))
                 {
                     if (vLong == Convert.ToInt32(false))
                     {

@@ -105,8 +105,8 @@ namespace ClassManager
         private ClassManagerTool Cst = new ClassManagerTool();
         private NCS_DataBase LessonDb;
         private DataCache DC;
-        private Configuration NCS_Config;
-        private UserConfig NCS_UserConfig;
+        private Configuration ZENDAVO_Config;
+        private UserConfig ZENDAVO_UserConfig;
         private System.Windows.Forms.Cursor MyNormalCursor;
         private System.Windows.Forms.MenuItem menuItemLine3;
         private System.Windows.Forms.MenuItem menuItemImportClassRoom;

@@ -240,7 +240,7 @@ namespace ClassManager
 		}
 
 		/// <summary>
-		/// Pages run left to right, then down. Zoom is paper units per chart pixel; a small
+		/// Pages run left to right, then down. Zoom is hundredths of an inch per chart pixel; a small
 		/// allowance keeps rounding from adding an empty page.
 		/// </summary>
 		private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
@@ -254,7 +254,10 @@ namespace ClassManager
 			RectangleF Source = new RectangleF((gPage % Columns) * PageWidth, (gPage / Columns) * PageHeight, PageWidth, PageHeight);
 			Source.Width = Math.Min(Source.Width, gChart.Width - Source.X);
 			Source.Height = Math.Min(Source.Height, gChart.Height - Source.Y);
-			e.Graphics.DrawImage(gChart, new RectangleF(Margin.X, Margin.Y, Source.Width * Zoom, Source.Height * Zoom), Source, GraphicsUnit.Pixel);
+			// Drawn in points (0.72 a hundredth of an inch): Mono's printer graphics place images
+			// in points whatever the page unit.
+			e.Graphics.PageUnit = GraphicsUnit.Point;
+			e.Graphics.DrawImage(gChart, new RectangleF(Margin.X * 0.72f, Margin.Y * 0.72f, Source.Width * Zoom * 0.72f, Source.Height * Zoom * 0.72f), Source, GraphicsUnit.Pixel);
 			gPage++;
 			e.HasMorePages = gPage < Columns * Rows;
 		}

@@ -10,7 +10,6 @@ using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.Columns;
 using ADODB;
 using DevExpress.XtraTreeList;
-// using DevExpress.XtraTreeList.Native; (not in the DevExpress stand-in; nothing from it is used)
 
 namespace ClassManager
 {

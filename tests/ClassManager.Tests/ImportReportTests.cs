@@ -16,8 +16,8 @@ using Xunit;
 namespace ClassManager.Tests
 {
 	/// <summary>
-	/// Issue 5: the file imports, the import wizard, the course and student reports and the
-	/// language choice, driven the way FrmMain drives them, on a fresh sample database.
+	/// Issue 5: the file imports, the import wizard, the course and student reports, the language
+	/// choice and printing the chart, driven the way FrmMain drives them, on a fresh sample database.
 	/// </summary>
 	public class ImportReportTests : IDisposable
 	{

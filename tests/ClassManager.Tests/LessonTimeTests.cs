@@ -14,6 +14,8 @@ namespace ClassManager.Tests
 	/// chart) and FrmLessonTimeMan (the list of time tables), driven as FrmMain opens them (Show, not
 	/// ShowDialog). The rule that a slot may not end before it starts is checked only in
 	/// timeEditLessonStart/End_DoLeave, whose refusal always opens a message box: not tested.
+	/// Overlapping slots are refused nowhere (OnCollisionDetected does nothing). Time tables are
+	/// read back as FrmMain reads them (NCS_DataBase.ReadTimeTables; DataCache holds none).
 	/// </summary>
 	public class LessonTimeTests
 	{
