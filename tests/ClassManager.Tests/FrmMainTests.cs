@@ -1,0 +1,290 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using ClassManager;
+using DevExpress.XtraTreeList.Nodes;
+using Xunit;
+
+namespace ClassManager.Tests
+{
+	/// <summary>
+	/// The main window as Main builds it, shown, with the windows it opens answered from a timer.
+	/// </summary>
+	public class FrmMainTests
+	{
+		/// <summary>
+		/// Answers the modal windows the program opens while a step runs: a message box is
+		/// answered Yes and its caption kept; any other window goes to the given action.
+		/// </summary>
+		sealed class Dialogs : IDisposable
+		{
+			readonly Timer timer = new Timer();
+			readonly Func<Form, bool> answer;
+			readonly List<Form> busy = new List<Form>();
+			public readonly List<string> Messages = new List<string>();
+
+			public Dialogs(Func<Form, bool> answer)
+			{
+				this.answer = answer;
+				timer.Interval = 100;
+				timer.Tick += Tick;
+				timer.Start();
+			}
+
+			void Tick(object sender, EventArgs e)
+			{
+				Form[] open = new Form[Application.OpenForms.Count];
+				((ICollection)Application.OpenForms).CopyTo(open, 0);
+				foreach (Form f in open)
+				{
+					if (!f.Visible || !f.Modal || busy.Contains(f))
+						continue;
+					if (f.GetType().Name == "MessageBoxForm")
+					{
+						Messages.Add(f.Text);
+						f.DialogResult = DialogResult.Yes;
+						continue;
+					}
+					// Answered from the window's own queue: an answer that opens the next window
+					// waits there, and the timer, which does not tick inside its own tick, goes on.
+					busy.Add(f);
+					Form form = f;
+					f.BeginInvoke((MethodInvoker)delegate
+					{
+						if (!answer(form))
+						{
+							Messages.Add("unexpected window " + form.GetType().Name);
+							form.Close();
+						}
+						busy.Remove(form);
+					});
+				}
+			}
+
+			public void Dispose()
+			{
+				timer.Dispose();
+			}
+		}
+
+		static object Get(object o, string name)
+		{
+			return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+		}
+
+		/// <summary>
+		/// Clicks a button of a window, bringing its tab to the front first as a user would.
+		/// </summary>
+		static void Click(object form, string button)
+		{
+			Button b = (Button)Get(form, button);
+			for (Control c = b.Parent; c != null; c = c.Parent)
+				if (c is TabPage)
+					((TabControl)c.Parent).SelectedTab = (TabPage)c;
+			b.PerformClick();
+		}
+
+		static void Raise(Control control, string method, EventArgs e)
+		{
+			typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+		}
+
+		[Fact]
+		public void FirstStartWithoutDatabaseEndsInSetupAndFirstTerm()
+		{
+			Language.GetInstance().ChangeLanguage("en");
+			NCS_DataBase db = NCS_DataBase.GetInstance();
+			db.CloseDB();
+			Queue<string> setup = new Queue<string>(new string[] { "buttonTestDatabase", "buttonConfigExecSQL", "buttonOK" });
+			FrmMain main;
+			using (Dialogs dialogs = new Dialogs(delegate(Form f)
+			{
+				if (f is FrmDatabaseConfig && setup.Count > 0)
+					Click(f, setup.Dequeue());
+				else if (f is FrmEditPeriod)
+				{
+					((TextBox)Get(f, "textName")).Text = "Term 1";
+					((MonthCalendar)Get(f, "monthCalendarTo")).SetDate(DateTime.Today.AddDays(120));
+					Click(f, "buttonOK");
+				}
+				else
+					return false;
+				return true;
+			}))
+			{
+				main = new FrmMain();
+				main.Show();
+				Assert.Equal("Database Configuration", dialogs.Messages[dialogs.Messages.Count - 1]);
+			}
+			Assert.Empty(setup);
+			Assert.True(db.UsingTestDatabase());
+			ComboBox terms = (ComboBox)Get(main, "comboBoxPeriod");
+			Assert.Equal("Term 1", terms.Text);
+			ArrayList groups = new ArrayList();
+			db.ReadClassRoomGroup(groups);
+			Assert.Equal("Default", ((Grupping)Assert.Single(groups)).Name);
+			Assert.True(((MenuItem)Get(main, "menuItemClassRoomView")).Enabled);
+			main.Close();
+			main.Dispose();
+		}
+
+		sealed class Timetable : IDisposable
+		{
+			public readonly NCS_DataBase Db = TestDatabase.Fresh();
+			public readonly Period Term = new Period();
+			public readonly ClassRoom Room1 = new ClassRoom(), Room2 = new ClassRoom();
+			public readonly Course Course = new Course();
+			public readonly FrmMain Main;
+			public readonly AxcyvoTia.AxphGantX Chart;
+			public readonly DateTime Day = DateTime.Today.AddDays(1);
+			readonly ClassManagerTool Cst = new ClassManagerTool();
+
+			public Timetable()
+			{
+				int count;
+				StuTea teacher = new StuTea();
+				teacher.Name = "Tina Teacher";
+				Term.Name = "Term";
+				Term.DateFrom = Cst.DateString(DateTime.Today.AddDays(-10));
+				Term.DateTo = Cst.DateString(DateTime.Today.AddDays(60));
+				Room1.Name = "Room 1";
+				Room2.Name = "Room 2";
+				Room1.GroupNameID = Room2.GroupNameID = TestDatabase.RoomGroup.ID;
+				Db.BeginTransAction();
+				Assert.True(Db.InsertPeriod(Term) && Db.InsertClassRoom(Room1) && Db.InsertClassRoom(Room2));
+				Assert.True(DataCache.GetInstance().InsertStuTea(teacher, StuTeaRecordType.Teacher));
+				Course.Name = "Maths";
+				Course.PeriodID = Term.ID;
+				Course.GroupNameID = TestDatabase.CourseGroup.ID;
+				Course.DefaultTeacherID = teacher.ID;
+				Assert.True(DataCache.GetInstance().InsertCourse(Course));
+				DataCache.GetInstance().InsertTeacherCourse(Course.ID, new ArrayList { teacher }, new ArrayList());
+				Db.CommitTransAction(out count);
+
+				Main = new FrmMain();
+				Main.Show();
+				Chart = (AxcyvoTia.AxphGantX)Get(Main, "axphGantX1");
+				((MonthCalendar)Get(Main, "monthCalendar1")).SetDate(Day);
+			}
+
+			/// <summary>
+			/// The chart's client point of a time of the shown day on a room's row.
+			/// </summary>
+			public Point At(ClassRoom room, int hour, int minute)
+			{
+				int y = 0, x = 0;
+				while (y < 500 && (Chart.DataEntityFromYTree(y) == null || Chart.DataEntityFromYTree(y).UserIntegerReference != room.ID))
+					y++;
+				DateTime time = Day.AddHours(hour).AddMinutes(minute);
+				while (x < 2000 && DateTime.FromOADate(Chart.PixelToDate(x)) < time)
+					x++;
+				return new Point(x + Chart.TreeWidth, y + 8 + Chart.ScalerHeight);
+			}
+
+			/// <summary>
+			/// The course dragged from the course list and dropped on the chart.
+			/// </summary>
+			public void Drop(ClassRoom room, int hour, int minute)
+			{
+				// The course list holds the course under its group.
+				TreeListNode node = ((DevExpress.XtraTreeList.TreeList)Get(Main, "treeListCourse")).Nodes[0].Nodes[0];
+				Assert.Equal(Course.ID, ((Course)node.Tag).ID);
+				DataObject data = new DataObject();
+				data.SetData(typeof(TreeListNode), node);
+				Point p = Chart.PointToScreen(At(room, hour, minute));
+				Raise(Chart, "OnDragDrop", new DragEventArgs(data, 0, p.X, p.Y, DragDropEffects.Copy, DragDropEffects.Copy));
+			}
+
+			/// <summary>
+			/// A mouse drag on the chart from one client point to another.
+			/// </summary>
+			public void Drag(Point from, Point to)
+			{
+				Raise(Chart, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, from.X, from.Y, 0));
+				Raise(Chart, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, (from.X + to.X) / 2, (from.Y + to.Y) / 2, 0));
+				Raise(Chart, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, to.X, to.Y, 0));
+				Raise(Chart, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, to.X, to.Y, 0));
+			}
+
+			/// <summary>
+			/// The lessons of the term as the database holds them.
+			/// </summary>
+			public ArrayList Stored()
+			{
+				ArrayList lessons = new ArrayList();
+				Db._ReadLesson(Term.ID, lessons);
+				return lessons;
+			}
+
+			public void Dispose()
+			{
+				Main.Close();
+				Main.Dispose();
+			}
+		}
+
+		[Fact]
+		public void CourseDroppedOnRoomBecomesLessonInDatabaseAndChart()
+		{
+			using (Dialogs dialogs = new Dialogs(delegate(Form f) { return false; }))
+			using (Timetable t = new Timetable())
+			{
+				t.Drop(t.Room1, 10, 5);
+				Assert.Empty(dialogs.Messages);
+				Lesson stored = (Lesson)Assert.Single(t.Stored());
+				Assert.Equal(t.Course.ID, stored.CourseID);
+				Assert.Equal(t.Room1.ID, stored.ClassRoomID);
+				Assert.Equal(new ClassManagerTool().DateString(t.Day), stored.Date);
+				Assert.Equal("1005", stored.TimeFrom);
+				Assert.Equal("1050", stored.TimeTo);
+				Lesson shown = (Lesson)Assert.Single((ArrayList)Get(t.Main, "ArLesson"));
+				Assert.Equal(t.Day.AddHours(10).AddMinutes(5).ToString("g"), shown.gte.Start.ToString("g"));
+				Assert.Equal(stored.ID, (long)shown.gte.UserIntegerReference);
+			}
+		}
+
+		[Fact]
+		public void LessonIsMovedEditedAndDeletedFromTheChart()
+		{
+			Queue<Form> edited = new Queue<Form>();
+			using (Dialogs dialogs = new Dialogs(delegate(Form f)
+			{
+				if (!(f is FrmEditLesson))
+					return false;
+				((DevExpress.XtraEditors.TimeEdit)Get(f, "timeEditTo")).Time = DateTime.Today.AddHours(13);
+				Click(f, "buttonOK");
+				edited.Enqueue(f);
+				return true;
+			}))
+			using (Timetable t = new Timetable())
+			{
+				t.Drop(t.Room1, 10, 0);
+				// A bar dragged an hour to the right moves the lesson in time.
+				t.Drag(t.At(t.Room1, 10, 20), t.At(t.Room1, 11, 20));
+				Lesson stored = (Lesson)Assert.Single(t.Stored());
+				Assert.Equal("1100", stored.TimeFrom);
+				Assert.Equal(t.Room1.ID, stored.ClassRoomID);
+				// Dragged down onto the next row, it moves to the other room at the same time.
+				t.Drag(t.At(t.Room1, 11, 20), t.At(t.Room2, 11, 20));
+				stored = (Lesson)Assert.Single(t.Stored());
+				Assert.Equal(t.Room2.ID, stored.ClassRoomID);
+				Assert.Equal("1100", stored.TimeFrom);
+				// A double click opens the lesson window, which sets a new end time.
+				Point bar = t.At(t.Room2, 11, 20);
+				Raise(t.Chart, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, bar.X, bar.Y, 0));
+				Assert.Single(edited);
+				Assert.Equal("1300", ((Lesson)Assert.Single(t.Stored())).TimeTo);
+				// The bar picked with the right button is deleted from the chart's menu.
+				Raise(t.Chart, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, bar.X, bar.Y, 0));
+				Raise(t.Chart, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, bar.X, bar.Y, 0));
+				((MenuItem)Get(t.Main, "menuItemGanttDeleteLesson")).PerformClick();
+				Assert.Empty(t.Stored());
+				Assert.Empty((ArrayList)Get(t.Main, "ArLesson"));
+				Assert.Empty(dialogs.Messages);
+			}
+		}
+	}
+}
