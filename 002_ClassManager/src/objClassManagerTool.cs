@@ -254,9 +254,8 @@ namespace ClassManager
 
 
 		/// <summary>
-		/// Shifts the current time to the given date and clears hours and minutes, but seconds and
-		/// milliseconds are kept. Any failure returns DateTime.Now, so callers cannot tell bad
-		/// input apart.
+		/// Shifts the current time to the given date at midnight. Any failure returns
+		/// DateTime.Now, so callers cannot tell bad input apart.
 		/// </summary>
 		public DateTime StringDate(string Str)
 		{
@@ -283,6 +282,7 @@ namespace ClassManager
 
 				dt = dt.AddHours(-dt.Hour);
 				dt = dt.AddMinutes(-dt.Minute);
+				dt = dt.Date;
 	
 
 			}

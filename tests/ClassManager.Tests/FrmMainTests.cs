@@ -95,9 +95,11 @@ namespace ClassManager.Tests
 		[Fact]
 		public void FirstStartWithoutDatabaseEndsInSetupAndFirstTerm()
 		{
+			// No database: none open, and the sample database's file gone.
 			Language.GetInstance().ChangeLanguage("en");
 			NCS_DataBase db = NCS_DataBase.GetInstance();
 			db.CloseDB();
+			System.IO.File.Delete(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Lanlevik Data", "SCLS", "ClassSrv.mdb"));
 			Queue<string> setup = new Queue<string>(new string[] { "buttonTestDatabase", "buttonConfigExecSQL", "buttonOK" });
 			FrmMain main;
 			using (Dialogs dialogs = new Dialogs(delegate(Form f)
@@ -123,6 +125,8 @@ namespace ClassManager.Tests
 			Assert.True(db.UsingTestDatabase());
 			ComboBox terms = (ComboBox)Get(main, "comboBoxPeriod");
 			Assert.Equal("Term 1", terms.Text);
+			// The term's colours show the term was taken up by the chart.
+			Assert.Equal(Color.FromArgb(200, 200, 200), ((AxcyvoTia.AxphGantX)Get(main, "axphGantX1")).GantBackColor);
 			ArrayList groups = new ArrayList();
 			db.ReadClassRoomGroup(groups);
 			Assert.Equal("Default", ((Grupping)Assert.Single(groups)).Name);
