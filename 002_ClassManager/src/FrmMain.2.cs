@@ -440,11 +440,11 @@ namespace ClassManager
 			{
 				if (e.theSubComponent == cyvoTia.TxGantSubComp.xtscTreeView)
 				{
-					// Assumes a tree row lies under the cursor; a group row fails GetClassRoom and
+					// A click below the last row finds no row; a group row fails GetClassRoom and
 					// stays unselected.
 					cyvoTia.IphDataEntity_Tree2 pTree2 = (cyvoTia.IphDataEntity_Tree2)this.axphGantX1.GetDataEntityAtTree(e.x, e.y);
 					ClassRoom pCr;
-					if (GetClassRoom(pTree2.UserIntegerReference, out pCr))
+					if (pTree2 != null && GetClassRoom(pTree2.UserIntegerReference, out pCr))
 					{
 						this.axphGantX1.DataEntityList2LevTree.ClearSelections();
 						this.axphGantX1.DataEntityList2LevTree.SelectDataEntity(pTree2);
@@ -514,7 +514,7 @@ namespace ClassManager
 						
 			pTree2 = (cyvoTia.IphDataEntity_Tree2)this.axphGantX1.GetDataEntityAtTree(pt.X, pt.Y - this.axphGantX1.ScalerHeight);
 			
-			if (GetClassRoom(pTree2.UserIntegerReference, out pCr))
+			if (pTree2 != null && GetClassRoom(pTree2.UserIntegerReference, out pCr))
 			{
 				this.axphGantX1.DataEntityList2LevTree.SelectDataEntity(pTree2);
 				this.axphGantX1.Refresh();

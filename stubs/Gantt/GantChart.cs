@@ -731,9 +731,13 @@ namespace GanttStub
 		#endregion
 
 		#region Mouse
+		/// <summary>
+		/// The button as the control numbers it: left 0, right 1, middle 2 (the program opens its
+		/// context menus on button 1).
+		/// </summary>
 		static int VbButton(MouseButtons b)
 		{
-			return b == MouseButtons.Left ? 1 : b == MouseButtons.Right ? 2 : b == MouseButtons.Middle ? 4 : 0;
+			return b == MouseButtons.Right ? 1 : b == MouseButtons.Middle ? 2 : 0;
 		}
 
 		static int VbShift()

@@ -281,9 +281,9 @@ namespace ClassManager.Tests
 				Raise(t.Chart, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, bar.X, bar.Y, 0));
 				Assert.Single(edited);
 				Assert.Equal("1300", ((Lesson)Assert.Single(t.Stored())).TimeTo);
-				// The bar picked with the right button is deleted from the chart's menu.
-				Raise(t.Chart, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, bar.X, bar.Y, 0));
-				Raise(t.Chart, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, bar.X, bar.Y, 0));
+				// The bar clicked is deleted from the chart's menu.
+				Raise(t.Chart, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, bar.X, bar.Y, 0));
+				Raise(t.Chart, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, bar.X, bar.Y, 0));
 				((MenuItem)Get(t.Main, "menuItemGanttDeleteLesson")).PerformClick();
 				Assert.Empty(t.Stored());
 				Assert.Empty((ArrayList)Get(t.Main, "ArLesson"));
