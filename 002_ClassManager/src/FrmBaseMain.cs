@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace ClassManager
@@ -35,6 +37,25 @@ namespace ClassManager
 			AppSup.GetInstance().RegisterForm(this);
 			UpdateLocalizedText();
 			base.OnLoad(e);
+		}
+
+		/// <summary>
+		/// Several dialogs end by hiding themselves. Mono gives the windows a dialog disabled back
+		/// only when the dialog closes, so a hidden dialog hands them back here.
+		/// </summary>
+		protected override void OnVisibleChanged(EventArgs e)
+		{
+			base.OnVisibleChanged(e);
+			FieldInfo Disabled = typeof(Form).GetField("disabled_by_showdialog", BindingFlags.NonPublic | BindingFlags.Instance);
+			if (!Visible && Modal && Disabled != null)
+			{
+				ArrayList Forms = (ArrayList)Disabled.GetValue(this);
+				foreach (Form f in Forms)
+				{
+					f.Enabled = true;
+				}
+				Forms.Clear();
+			}
 		}
 
 		/// <summary>

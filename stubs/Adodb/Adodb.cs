@@ -68,7 +68,7 @@ namespace ADOX
 					// A Jet database is its file: a new file replaces whatever database was left
 					// behind when the old file was deleted.
 					string file = OleDbConnection.JetFile(OleDbConnection.ParseOleDb(ConnectString));
-					if (file != null && System.IO.File.Exists(file))
+					if (file != null && OleDbConnection.FileExists(file))
 					{
 						throw new COMException("File already exists: " + file, E_FAIL);
 					}

@@ -270,12 +270,11 @@ namespace GanttStub
 		}
 
 		/// <summary>
-		/// Removes the bar; a bar that is no longer on the chart is left alone.
+		/// Removes the bar; a bar that is no longer on the chart, or none (a lesson of another day,
+		/// never drawn), is left alone.
 		/// </summary>
 		public void RemoveGantTime(IphDataEntity_GantTime theGantTime)
 		{
-			if (theGantTime == null)
-				throw new ArgumentNullException("theGantTime");
 			GantTime t = theGantTime as GantTime;
 			if (t == null || !bars.Remove(t))
 				return;

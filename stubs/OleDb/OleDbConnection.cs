@@ -101,7 +101,7 @@ namespace System.Data.OleDb
 			}
 			// A Jet database is a file: where the file is gone, so is the database.
 			string file = JetFile(ParseOleDb(connectionString));
-			if (file != null && !System.IO.File.Exists(file))
+			if (file != null && !FileExists(file))
 			{
 				throw OleDbException.FileNotFound(file);
 			}
@@ -330,6 +330,41 @@ namespace System.Data.OleDb
 				}
 			}
 			return null;
+		}
+
+		/// <summary>
+		/// Whether a file is there, its name matched without regard to case in every part of the
+		/// path (ConfigFile upper-cases the strings it reads; Windows paths ignore case).
+		/// </summary>
+		internal static bool FileExists(string file)
+		{
+			string[] parts = file.Split('/', '\\');
+			string path = parts[0].Length == 0 ? "/" : ".";
+			for (int i = 0; i < parts.Length; i++)
+			{
+				if (parts[i].Length == 0)
+				{
+					continue;
+				}
+				string match = null;
+				if (!System.IO.Directory.Exists(path))
+				{
+					return false;
+				}
+				foreach (string entry in System.IO.Directory.GetFileSystemEntries(path))
+				{
+					if (string.Equals(System.IO.Path.GetFileName(entry), parts[i], StringComparison.OrdinalIgnoreCase))
+					{
+						match = entry;
+					}
+				}
+				if (match == null)
+				{
+					return false;
+				}
+				path = match;
+			}
+			return System.IO.File.Exists(path);
 		}
 
 		private static bool TryGet(Dictionary<string, string> keys, out string value, params string[] names)

@@ -259,6 +259,7 @@ namespace ClassManager.Tests
 				if (!(f is FrmEditLesson))
 					return false;
 				((DevExpress.XtraEditors.TimeEdit)Get(f, "timeEditTo")).Time = DateTime.Today.AddHours(13);
+				((RadioButton)Get(f, "radioRecurringWeek")).Checked = true;
 				Click(f, "buttonOK");
 				edited.Enqueue(f);
 				return true;
@@ -276,18 +277,23 @@ namespace ClassManager.Tests
 				stored = (Lesson)Assert.Single(t.Stored());
 				Assert.Equal(t.Room2.ID, stored.ClassRoomID);
 				Assert.Equal("1100", stored.TimeFrom);
-				// A double click opens the lesson window, which sets a new end time.
+				// A double click opens the lesson window, which makes it a weekly lesson with a new
+				// end time: one a week up to the end of the term, and the main window usable again.
 				Point bar = t.At(t.Room2, 11, 20);
 				Raise(t.Chart, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, bar.X, bar.Y, 0));
 				Assert.Single(edited);
-				Assert.Equal("1300", ((Lesson)Assert.Single(t.Stored())).TimeTo);
-				// The bar clicked is deleted from the chart's menu.
+				Assert.True(t.Main.Enabled);
+				ArrayList weekly = t.Stored();
+				Assert.Equal(9, weekly.Count);
+				foreach (Lesson l in weekly)
+					Assert.Equal("1100-1300", l.TimeFrom + "-" + l.TimeTo);
+				// The bar clicked is deleted from the chart's menu, with the whole series (Yes).
 				Raise(t.Chart, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, bar.X, bar.Y, 0));
 				Raise(t.Chart, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, bar.X, bar.Y, 0));
 				((MenuItem)Get(t.Main, "menuItemGanttDeleteLesson")).PerformClick();
 				Assert.Empty(t.Stored());
 				Assert.Empty((ArrayList)Get(t.Main, "ArLesson"));
-				Assert.Empty(dialogs.Messages);
+				Assert.Equal(new string[] { Language.GetInstance().Get("FrmMain_Mesg_DeleteLesson") }, dialogs.Messages.ToArray());
 			}
 		}
 	}
