@@ -1,31 +1,16 @@
 // The wrapper of the schema control, in place of the aximp-made AxHost (Mono's AxHost cannot make
 // a window off Windows). The program does not use the schema control: this is a plain Control
-// with aximp's parts, the events that AxphSchemaXEventMulticaster raises.
-using System.ComponentModel;
+// with the events and RaiseOnOn* methods that AxphSchemaXEventMulticaster calls.
 using System.Windows.Forms;
 
 namespace AxcyvoTia
 {
 	/// <summary>
-	/// The schema control wrapper: its events, OcxState and ISupportInitialize. Nothing raises the
-	/// events but a multicaster the caller drives.
+	/// The schema control wrapper: its events. Nothing raises them but a multicaster the caller
+	/// drives.
 	/// </summary>
-	public class AxphSchemaX : Control, ISupportInitialize
+	public class AxphSchemaX : Control
 	{
-		/// <summary>
-		/// The designer's saved control state. Kept only (null is accepted).
-		/// </summary>
-		[Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-		public AxHost.State OcxState { get; set; }
-
-		public void BeginInit()
-		{
-		}
-
-		public void EndInit()
-		{
-		}
-
 		public new event IphSchemaXEvents_OnMouseUpEventHandler OnMouseUp;
 		public new event IphSchemaXEvents_OnMouseMoveEventHandler OnMouseMove;
 		public event IphSchemaXEvents_OnSchemaAreaDrawBackgroundEventHandler OnSchemaAreaDrawBackground;

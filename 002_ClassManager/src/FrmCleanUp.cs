@@ -235,6 +235,7 @@ namespace ClassManager
             // The cleanup button is enabled only when the list holds at least one item, and index
             // 0 is then selected, so SelectedItem is expected to be set here.
             ComboItem ci = (ComboItem) comboBoxTerm.SelectedItem;
+            if (ci == null) return;
             Period period = (Period) ci.GetData();
             ArrayList al = new ArrayList();
             // The courses are collected into a list first and cleaned up afterwards, one call per
@@ -249,9 +250,9 @@ namespace ClassManager
             // through the same write path as a changed term.
             period.BaseStatus = BaseStatus.Deleted;
             LessonDb.InsertPeriod(period);
-            // Removing the item can leave the list empty, with no selection. The date box is
-            // cleared here because the index-change handler refills it only when a new item gets
-            // selected.
+            // Removing the item can leave the list empty, with no selection (Mono reports that
+            // as an index change too). The date box is cleared here because the index-change
+            // handler refills it only when a new item gets selected.
             comboBoxTerm.Items.Remove(ci);
             this.textBoxDate.Text = "";
             if (comboBoxTerm.Items.Count > 0) {
@@ -388,6 +389,7 @@ namespace ClassManager
         private void comboBoxTerm_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             ComboItem ci = (ComboItem) comboBoxTerm.SelectedItem;
+            if (ci == null) return;
             Period period = (Period) ci.GetData();
             this.textBoxDate.Text = FormatDate(period.DateFrom)+" - "+FormatDate(period.DateTo);
         }

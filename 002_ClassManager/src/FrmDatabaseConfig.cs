@@ -341,11 +341,11 @@ namespace ClassManager
 			ShowState();
 		}
 
+		/// <summary>
+		/// Each opening is a new window, which shows the state as it loads.
+		/// </summary>
 		public void DoInit()
 		{
-			tabControl.SelectedIndex = 0;
-			listBoxSQL.Items.Clear();
-			ShowState();
 		}
 
 		/// <summary>
@@ -384,16 +384,15 @@ namespace ClassManager
 		}
 
 		/// <summary>
-		/// Checks the tables of the new database and tells the main window to load it.
+		/// Tells the main window to load the database again, which checks its tables.
 		/// </summary>
 		private void DatabaseChanged()
 		{
-			LessonDb.CheckDatabase(new ArrayList());
-			ShowState();
 			if (Event_DatabaseConfig != null)
 			{
 				Event_DatabaseConfig(1);
 			}
+			ShowState();
 		}
 
 		private bool IsConnected()

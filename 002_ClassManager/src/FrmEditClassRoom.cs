@@ -38,7 +38,6 @@ namespace ClassManager
 		// -1 for a new room
 		private long gClassRoomID;
 		private ClassRoom gClassRoom;
-		private ArrayList ArClassRoom;
 		private ArrayList ArClassRoomGroup;
 
 		public FrmEditClassRoom()
@@ -342,7 +341,6 @@ namespace ClassManager
 		{
 			ClassManagerTable tClassManagerTable;
 
-			ArClassRoom = pArClassRoom;
 			ArClassRoomGroup = pArClassRoomGroup;
 			for (int i = 0; i < pBaseSize.TabClassRoom.Count; i++)
 			{

@@ -112,9 +112,6 @@ namespace ClassManager
 		public void DoInit(OleDbException pOleError)
 		{
 			gOleError = pOleError;
-			HasPassword = false;
-			ThePassword = "";
-			textBoxPassword.Text = "";
 			buttonView.Enabled = pOleError != null;
 		}
 

@@ -213,7 +213,7 @@ namespace ClassManager
 
 		private void buttonPrint_Click(object sender, System.EventArgs e)
 		{
-			if (gGant == null || !HasPrinter())
+			if (!HasPrinter())
 				return;
 			printDocument.DocumentName = Text;
 			printDocument.Print();

@@ -14,9 +14,6 @@ namespace ClassManager
 		public FrmStartUpScreen()
 		{
 			InitializeComponent();
-			// The main window shows this screen from its constructor, before any Load event
-			// can set the texts.
-			UpdateLocalizedText();
 		}
 
 		#region Windows Form Designer generated code

@@ -72,18 +72,7 @@ namespace ADOX
 					{
 						throw new COMException("File already exists: " + file, E_FAIL);
 					}
-					string existing = null;
-					using (MySqlCommand command = new MySqlCommand("SELECT SCHEMA_NAME FROM information_schema.SCHEMATA", connection))
-					using (MySqlDataReader reader = command.ExecuteReader())
-					{
-						while (reader.Read())
-						{
-							if (string.Equals(reader.GetString(0), database, StringComparison.OrdinalIgnoreCase))
-							{
-								existing = reader.GetString(0);
-							}
-						}
-					}
+					string existing = OleDbConnection.FindDatabase(connection, database);
 					if (existing != null && file == null)
 					{
 						throw new COMException("Database already exists: " + existing, E_FAIL);

@@ -16,8 +16,7 @@ namespace DevExpress.Utils
 	{
 		None = 0,
 		Numeric = 1,
-		DateTime = 2,
-		Custom = 3
+		DateTime = 2
 	}
 
 	public class FormatInfo
@@ -54,17 +53,17 @@ namespace DevExpress.XtraEditors.Controls
 		Hour24 = 0
 	}
 
+	/// <summary>
+	/// A button of an editor, kept only: the stand-in's editors show no buttons.
+	/// </summary>
 	public class EditorButton
 	{
-		readonly ButtonPredefines kind;
-
 		public EditorButton()
 		{
 		}
 
 		public EditorButton(ButtonPredefines kind)
 		{
-			this.kind = kind;
 		}
 	}
 
@@ -160,7 +159,7 @@ namespace DevExpress.XtraEditors
 		}
 	}
 
-	/// <summary>A time of day shown and typed as HH:mm (also H:mm, HHmm); Up/Down step the hour or minute under the caret.</summary>
+	/// <summary>A time of day shown and typed as HH:mm (also H:mm, HHmm).</summary>
 	public class TimeEdit : BaseEdit
 	{
 		static readonly Regex TimeText = new Regex(@"^\s*(\d{1,2})(?:[:.]?(\d{2})|:(\d))?\s*$");
@@ -191,26 +190,6 @@ namespace DevExpress.XtraEditors
 				return false;
 			value = (EditValue is DateTime ? value.Date : DateTime.Today).AddHours(h).AddMinutes(min);
 			return true;
-		}
-
-		protected override void OnKeyPress(KeyPressEventArgs e)
-		{
-			if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != ':')
-				e.Handled = true;
-			base.OnKeyPress(e);
-		}
-
-		protected override void OnKeyDown(KeyEventArgs e)
-		{
-			base.OnKeyDown(e);
-			if (e.Handled || (e.KeyCode != Keys.Up && e.KeyCode != Keys.Down))
-				return;
-			int caret = SelectionStart;
-			int step = (caret <= 2 ? 60 : 1) * (e.KeyCode == Keys.Up ? 1 : -1);
-			DateTime t = Value;
-			Time = t.Date + TimeSpan.FromMinutes(((int)t.TimeOfDay.TotalMinutes + step + 1440) % 1440);
-			SelectionStart = caret;
-			e.Handled = true;
 		}
 	}
 

@@ -296,17 +296,6 @@ namespace DevExpress.XtraTreeList
 			Selection.Add(node);
 		}
 
-		void EnsureVisible(TreeListNode node)
-		{
-			int row = VisibleRows().IndexOf(node);
-			if (row < 0 || !vBar.Visible)
-				return;
-			if (row < vBar.Value)
-				vBar.Value = row;
-			else if (row >= vBar.Value + vBar.LargeChange)
-				vBar.Value = Math.Min(vBar.Maximum - vBar.LargeChange + 1, row - vBar.LargeChange + 1);
-		}
-
 		protected override void OnResize(EventArgs e)
 		{
 			base.OnResize(e);
@@ -459,71 +448,6 @@ namespace DevExpress.XtraTreeList
 			base.OnMouseWheel(e);
 			if (vBar.Visible)
 				vBar.Value = Math.Max(0, Math.Min(vBar.Maximum - vBar.LargeChange + 1, vBar.Value - e.Delta / 40));
-		}
-
-		protected override void OnDoubleClick(EventArgs e)
-		{
-			if (focused != null && focused.HasChildren && NodeAt(PointToClient(MousePosition), out bool onButton) == focused && !onButton)
-				focused.Expanded = !focused.Expanded;
-			base.OnDoubleClick(e);
-		}
-
-		protected override bool IsInputKey(Keys keyData)
-		{
-			switch (keyData & Keys.KeyCode)
-			{
-				case Keys.Up:
-				case Keys.Down:
-				case Keys.Left:
-				case Keys.Right:
-				case Keys.Home:
-				case Keys.End:
-				case Keys.PageUp:
-				case Keys.PageDown:
-					return true;
-			}
-			return base.IsInputKey(keyData);
-		}
-
-		// Arrows, Home, End and the page keys move the focus (and a single selection); Left and
-		// Right close and open nodes.
-		protected override void OnKeyDown(KeyEventArgs e)
-		{
-			base.OnKeyDown(e);
-			if (e.Handled)
-				return;
-			List<TreeListNode> rows = VisibleRows();
-			if (rows.Count == 0)
-				return;
-			int i = rows.IndexOf(focused), page = Math.Max(1, vBar.LargeChange);
-			TreeListNode target = null;
-			switch (e.KeyCode)
-			{
-				case Keys.Up: target = rows[Math.Max(0, i - 1)]; break;
-				case Keys.Down: target = rows[Math.Min(rows.Count - 1, i + 1)]; break;
-				case Keys.Home: target = rows[0]; break;
-				case Keys.End: target = rows[rows.Count - 1]; break;
-				case Keys.PageUp: target = rows[Math.Max(0, i - page)]; break;
-				case Keys.PageDown: target = rows[Math.Min(rows.Count - 1, Math.Max(0, i) + page)]; break;
-				case Keys.Left:
-					if (focused != null && focused.Expanded)
-						focused.Expanded = false;
-					else if (focused != null)
-						target = focused.ParentNode;
-					break;
-				case Keys.Right:
-					if (focused != null && focused.HasChildren && !focused.Expanded)
-						focused.Expanded = true;
-					else if (focused != null && focused.HasChildren)
-						target = focused.Nodes[0];
-					break;
-			}
-			if (target == null)
-				return;
-			SelectOnly(target);
-			SetFocused(target);
-			EnsureVisible(target);
-			e.Handled = true;
 		}
 	}
 }

@@ -1,7 +1,8 @@
 // Stand-in for the third-party Gantt ActiveX control (cyvoTia), for this build: the chart itself,
 // a plain Windows Forms control. It paints the time scale, the tree column and the bars, and
-// raises the control's events (IphGantXEvents) through its sink for what the user does with the
-// mouse.
+// raises through its sink the control's events (IphGantXEvents) that the program handles: mouse
+// down and up, a click and a double click on a bar, a double click on the tree, a bar dragged in
+// time or to another row (with a collision), an outside drag over and drop, and the scale texts.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -21,6 +22,7 @@ namespace GanttStub
 	/// </summary>
 	public class GantChart : Control
 	{
+		internal const string NotCalled = "Not part of the Gantt stand-in: the program does not call it.";
 		const int RowHeight = 20;
 		const int Indent = 16;
 		static readonly int[] Steps = { 1, 2, 5, 10, 15, 20, 30, 60, 120, 180, 240, 360, 720, 1440, 10080, 43200 };
@@ -30,7 +32,8 @@ namespace GanttStub
 		readonly GantTreeList2Lev lists;
 		readonly VScrollBar vScroll = new VScrollBar();
 		DateTime start, stop;
-		int treeWidth = 150, scalerHeight = 36, topRow, updating;
+		readonly int treeWidth = 150, scalerHeight = 36;
+		int topRow, updating;
 		GantTime current;
 		Color gantBackColor = Color.White, gantPyjamasColor = Color.FromArgb(240, 240, 240);
 		Color font1Color = Color.Black, font2Color = Color.Black;
@@ -41,7 +44,6 @@ namespace GanttStub
 		Point downPoint, dragPoint;
 		GantTime downBar, dragBar;
 		bool dragging;
-		int lastDragEffect;
 
 		public GantChart()
 		{
@@ -91,7 +93,6 @@ namespace GanttStub
 		public int TreeWidth
 		{
 			get { return treeWidth; }
-			set { treeWidth = Math.Max(0, value); Changed(); }
 		}
 
 		/// <summary>
@@ -100,7 +101,6 @@ namespace GanttStub
 		public int ScalerHeight
 		{
 			get { return scalerHeight; }
-			set { scalerHeight = Math.Max(0, value); Changed(); }
 		}
 
 		/// <summary>
@@ -248,22 +248,16 @@ namespace GanttStub
 			return AddNode(Own(theOwningNode));
 		}
 
-		public void RemoveDataEntityTree(IphDataEntity_Tree theDataEntity)
-		{
-			if (theDataEntity == null)
-				throw new ArgumentNullException("theDataEntity");
-			RemoveNode(Own(theDataEntity));
-		}
-
 		/// <summary>
-		/// Adds a bar on the row, from Start to Start until the caller sets its times.
+		/// Adds a bar on the row, from Start to Start until the caller sets its times. The draw
+		/// layer is not used: bars that overlap on a row get lanes (see BarLayout).
 		/// </summary>
 		public IphDataEntity_GantTime AddGantTime(IphDataEntity_Tree theDataEntityTree, int theDrawLayer)
 		{
 			GantTreeNode n = Own(theDataEntityTree);
 			if (n == null)
 				throw new ArgumentNullException("theDataEntityTree");
-			GantTime t = new GantTime(this, n, theDrawLayer);
+			GantTime t = new GantTime(this, n);
 			bars.Add(t);
 			Changed();
 			return t;
@@ -362,21 +356,6 @@ namespace GanttStub
 			Changed();
 		}
 
-		internal void MoveNode(GantTreeNode n, GantTreeList to, int index)
-		{
-			if (to == null)
-				throw new ArgumentException("Not a row list of the Gantt stand-in.");
-			for (GantTreeNode p = to.Owner; p != null; p = p.Parent)
-			{
-				if (p == n)
-					throw new ArgumentException("A row cannot move below itself.");
-			}
-			n.OwnerList.Items.Remove(n);
-			to.Items.Insert(Math.Max(0, Math.Min(index, to.Items.Count)), n);
-			n.OwnerList = to;
-			Changed();
-		}
-
 		internal List<GantTreeNode> AllNodes()
 		{
 			List<GantTreeNode> r = new List<GantTreeNode>();
@@ -385,7 +364,7 @@ namespace GanttStub
 		}
 
 		/// <summary>
-		/// The rows shown, top to bottom: visible rows, sub-rows of expanded rows.
+		/// The rows shown, top to bottom: the root rows and the sub-rows of expanded rows.
 		/// </summary>
 		internal List<GantTreeNode> ShownRows()
 		{
@@ -398,8 +377,6 @@ namespace GanttStub
 		{
 			foreach (GantTreeNode n in l.Items)
 			{
-				if (shownOnly && !n.Visible)
-					continue;
 				r.Add(n);
 				if (!shownOnly || n.Expanded)
 					Walk(n.Children, r, shownOnly);
@@ -482,9 +459,9 @@ namespace GanttStub
 				int rowTop = scalerHeight + (i - topRow) * RowHeight;
 				foreach (GantTime b in list)
 				{
-					int top = rowTop + 2 + lanes[b] * h + b.TopInset;
+					int top = rowTop + 2 + lanes[b] * h;
 					int x1 = X(b.Start);
-					r.Add(new KeyValuePair<GantTime, Rectangle>(b, Rectangle.FromLTRB(x1, top, Math.Max(X(b.Stop), x1 + 2), Math.Max(top + 2, top + h - b.TopInset - b.BottomInset))));
+					r.Add(new KeyValuePair<GantTime, Rectangle>(b, Rectangle.FromLTRB(x1, top, Math.Max(X(b.Stop), x1 + 2), Math.Max(top + 2, top + h))));
 				}
 			}
 			return r;
@@ -517,18 +494,6 @@ namespace GanttStub
 			vScroll.LargeChange = fit;
 			topRow = Math.Max(0, Math.Min(topRow, rows - fit));
 			vScroll.Value = topRow;
-		}
-
-		internal void RaiseTreeNodeInfoPush(GantTreeNode n)
-		{
-			if (EventSink != null)
-				EventSink.OnTreeNodeInfoPush(null, n);
-		}
-
-		internal void RaiseGantTimeInfoPush(GantTime t)
-		{
-			if (EventSink != null)
-				EventSink.OnGantTimeInfoPush(null, t);
 		}
 		#endregion
 
@@ -600,15 +565,13 @@ namespace GanttStub
 				x += 14;
 			}
 			Rectangle r = new Rectangle(x, y, Math.Max(0, treeWidth - x - 2), RowHeight);
-			FontStyle style = (n.FontBold ? FontStyle.Bold : 0) | (n.FontItalic ? FontStyle.Italic : 0) | (n.FontUnderline ? FontStyle.Underline : 0) | (n.FontStrikeOut ? FontStyle.Strikeout : 0);
-			using (Font f = new Font(string.IsNullOrEmpty(n.FontName) ? Font.FontFamily.Name : n.FontName, Font.Size, style))
 			using (StringFormat sf = new StringFormat(StringFormatFlags.NoWrap))
 			{
 				sf.LineAlignment = StringAlignment.Center;
 				sf.Trimming = StringTrimming.EllipsisCharacter;
 				if (n.Selected)
 					g.FillRectangle(SystemBrushes.Highlight, r);
-				g.DrawString(n.Text, f, n.Selected ? SystemBrushes.HighlightText : SystemBrushes.WindowText, r, sf);
+				g.DrawString(n.Text, Font, n.Selected ? SystemBrushes.HighlightText : SystemBrushes.WindowText, r, sf);
 			}
 		}
 
@@ -626,7 +589,7 @@ namespace GanttStub
 		{
 			List<DateTime> ticks = new List<DateTime>();
 			g.FillRectangle(SystemBrushes.Control, 0, 0, ClientSize.Width, scalerHeight);
-			if (gw <= 0 || stop <= start || scalerHeight <= 0)
+			if (gw <= 0 || stop <= start)
 				return ticks;
 			int half = scalerHeight / 2;
 			g.SetClip(new Rectangle(treeWidth, 0, gw, scalerHeight));
@@ -767,8 +730,8 @@ namespace GanttStub
 		/// <summary>
 		/// A button down in the tree raises OnMouseDown (xtscTreeView) and toggles a row's +/-
 		/// button; in the time area it makes the bar under the mouse current and selected (none on
-		/// empty space), starts a drag of it (left button, row with DragEnable, bar with CanEdit)
-		/// and raises OnMouseDown (xtscGantTimes).
+		/// empty space), starts a drag of it (left button, row with DragEnable) and raises
+		/// OnMouseDown (xtscGantTimes).
 		/// </summary>
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
@@ -798,7 +761,7 @@ namespace GanttStub
 						t.Selected = t == b;
 				}
 				current = downBar = b;
-				if (b != null && e.Button == MouseButtons.Left && b.CanEdit && b.Node.Row.DragEnable)
+				if (b != null && e.Button == MouseButtons.Left && b.Node.Row.DragEnable)
 					dragBar = b;
 				Changed();
 				if (EventSink != null)
@@ -819,18 +782,11 @@ namespace GanttStub
 					Invalidate();
 				}
 			}
-			if (EventSink == null)
-				return;
-			if (InTree(e.Location))
-				EventSink.OnMouseMove(null, TxGantSubComp.xtscTreeView, VbShift(), e.X, e.Y - scalerHeight);
-			else if (InGant(e.Location))
-				EventSink.OnMouseMove(null, TxGantSubComp.xtscGantTimes, VbShift(), e.X - treeWidth, e.Y - scalerHeight);
 		}
 
 		/// <summary>
 		/// Ends a drag (see FinishDrag), then raises OnMouseUp in the part where the button went
-		/// down and, for a click without a drag, OnClickTree / OnRightClickTree, OnClickGantArea /
-		/// OnRightClickGantArea (on a bar only) or OnClickScaler.
+		/// down and, for a left click on a bar without a drag, OnClickGantArea.
 		/// </summary>
 		protected override void OnMouseUp(MouseEventArgs e)
 		{
@@ -848,26 +804,13 @@ namespace GanttStub
 			if (EventSink == null)
 				return;
 			if (InTree(downPoint))
-			{
 				EventSink.OnMouseUp(null, TxGantSubComp.xtscTreeView, VbButton(e.Button), VbShift(), e.X, e.Y - scalerHeight);
-				if (click && e.Button == MouseButtons.Left)
-					EventSink.OnClickTree(null);
-				else if (click && e.Button == MouseButtons.Right)
-					EventSink.OnRightClickTree(null, RowAt(e.Y - scalerHeight));
-			}
 			else if (InGant(downPoint))
 			{
 				EventSink.OnMouseUp(null, TxGantSubComp.xtscGantTimes, VbButton(e.Button), VbShift(), e.X - treeWidth, e.Y - scalerHeight);
-				if (click && downBar != null && bars.Contains(downBar))
-				{
-					if (e.Button == MouseButtons.Left)
-						EventSink.OnClickGantArea(null, downBar);
-					else if (e.Button == MouseButtons.Right)
-						EventSink.OnRightClickGantArea(null, downBar);
-				}
+				if (click && e.Button == MouseButtons.Left && downBar != null && bars.Contains(downBar))
+					EventSink.OnClickGantArea(null, downBar);
 			}
-			else if (click && downPoint.Y < scalerHeight)
-				EventSink.OnClickScaler(null);
 		}
 
 		/// <summary>
@@ -913,7 +856,7 @@ namespace GanttStub
 		}
 
 		/// <summary>
-		/// OnDblClickTree in the tree, OnDblClickGantArea on a bar, OnDblClickScaler on the scale.
+		/// OnDblClickTree in the tree, OnDblClickGantArea on a bar.
 		/// </summary>
 		protected override void OnMouseDoubleClick(MouseEventArgs e)
 		{
@@ -928,8 +871,6 @@ namespace GanttStub
 				if (b != null)
 					EventSink.OnDblClickGantArea(null, b);
 			}
-			else if (e.Y < scalerHeight)
-				EventSink.OnDblClickScaler(null);
 		}
 
 		protected override void OnMouseWheel(MouseEventArgs e)
@@ -946,8 +887,6 @@ namespace GanttStub
 		{
 			base.OnResize(e);
 			UpdateScroll();
-			if (EventSink != null)
-				EventSink.OnResize(null);
 		}
 		#endregion
 
@@ -962,37 +901,21 @@ namespace GanttStub
 		}
 
 		/// <summary>
-		/// A drag entering the control raises OnOLEDragEnter with the WinForms IDataObject; the
-		/// effect the handlers leave (DragDropEffects as int, none to begin with) is the drag's
-		/// effect, here and in OnOLEDragOver.
+		/// A drag over the control raises OnOLEDragOver; the effect the handlers leave
+		/// (DragDropEffects as int, none to begin with) is the drag's effect.
 		/// </summary>
-		protected override void OnDragEnter(DragEventArgs e)
-		{
-			base.OnDragEnter(e);
-			int effect = 0;
-			if (EventSink != null)
-				EventSink.OnOLEDragEnter(PartAt(e.X, e.Y), e.Data, e.KeyState, e.X, e.Y, ref effect);
-			lastDragEffect = effect;
-			e.Effect = (DragDropEffects)effect & e.AllowedEffect;
-		}
-
 		protected override void OnDragOver(DragEventArgs e)
 		{
 			base.OnDragOver(e);
-			int effect = lastDragEffect;
+			int effect = 0;
 			if (EventSink != null)
 				EventSink.OnOLEDragOver(PartAt(e.X, e.Y), e.KeyState, e.X, e.Y, ref effect);
-			lastDragEffect = effect;
 			e.Effect = (DragDropEffects)effect & e.AllowedEffect;
 		}
 
-		protected override void OnDragLeave(EventArgs e)
-		{
-			base.OnDragLeave(e);
-			if (EventSink != null)
-				EventSink.OnOLEDragLeave(-1);
-		}
-
+		/// <summary>
+		/// A drop raises OnOLEDrop with the WinForms IDataObject.
+		/// </summary>
 		protected override void OnDragDrop(DragEventArgs e)
 		{
 			base.OnDragDrop(e);

@@ -1,5 +1,6 @@
 // Stand-in for the third-party Gantt ActiveX control (cyvoTia), for this build: the rows, sub-rows,
-// bars and live row lists that the program reaches through the control's interfaces.
+// bars and live row lists that the program reaches through the control's interfaces. Members the
+// interfaces force but the program never calls throw NotSupportedException.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -9,7 +10,7 @@ namespace GanttStub
 {
 	/// <summary>
 	/// One list of tree rows: the chart's root rows or the sub-rows of one row. The list is live:
-	/// adding, deleting or removing through it changes the chart.
+	/// deleting or removing through it changes the chart.
 	/// </summary>
 	public class GantTreeList : phDataList_SchemaX, IphDataList_Tree
 	{
@@ -25,33 +26,26 @@ namespace GanttStub
 		/// <summary>
 		/// The row whose sub-rows this list holds; null for the root rows.
 		/// </summary>
-		public GantTreeNode Owner { get; private set; }
+		internal readonly GantTreeNode Owner;
 
 		public void Sort(bool theDescending)
 		{
-			Items.Sort(delegate(GantTreeNode a, GantTreeNode b)
-			{
-				int c = string.Compare(a.Text, b.Text, StringComparison.CurrentCulture);
-				return theDescending ? -c : c;
-			});
-			chart.Changed();
+			throw new NotSupportedException(GantChart.NotCalled);
 		}
 
 		public void ClearSelections()
 		{
-			foreach (GantTreeNode n in Items)
-				n.Selected = false;
+			throw new NotSupportedException(GantChart.NotCalled);
 		}
 
 		public IphDataEntity Add()
 		{
-			return chart.AddNode(Owner);
+			throw new NotSupportedException(GantChart.NotCalled);
 		}
 
 		public void Clear()
 		{
-			while (Items.Count > 0)
-				chart.RemoveNode(Items[Items.Count - 1]);
+			throw new NotSupportedException(GantChart.NotCalled);
 		}
 
 		public int Count()
@@ -73,7 +67,7 @@ namespace GanttStub
 
 		public int IndexOf(IphDataEntity theDataEntity)
 		{
-			return Items.IndexOf(theDataEntity as GantTreeNode);
+			throw new NotSupportedException(GantChart.NotCalled);
 		}
 
 		public IphDataEntity get_Items(int index)
@@ -83,17 +77,17 @@ namespace GanttStub
 
 		public IphDataEntity FindFromUserVariantReference(object theVariant)
 		{
-			return Items.Find(delegate(GantTreeNode n) { return Equals(n.UserVariantReference, theVariant); });
+			throw new NotSupportedException(GantChart.NotCalled);
 		}
 
 		public IphDataEntity FindFromUserIntegerReference(int theInt)
 		{
-			return Items.Find(delegate(GantTreeNode n) { return n.UserIntegerReference == theInt; });
+			throw new NotSupportedException(GantChart.NotCalled);
 		}
 
 		public IphDataEntity FindFromUserReference(object theDisp)
 		{
-			return Items.Find(delegate(GantTreeNode n) { return ReferenceEquals(n.UserReference, theDisp); });
+			throw new NotSupportedException(GantChart.NotCalled);
 		}
 	}
 
@@ -136,7 +130,7 @@ namespace GanttStub
 
 		public IphDataEntity FindSelected()
 		{
-			return chart.AllNodes().Find(delegate(GantTreeNode n) { return n.Selected; });
+			throw new NotSupportedException(GantChart.NotCalled);
 		}
 
 		public void SelectDataEntity(IphDataEntity theElement)
@@ -148,35 +142,22 @@ namespace GanttStub
 
 		public void SelectNext()
 		{
-			Step(1);
+			throw new NotSupportedException(GantChart.NotCalled);
 		}
 
 		public void SelectPrev()
 		{
-			Step(-1);
-		}
-
-		/// <summary>
-		/// Moves the selection to the next or previous shown row.
-		/// </summary>
-		void Step(int by)
-		{
-			List<GantTreeNode> rows = chart.ShownRows();
-			int i = rows.FindIndex(delegate(GantTreeNode n) { return n.Selected; });
-			if (i < 0 || i + by < 0 || i + by >= rows.Count)
-				return;
-			rows[i].Selected = false;
-			rows[i + by].Selected = true;
+			throw new NotSupportedException(GantChart.NotCalled);
 		}
 
 		public void Add(phDataList_SchemaX theDataList)
 		{
-			throw new NotSupportedException("The row lists belong to the chart; add rows with AddRootDataEntityTree or AddDataEntityTree.");
+			throw new NotSupportedException(GantChart.NotCalled);
 		}
 
 		public void Clear()
 		{
-			chart.ClearTree();
+			throw new NotSupportedException(GantChart.NotCalled);
 		}
 
 		public int Count()
@@ -186,19 +167,17 @@ namespace GanttStub
 
 		public void Delete(int theIndex)
 		{
-			Lists()[theIndex].Clear();
+			throw new NotSupportedException(GantChart.NotCalled);
 		}
 
 		public int IndexOf(phDataList_SchemaX theDataList)
 		{
-			return Lists().IndexOf(theDataList as GantTreeList);
+			throw new NotSupportedException(GantChart.NotCalled);
 		}
 
 		public void Remove(phDataList_SchemaX theDataList)
 		{
-			GantTreeList l = theDataList as GantTreeList;
-			if (l != null && Lists().Contains(l))
-				l.Clear();
+			throw new NotSupportedException(GantChart.NotCalled);
 		}
 
 		public phDataList_SchemaX get_DataList(int index)
@@ -208,17 +187,17 @@ namespace GanttStub
 
 		public IphDataEntity FindFromUserVariantReference(object theVariant)
 		{
-			return chart.AllNodes().Find(delegate(GantTreeNode n) { return Equals(n.UserVariantReference, theVariant); });
+			throw new NotSupportedException(GantChart.NotCalled);
 		}
 
 		public IphDataEntity FindFromUserIntegerReference(int theInt)
 		{
-			return chart.AllNodes().Find(delegate(GantTreeNode n) { return n.UserIntegerReference == theInt; });
+			throw new NotSupportedException(GantChart.NotCalled);
 		}
 
 		public IphDataEntity FindFromUserReference(object theDisp)
 		{
-			return chart.AllNodes().Find(delegate(GantTreeNode n) { return ReferenceEquals(n.UserReference, theDisp); });
+			throw new NotSupportedException(GantChart.NotCalled);
 		}
 	}
 
@@ -229,7 +208,7 @@ namespace GanttStub
 	public class GantTreeNode : phDataEntity_TreeX, IphDataEntity_Tree
 	{
 		readonly GantChart chart;
-		bool selected, expanded, visible = true;
+		bool selected, expanded;
 		string text = "";
 
 		internal GantTreeNode(GantChart chart, GantTreeList ownerList)
@@ -238,40 +217,28 @@ namespace GanttStub
 			OwnerList = ownerList;
 			Children = new GantTreeList(chart, this);
 			Row = new GantRow(chart, this);
-			CanEdit = true;
 		}
 
-		internal GantTreeList OwnerList;
+		internal readonly GantTreeList OwnerList;
 		internal readonly GantTreeList Children;
 		internal readonly GantRow Row;
 
 		/// <summary>
-		/// The row this one is a sub-row of; null for a root row.
+		/// 0 for a root row, 1 for its sub-rows and so on.
 		/// </summary>
-		public GantTreeNode Parent
+		internal int Level
 		{
-			get { return OwnerList.Owner; }
+			get { return OwnerList.Owner == null ? 0 : OwnerList.Owner.Level + 1; }
 		}
 
-		public int Level
-		{
-			get { return Parent == null ? 0 : Parent.Level + 1; }
-		}
-
-		/// <summary>
-		/// Raises OnTreeNodeInfoPush for this row.
-		/// </summary>
 		public void DoInfoPush()
 		{
-			chart.RaiseTreeNodeInfoPush(this);
+			throw new NotSupportedException(GantChart.NotCalled);
 		}
 
-		/// <summary>
-		/// Moves the row (with its sub-rows and bars) into another row list of the same chart.
-		/// </summary>
 		public void ChangeOwner(phDataList_SchemaX theNewOwner, int theIndex)
 		{
-			chart.MoveNode(this, theNewOwner as GantTreeList, theIndex);
+			throw new NotSupportedException(GantChart.NotCalled);
 		}
 
 		public bool Selected
@@ -280,19 +247,23 @@ namespace GanttStub
 			set { selected = value; chart.Changed(); }
 		}
 
-		public bool CanEdit { get; set; }
+		public bool CanEdit
+		{
+			get { throw new NotSupportedException(GantChart.NotCalled); }
+			set { throw new NotSupportedException(GantChart.NotCalled); }
+		}
 
 		public phDataList_SchemaX OwningDataList
 		{
-			get { return OwnerList; }
+			get { throw new NotSupportedException(GantChart.NotCalled); }
 		}
 
 		public object UserReference { get; set; }
 
 		public bool Visible
 		{
-			get { return visible; }
-			set { visible = value; chart.Changed(); }
+			get { throw new NotSupportedException(GantChart.NotCalled); }
+			set { throw new NotSupportedException(GantChart.NotCalled); }
 		}
 
 		public int UserIntegerReference { get; set; }
@@ -301,7 +272,7 @@ namespace GanttStub
 
 		public IphDataList_Tree SubDataList()
 		{
-			return Children;
+			throw new NotSupportedException(GantChart.NotCalled);
 		}
 
 		public string Text
@@ -323,6 +294,7 @@ namespace GanttStub
 			set { expanded = value; chart.Changed(); }
 		}
 
+		// The row texts are drawn in the chart's font: the Font* values are kept only.
 		public string FontName { get; set; }
 
 		public bool FontBold { get; set; }
@@ -370,12 +342,9 @@ namespace GanttStub
 			get { return node; }
 		}
 
-		/// <summary>
-		/// Whether the row is shown (its own and its parents' Visible and Expanded allow it).
-		/// </summary>
 		public bool Visible
 		{
-			get { return chart.ShownRows().Contains(node); }
+			get { throw new NotSupportedException(GantChart.NotCalled); }
 		}
 
 		public int DrawLayerStart { get; set; }
@@ -425,9 +394,9 @@ namespace GanttStub
 	}
 
 	/// <summary>
-	/// One text of a bar (TimeItemsTextAdd/Set/Get).
+	/// One text of a bar (TimeItemsTextAdd, TimeItemsTextSet).
 	/// </summary>
-	public class GantTimeText
+	internal class GantTimeText
 	{
 		public string Value = "";
 		public int Position;
@@ -446,29 +415,22 @@ namespace GanttStub
 		uint color;
 		internal readonly List<GantTimeText> Texts = new List<GantTimeText>();
 
-		internal GantTime(GantChart chart, GantTreeNode node, int layer)
+		internal GantTime(GantChart chart, GantTreeNode node)
 		{
 			this.chart = chart;
 			Node = node;
-			Layer = layer;
 			start = stop = chart.Start;
 			color = (uint)ColorTranslator.ToOle(System.Drawing.Color.SteelBlue);
-			CanEdit = true;
 		}
 
 		/// <summary>
 		/// The tree row the bar is on.
 		/// </summary>
-		public GantTreeNode Node { get; internal set; }
+		internal GantTreeNode Node;
 
-		internal int Layer;
-
-		/// <summary>
-		/// Raises OnGantTimeInfoPush for this bar.
-		/// </summary>
 		public void DoInfoPush()
 		{
-			chart.RaiseGantTimeInfoPush(this);
+			throw new NotSupportedException(GantChart.NotCalled);
 		}
 
 		public void ChangeOwner(phDataList_SchemaX theNewOwner, int theIndex)
@@ -482,10 +444,11 @@ namespace GanttStub
 			set { selected = value; chart.Changed(); }
 		}
 
-		/// <summary>
-		/// A bar that cannot be edited cannot be dragged.
-		/// </summary>
-		public bool CanEdit { get; set; }
+		public bool CanEdit
+		{
+			get { throw new NotSupportedException(GantChart.NotCalled); }
+			set { throw new NotSupportedException(GantChart.NotCalled); }
+		}
 
 		public phDataList_SchemaX OwningDataList
 		{
@@ -536,13 +499,14 @@ namespace GanttStub
 
 		public int ImageIndex { get; set; }
 
+		// Bars fill their lane: the insets are kept only.
 		public int TopInset { get; set; }
 
 		public int BottomInset { get; set; }
 
 		public int TimeItemsTextCount()
 		{
-			return Texts.Count;
+			throw new NotSupportedException(GantChart.NotCalled);
 		}
 
 		public void TimeItemsTextAdd()
@@ -553,17 +517,12 @@ namespace GanttStub
 
 		public void TimeItemsTextRemove(int index)
 		{
-			Texts.RemoveAt(index);
-			chart.Changed();
+			throw new NotSupportedException(GantChart.NotCalled);
 		}
 
 		public void TimeItemsTextGet(int index, ref string Value, ref int X, ref int Y, ref int FontIndex)
 		{
-			GantTimeText t = Texts[index];
-			Value = t.Value;
-			X = t.Position;
-			Y = t.Y;
-			FontIndex = t.FontIndex;
+			throw new NotSupportedException(GantChart.NotCalled);
 		}
 
 		/// <summary>

@@ -195,22 +195,7 @@ namespace System.Data.OleDb
 			current = null;
 			rows = null;
 			connection.ReaderClosed(this);
-			try
-			{
-				if (inner != null)
-				{
-					inner.Dispose();
-				}
-			}
-			catch (MySqlException e)
-			{
-				throw OleDbException.From(e, OleDbException.DB_E_ERRORSINCOMMAND);
-			}
-			finally
-			{
-				inner = null;
-				command.Dispose();
-			}
+			Release(true);
 		}
 
 		internal void ReadAhead()
@@ -228,17 +213,13 @@ namespace System.Data.OleDb
 					inner.GetValues(row);
 					rows.Enqueue(row);
 				}
-				inner.Dispose();
 			}
 			catch (MySqlException e)
 			{
+				Release(false);
 				throw OleDbException.From(e, OleDbException.DB_E_ERRORSINCOMMAND);
 			}
-			finally
-			{
-				inner = null;
-				command.Dispose();
-			}
+			Release(true);
 		}
 
 		internal void Abandon()
@@ -246,6 +227,16 @@ namespace System.Data.OleDb
 			closed = true;
 			current = null;
 			rows = null;
+			// The connection closes next anyway.
+			Release(false);
+		}
+
+		/// <summary>
+		/// Disposes the MariaDB reader and its command. A server error on the way comes back as an
+		/// OleDbException when report is true, else it is dropped.
+		/// </summary>
+		private void Release(bool report)
+		{
 			try
 			{
 				if (inner != null)
@@ -253,12 +244,18 @@ namespace System.Data.OleDb
 					inner.Dispose();
 				}
 			}
-			catch (MySqlException)
+			catch (MySqlException e)
 			{
-				// The connection closes next anyway.
+				if (report)
+				{
+					throw OleDbException.From(e, OleDbException.DB_E_ERRORSINCOMMAND);
+				}
 			}
-			inner = null;
-			command.Dispose();
+			finally
+			{
+				inner = null;
+				command.Dispose();
+			}
 		}
 
 		private object Value(int ordinal)

@@ -30,11 +30,6 @@ namespace System.Data.OleDb
 		{
 		}
 
-		public OleDbConnection(string connectionString)
-		{
-			ConnectionString = connectionString;
-		}
-
 		public string ConnectionString
 		{
 			get
@@ -117,7 +112,8 @@ namespace System.Data.OleDb
 				}
 				if (database.Length > 0)
 				{
-					connection.ChangeDatabase(FindDatabase(connection, database));
+					// An unknown name goes to the server as it is, which answers "Unknown database".
+					connection.ChangeDatabase(FindDatabase(connection, database) ?? database);
 				}
 			}
 			catch (MySqlException e)
@@ -239,7 +235,11 @@ namespace System.Data.OleDb
 			}
 		}
 
-		private static string FindDatabase(MySqlConnection connection, string name)
+		/// <summary>
+		/// The server's database of that name: the one written alike, else the first that matches
+		/// without regard to case; null when there is none.
+		/// </summary>
+		internal static string FindDatabase(MySqlConnection connection, string name)
 		{
 			string match = null;
 			using (MySqlCommand command = new MySqlCommand("SELECT SCHEMA_NAME FROM information_schema.SCHEMATA", connection))
@@ -258,8 +258,7 @@ namespace System.Data.OleDb
 					}
 				}
 			}
-			// An unknown name goes to the server as it is, which answers "Unknown database".
-			return match == null ? name : match;
+			return match;
 		}
 
 		/// <summary>

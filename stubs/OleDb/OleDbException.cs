@@ -87,11 +87,6 @@ namespace System.Data.OleDb
 				return sqlState;
 			}
 		}
-
-		public override string ToString()
-		{
-			return message;
-		}
 	}
 
 	public sealed class OleDbErrorCollection

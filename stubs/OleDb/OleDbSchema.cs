@@ -1,7 +1,9 @@
 // Stand-in for System.Data.OleDb.OleDbSchemaGuid and the schema rowsets of
 // OleDbConnection.GetOleDbSchemaTable, for this build: the OLE DB rowsets the program reads
 // (Tables, Columns, Indexes, Procedures), answered from MariaDB's information_schema of the
-// current database under the OLE DB column names.
+// current database with the OLE DB columns the program reads (and the one it restricts on), under
+// their OLE DB names. The only restriction taken is the one the program fills: the table type of
+// Tables, the table name of Columns.
 using System;
 using System.Data;
 using MySqlConnector;
@@ -24,58 +26,48 @@ namespace System.Data.OleDb
 			public string Sql;
 			public string[] Names;
 			public Type[] Types;
-			// The column that each OLE DB restriction, in its order, applies to.
-			public int[] Restrictions;
+			// The position of the one OLE DB restriction taken (-1: none), and the column it applies to.
+			public int Restriction = -1;
+			public int Column;
 		}
 
-		// MariaDB has no schemas inside a database: the catalog and the schema are both the
-		// database (information_schema's TABLE_SCHEMA).
 		private static readonly Rowset Tables = new Rowset
 		{
-			Sql = "SELECT TABLE_SCHEMA, TABLE_SCHEMA, TABLE_NAME, "
-				+ "CASE TABLE_TYPE WHEN 'BASE TABLE' THEN 'TABLE' ELSE TABLE_TYPE END AS T, TABLE_COMMENT, CREATE_TIME, UPDATE_TIME "
+			Sql = "SELECT TABLE_NAME, CASE TABLE_TYPE WHEN 'BASE TABLE' THEN 'TABLE' ELSE TABLE_TYPE END AS T "
 				+ "FROM information_schema.TABLES WHERE TABLE_SCHEMA = DATABASE() ORDER BY T, TABLE_NAME",
-			Names = new string[] { "TABLE_CATALOG", "TABLE_SCHEMA", "TABLE_NAME", "TABLE_TYPE", "DESCRIPTION", "DATE_CREATED", "DATE_MODIFIED" },
-			Types = new Type[] { typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(DateTime), typeof(DateTime) },
-			Restrictions = new int[] { 0, 1, 2, 3 }
+			Names = new string[] { "TABLE_NAME", "TABLE_TYPE" },
+			Types = new Type[] { typeof(string), typeof(string) },
+			// TABLE_CATALOG, TABLE_SCHEMA, TABLE_NAME, TABLE_TYPE
+			Restriction = 3,
+			Column = 1
 		};
 
+		// MariaDB has no schemas inside a database: the schema is the database (TABLE_SCHEMA).
 		private static readonly Rowset Columns = new Rowset
 		{
-			Sql = "SELECT TABLE_SCHEMA, TABLE_SCHEMA, TABLE_NAME, COLUMN_NAME, ORDINAL_POSITION, IS_NULLABLE = 'YES', "
-				+ "CHARACTER_MAXIMUM_LENGTH, CHARACTER_OCTET_LENGTH, NUMERIC_PRECISION, NUMERIC_SCALE, COLUMN_TYPE, COLLATION_NAME, COLUMN_COMMENT "
+			Sql = "SELECT TABLE_SCHEMA, TABLE_NAME, COLUMN_NAME, CHARACTER_MAXIMUM_LENGTH, NUMERIC_PRECISION "
 				+ "FROM information_schema.COLUMNS WHERE TABLE_SCHEMA = DATABASE() ORDER BY TABLE_NAME, ORDINAL_POSITION",
-			Names = new string[] { "TABLE_CATALOG", "TABLE_SCHEMA", "TABLE_NAME", "COLUMN_NAME", "ORDINAL_POSITION", "IS_NULLABLE",
-				"CHARACTER_MAXIMUM_LENGTH", "CHARACTER_OCTET_LENGTH", "NUMERIC_PRECISION", "NUMERIC_SCALE", "TYPE_NAME", "COLLATION_NAME", "DESCRIPTION" },
-			Types = new Type[] { typeof(string), typeof(string), typeof(string), typeof(string), typeof(long), typeof(bool),
-				typeof(long), typeof(long), typeof(int), typeof(short), typeof(string), typeof(string), typeof(string) },
-			Restrictions = new int[] { 0, 1, 2, 3 }
+			Names = new string[] { "TABLE_SCHEMA", "TABLE_NAME", "COLUMN_NAME", "CHARACTER_MAXIMUM_LENGTH", "NUMERIC_PRECISION" },
+			Types = new Type[] { typeof(string), typeof(string), typeof(string), typeof(long), typeof(int) },
+			// TABLE_CATALOG, TABLE_SCHEMA, TABLE_NAME, COLUMN_NAME
+			Restriction = 2,
+			Column = 1
 		};
 
 		// One row per column of each index, as OLE DB has it; the primary key's index is PRIMARY.
 		private static readonly Rowset Indexes = new Rowset
 		{
-			Sql = "SELECT TABLE_SCHEMA, TABLE_SCHEMA, TABLE_NAME, INDEX_SCHEMA, INDEX_SCHEMA, INDEX_NAME, INDEX_NAME = 'PRIMARY', NON_UNIQUE = 0, "
-				+ "CASE INDEX_TYPE WHEN 'BTREE' THEN 1 WHEN 'HASH' THEN 2 ELSE 4 END, SEQ_IN_INDEX, COLUMN_NAME, CARDINALITY "
-				+ "FROM information_schema.STATISTICS WHERE TABLE_SCHEMA = DATABASE() ORDER BY NON_UNIQUE, TABLE_NAME, INDEX_NAME, SEQ_IN_INDEX",
-			Names = new string[] { "TABLE_CATALOG", "TABLE_SCHEMA", "TABLE_NAME", "INDEX_CATALOG", "INDEX_SCHEMA", "INDEX_NAME", "PRIMARY_KEY", "UNIQUE",
-				"TYPE", "ORDINAL_POSITION", "COLUMN_NAME", "CARDINALITY" },
-			Types = new Type[] { typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(string), typeof(bool), typeof(bool),
-				typeof(int), typeof(long), typeof(string), typeof(long) },
-			// TABLE_CATALOG, TABLE_SCHEMA, INDEX_NAME, TYPE, TABLE_NAME
-			Restrictions = new int[] { 0, 1, 5, 8, 2 }
+			Sql = "SELECT INDEX_NAME FROM information_schema.STATISTICS WHERE TABLE_SCHEMA = DATABASE() "
+				+ "ORDER BY NON_UNIQUE, TABLE_NAME, INDEX_NAME, SEQ_IN_INDEX",
+			Names = new string[] { "INDEX_NAME" },
+			Types = new Type[] { typeof(string) }
 		};
 
-		// PROCEDURE_TYPE: 2 a procedure, 3 a function (DB_PT_PROCEDURE, DB_PT_FUNCTION).
 		private static readonly Rowset Procedures = new Rowset
 		{
-			Sql = "SELECT ROUTINE_SCHEMA, ROUTINE_SCHEMA, ROUTINE_NAME, CASE ROUTINE_TYPE WHEN 'PROCEDURE' THEN 2 WHEN 'FUNCTION' THEN 3 ELSE 1 END, "
-				+ "ROUTINE_DEFINITION, ROUTINE_COMMENT, CREATED, LAST_ALTERED "
-				+ "FROM information_schema.ROUTINES WHERE ROUTINE_SCHEMA = DATABASE() ORDER BY ROUTINE_NAME",
-			Names = new string[] { "PROCEDURE_CATALOG", "PROCEDURE_SCHEMA", "PROCEDURE_NAME", "PROCEDURE_TYPE", "PROCEDURE_DEFINITION", "DESCRIPTION",
-				"DATE_CREATED", "DATE_MODIFIED" },
-			Types = new Type[] { typeof(string), typeof(string), typeof(string), typeof(short), typeof(string), typeof(string), typeof(DateTime), typeof(DateTime) },
-			Restrictions = new int[] { 0, 1, 2, 3 }
+			Sql = "SELECT ROUTINE_NAME FROM information_schema.ROUTINES WHERE ROUTINE_SCHEMA = DATABASE() ORDER BY ROUTINE_NAME",
+			Names = new string[] { "PROCEDURE_NAME" },
+			Types = new Type[] { typeof(string) }
 		};
 
 		public static DataTable Read(MySqlConnection connection, MySqlTransaction transaction, Guid schema, object[] restrictions)
@@ -106,9 +98,18 @@ namespace System.Data.OleDb
 			{
 				throw new ArgumentException("The " + schema.ToString() + " OleDbSchemaGuid is not a supported schema.");
 			}
-			if (restrictions != null && restrictions.Length > rowset.Restrictions.Length)
+			string wanted = null;
+			for (int i = 0; restrictions != null && i < restrictions.Length; i++)
 			{
-				throw new ArgumentException("More restrictions were provided than the requested schema ('" + name + "') supports.");
+				if (restrictions[i] == null || restrictions[i] is DBNull)
+				{
+					continue;
+				}
+				if (i != rowset.Restriction)
+				{
+					throw new ArgumentException("Restriction " + i + " of the '" + name + "' schema is not supported.");
+				}
+				wanted = Convert.ToString(restrictions[i], System.Globalization.CultureInfo.InvariantCulture);
 			}
 
 			DataTable table = new DataTable(name);
@@ -125,7 +126,7 @@ namespace System.Data.OleDb
 					while (reader.Read())
 					{
 						reader.GetValues(values);
-						if (!Matches(values, rowset.Restrictions, restrictions))
+						if (wanted != null && !string.Equals(wanted, Convert.ToString(values[rowset.Column], System.Globalization.CultureInfo.InvariantCulture), StringComparison.OrdinalIgnoreCase))
 						{
 							continue;
 						}
@@ -143,28 +144,6 @@ namespace System.Data.OleDb
 				throw OleDbException.From(e, OleDbException.E_FAIL);
 			}
 			return table;
-		}
-
-		private static bool Matches(object[] values, int[] columns, object[] restrictions)
-		{
-			if (restrictions == null)
-			{
-				return true;
-			}
-			for (int i = 0; i < restrictions.Length; i++)
-			{
-				if (restrictions[i] == null || restrictions[i] is DBNull)
-				{
-					continue;
-				}
-				string wanted = Convert.ToString(restrictions[i], System.Globalization.CultureInfo.InvariantCulture);
-				string value = Convert.ToString(values[columns[i]], System.Globalization.CultureInfo.InvariantCulture);
-				if (!string.Equals(wanted, value, StringComparison.OrdinalIgnoreCase))
-				{
-					return false;
-				}
-			}
-			return true;
 		}
 	}
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Reflection;
 using System.Windows.Forms;
 using ClassManager;
 using Xunit;
@@ -13,7 +12,7 @@ namespace ClassManager.Tests
 	/// the handler here does what FrmMain's handler does (opens the edit window with Show instead
 	/// of ShowDialog, or stores what the edit window hands over and refreshes the list), and the
 	/// edit window's OK is pressed. Every path taken here passes its checks, so none opens a
-	/// message box.
+	/// message box, except the clean-up's confirmation, answered by TestForms.Dialogs.
 	/// </summary>
 	public class ComponentWindowTests
 	{
@@ -21,19 +20,9 @@ namespace ClassManager.Tests
 		readonly DataCache DC = DataCache.GetInstance();
 		int CC;
 
-		static object Get(object o, string name)
-		{
-			return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-		}
-
-		static void Call(object o, string name)
-		{
-			o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
-		}
-
 		static void Fill(object form, string box, string text)
 		{
-			((TextBox)Get(form, box)).Text = text;
+			((TextBox)TestForms.Field(form, box)).Text = text;
 		}
 
 		/// <summary>
@@ -41,7 +30,7 @@ namespace ClassManager.Tests
 		/// </summary>
 		static string[] Rows(object form, string list)
 		{
-			ListView view = (ListView)Get(form, list);
+			ListView view = (ListView)TestForms.Field(form, list);
 			string[] rows = new string[view.Items.Count];
 			for (int i = 0; i < rows.Length; i++)
 			{
@@ -55,7 +44,7 @@ namespace ClassManager.Tests
 
 		static void Select(object form, string list, int row)
 		{
-			((ListView)Get(form, list)).Items[row].Selected = true;
+			((ListView)TestForms.Field(form, list)).Items[row].Selected = true;
 		}
 
 		Grupping RoomGroup(string name)
@@ -138,12 +127,12 @@ namespace ClassManager.Tests
 			FrmEditClassRoom[] edit = new FrmEditClassRoom[1];
 			FrmClassRoom list = RoomWindow(rooms, groups, edit);
 
-			Call(list, "buttonAdd_Click");
+			TestForms.CallHandler(list, "buttonAdd_Click");
 			Assert.Equal("Classroom", edit[0].Text);
 			Fill(edit[0], "textName", "Room 7");
 			Fill(edit[0], "textAltKey", "R7");
-			((ComboBox)Get(edit[0], "comboBoxGrupping")).SelectedIndex = 1;
-			Call(edit[0], "buttonOK_Click");
+			((ComboBox)TestForms.Field(edit[0], "comboBoxGrupping")).SelectedIndex = 1;
+			TestForms.CallHandler(edit[0], "buttonOK_Click");
 
 			Assert.Equal(new[] { "Room 7|R7|Building B" }, Rows(list, "listViewView"));
 			db.ReadClassRoom(stored);
@@ -152,10 +141,10 @@ namespace ClassManager.Tests
 			Assert.Equal(((Grupping)groups[1]).ID, room.GroupNameID);
 
 			Select(list, "listViewView", 0);
-			Call(list, "buttonEdit_Click");
-			Assert.Equal(1, ((ComboBox)Get(edit[0], "comboBoxGrupping")).SelectedIndex);
+			TestForms.CallHandler(list, "buttonEdit_Click");
+			Assert.Equal(1, ((ComboBox)TestForms.Field(edit[0], "comboBoxGrupping")).SelectedIndex);
 			Fill(edit[0], "textName", "Room 8");
-			Call(edit[0], "buttonOK_Click");
+			TestForms.CallHandler(edit[0], "buttonOK_Click");
 
 			Assert.Equal(new[] { "Room 8|R7|Building B" }, Rows(list, "listViewView"));
 			stored.Clear();
@@ -188,7 +177,7 @@ namespace ClassManager.Tests
 
 			FrmClassRoom roomList = RoomWindow(rooms, groups, new FrmEditClassRoom[1]);
 			Select(roomList, "listViewView", 0);
-			Call(roomList, "buttonDelete_Click");
+			TestForms.CallHandler(roomList, "buttonDelete_Click");
 			Assert.Empty(Rows(roomList, "listViewView"));
 			db.ReadClassRoom(stored);
 			Assert.Empty(stored);
@@ -205,7 +194,7 @@ namespace ClassManager.Tests
 			groupList.DoInit(groups, GrouppingRecordType.ClassRoom);
 			groupList.Show();
 			Select(groupList, "listViewView", 0);
-			Call(groupList, "buttonDelete_Click");
+			TestForms.CallHandler(groupList, "buttonDelete_Click");
 			Assert.Empty(Rows(groupList, "listViewView"));
 			db.ReadClassRoomGroup(stored);
 			Assert.True(((Grupping)Assert.Single(stored)).IsDefault);
@@ -213,6 +202,10 @@ namespace ClassManager.Tests
 			groupList.Close();
 		}
 
+		/// <summary>
+		/// Each kind takes its own path: its column sizes, caption and icon in FrmEditGrupping, its
+		/// table in FrmMain's handler.
+		/// </summary>
 		[Fact]
 		public void ClassRoomGroupAndCourseGroupAreAdded()
 		{
@@ -234,7 +227,7 @@ namespace ClassManager.Tests
 				edit.Show();
 				Fill(edit, "textName", "Group " + type);
 				Fill(edit, "textBoxAltKey", "G" + (int)type);
-				Call(edit, "buttonOK_Click");
+				TestForms.CallHandler(edit, "buttonOK_Click");
 			}
 			// The sample database holds a default group of each kind.
 			ArrayList rooms = new ArrayList(), courses = new ArrayList();
@@ -274,16 +267,16 @@ namespace ClassManager.Tests
 			edit.DoInit(terms, -1, db.BaseSize);
 			edit.EditPeriod(new Period(), BaseStatus.New);
 			edit.Show();
-			Button ok = (Button)Get(edit, "buttonOK");
-			ok.PerformClick();
+			Button ok = (Button)TestForms.Field(edit, "buttonOK");
+			TestForms.ClickButton(edit, "buttonOK");
 			Assert.False(ok.Enabled);
 			Assert.Empty(terms);
 
 			Fill(edit, "textName", "Spring");
 			DateTime end = DateTime.Today.AddDays(90);
-			((MonthCalendar)Get(edit, "monthCalendarTo")).SetDate(end);
+			((MonthCalendar)TestForms.Field(edit, "monthCalendarTo")).SetDate(end);
 			Assert.True(ok.Enabled);
-			Call(edit, "buttonOK_Click");
+			TestForms.CallHandler(edit, "buttonOK_Click");
 
 			db.ReadPeriod(stored);
 			Period term = (Period)Assert.Single(stored);
@@ -294,6 +287,10 @@ namespace ClassManager.Tests
 			list.Close();
 		}
 
+		/// <summary>
+		/// Each kind takes its own path: its tables, column sizes, caption and icon, and what the
+		/// third login box holds.
+		/// </summary>
 		[Fact]
 		public void TeacherAndStudentAreAdded()
 		{
@@ -321,10 +318,11 @@ namespace ClassManager.Tests
 				};
 				list.DoInit(people, new ArrayList(), -1, type);
 				list.Show();
-				Call(list, "buttonAdd_Click");
+				TestForms.CallHandler(list, "buttonAdd_Click");
 				Fill(edit, "textName", type + " One");
 				Fill(edit, "textWinLoginName", "login" + (int)type);
-				Call(edit, "buttonOK_Click");
+				Fill(edit, "textTeacherProfile", "third" + (int)type);
+				TestForms.CallHandler(edit, "buttonOK_Click");
 				Assert.StartsWith(type + " One|", Assert.Single(Rows(list, "listViewView")));
 				list.Close();
 			}
@@ -334,6 +332,9 @@ namespace ClassManager.Tests
 			DC.ReadStuTea(students, StuTeaRecordType.Student);
 			Assert.Equal("login1", ((StuTea)Assert.Single(teachers)).WinLoginName);
 			Assert.Equal("Student One", ((StuTea)Assert.Single(students)).Name);
+			// The third login box is the teacher's profile, the student's own login name.
+			Assert.Equal("third1", ((StuTea)teachers[0]).TeacherProfile);
+			Assert.Equal("third0", ((StuTea)students[0]).StudentLoginName);
 		}
 
 		[Fact]
@@ -353,14 +354,14 @@ namespace ClassManager.Tests
 			};
 			list.DoInit(StuTeaRecordType.Student);
 			list.Show();
-			Call(list, "buttonAdd_Click");
+			TestForms.CallHandler(list, "buttonAdd_Click");
 			Assert.Equal("Student Group", edit.Text);
 			Assert.Equal(2, Rows(edit, "listViewAvailable").Length);
 			Fill(edit, "textName", "Class 1a");
 			Fill(edit, "textAltInfo", "first year");
 			Select(edit, "listViewAvailable", 0);
-			Call(edit, "menuItemAdd_Click");
-			Call(edit, "buttonOK_Click");
+			TestForms.CallHandler(edit, "menuItemAdd_Click");
+			TestForms.CallHandler(edit, "buttonOK_Click");
 			Assert.Equal(new[] { "Class 1a||first year" }, Rows(list, "listViewView"));
 
 			DC.ClearAll();
@@ -373,10 +374,10 @@ namespace ClassManager.Tests
 			// Opened again, the window splits the students into the member and the rest.
 			list.DoFillGrid(true);
 			Select(list, "listViewView", 0);
-			Call(list, "buttonEdit_Click");
+			TestForms.CallHandler(list, "buttonEdit_Click");
 			Assert.Equal(new[] { "Anna|||anna||" }, Rows(edit, "listViewInGroup"));
 			Assert.Equal(new[] { "Bob|||bob||" }, Rows(edit, "listViewAvailable"));
-			Call(edit, "buttonCancel_Click");
+			TestForms.CallHandler(edit, "buttonCancel_Click");
 			list.Close();
 		}
 
@@ -415,15 +416,15 @@ namespace ClassManager.Tests
 			Assert.True(edit.EditCourse(new Course(), BaseStatus.New, term.ID));
 			edit.Show();
 			Fill(edit, "textCourseName", "French");
-			((ComboBox)Get(edit, "comboBoxGrupping")).SelectedIndex = 0;
+			((ComboBox)TestForms.Field(edit, "comboBoxGrupping")).SelectedIndex = 0;
 			foreach (string who in new[] { "Student", "Teacher" })
 			{
-				DevExpress.XtraTreeList.TreeList available = (DevExpress.XtraTreeList.TreeList)Get(edit, "treeListAv" + who);
-				available.Selection.Add((DevExpress.XtraTreeList.Nodes.TreeListNode)Get(edit, "gAv" + who + "RootNode"));
-				Call(edit, "menuItemAv" + who + "Add_Click");
+				DevExpress.XtraTreeList.TreeList available = (DevExpress.XtraTreeList.TreeList)TestForms.Field(edit, "treeListAv" + who);
+				available.Selection.Add((DevExpress.XtraTreeList.Nodes.TreeListNode)TestForms.Field(edit, "gAv" + who + "RootNode"));
+				TestForms.CallHandler(edit, "menuItemAv" + who + "Add_Click");
 			}
-			((ComboBox)Get(edit, "comboBoxTeacher")).SelectedIndex = 0;
-			Call(edit, "buttonOK_Click");
+			((ComboBox)TestForms.Field(edit, "comboBoxTeacher")).SelectedIndex = 0;
+			TestForms.CallHandler(edit, "buttonOK_Click");
 
 			DC.ClearAll();
 			ArrayList stored = new ArrayList(), inCourse = new ArrayList();
@@ -440,8 +441,8 @@ namespace ClassManager.Tests
 		}
 
 		/// <summary>
-		/// FrmCleanUp offers only closed terms. Its button asks for confirmation in a message box
-		/// first, so the test runs what the button runs after OK.
+		/// FrmCleanUp offers only closed terms; its button, confirmed with OK, deletes the chosen
+		/// term with its courses.
 		/// </summary>
 		[Fact]
 		public void ClosedTermIsCleanedUp()
@@ -451,9 +452,7 @@ namespace ClassManager.Tests
 			Course course = new Course();
 			course.Name = "Latin";
 			course.PeriodID = old.ID;
-			ArrayList courseGroups = new ArrayList();
-			db.ReadCourseGroup(courseGroups);
-			course.GroupNameID = ((Grupping)courseGroups[0]).ID;
+			course.GroupNameID = TestDatabase.CourseGroup.ID;
 			db.BeginTransAction();
 			DC.InsertCourse(course);
 			db.CommitTransAction(out CC);
@@ -469,24 +468,23 @@ namespace ClassManager.Tests
 			FrmCleanUp cleanUp = new FrmCleanUp();
 			cleanUp.DoInit(terms);
 			cleanUp.Show();
-			ComboBox offered = (ComboBox)Get(cleanUp, "comboBoxTerm");
+			ComboBox offered = (ComboBox)TestForms.Field(cleanUp, "comboBoxTerm");
 			Assert.Equal("2020", Assert.Single(offered.Items).ToString());
-			Assert.True(((Button)Get(cleanUp, "buttonCleanUp")).Enabled);
-
-			Period chosen = (Period)((ComboItem)offered.SelectedItem).GetData();
-			ArrayList inTerm = new ArrayList();
-			db._ReadCourse(chosen.ID, inTerm);
-			foreach (Course c in inTerm)
-				Assert.True(db.CleanupCourse(c.ID));
-			chosen.BaseStatus = BaseStatus.Deleted;
-			Assert.True(db.InsertPeriod(chosen));
+			Assert.True(((Button)TestForms.Field(cleanUp, "buttonCleanUp")).Enabled);
+			using (TestForms.Dialogs dialogs = new TestForms.Dialogs(delegate(Form f) { return false; }))
+			{
+				TestForms.ClickButton(cleanUp, "buttonCleanUp");
+				Assert.Equal(new[] { Language.GetInstance().Get("FrmCleanup_Mesg_DoCleanup_Cap") }, dialogs.Messages.ToArray());
+			}
 
 			terms.Clear();
 			db.ReadPeriod(terms);
 			Assert.Equal(open.ID, ((Period)Assert.Single(terms)).ID);
-			inTerm.Clear();
+			ArrayList inTerm = new ArrayList();
 			db._ReadCourse(old.ID, inTerm);
 			Assert.Empty(inTerm);
+			Assert.Empty(offered.Items);
+			Assert.False(((Button)TestForms.Field(cleanUp, "buttonCleanUp")).Enabled);
 			cleanUp.Close();
 		}
 	}

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using ClassManager;
 using DevExpress.XtraTreeList.Nodes;
@@ -15,83 +14,6 @@ namespace ClassManager.Tests
 	/// </summary>
 	public class FrmMainTests
 	{
-		/// <summary>
-		/// Answers the modal windows the program opens while a step runs: a message box is
-		/// answered Yes and its caption kept; any other window goes to the given action.
-		/// </summary>
-		sealed class Dialogs : IDisposable
-		{
-			readonly Timer timer = new Timer();
-			readonly Func<Form, bool> answer;
-			readonly List<Form> busy = new List<Form>();
-			public readonly List<string> Messages = new List<string>();
-
-			public Dialogs(Func<Form, bool> answer)
-			{
-				this.answer = answer;
-				timer.Interval = 100;
-				timer.Tick += Tick;
-				timer.Start();
-			}
-
-			void Tick(object sender, EventArgs e)
-			{
-				Form[] open = new Form[Application.OpenForms.Count];
-				((ICollection)Application.OpenForms).CopyTo(open, 0);
-				foreach (Form f in open)
-				{
-					if (!f.Visible || !f.Modal || busy.Contains(f))
-						continue;
-					if (f.GetType().Name == "MessageBoxForm")
-					{
-						Messages.Add(f.Text);
-						f.DialogResult = DialogResult.Yes;
-						continue;
-					}
-					// Answered from the window's own queue: an answer that opens the next window
-					// waits there, and the timer, which does not tick inside its own tick, goes on.
-					busy.Add(f);
-					Form form = f;
-					f.BeginInvoke((MethodInvoker)delegate
-					{
-						if (!answer(form))
-						{
-							Messages.Add("unexpected window " + form.GetType().Name);
-							form.Close();
-						}
-						busy.Remove(form);
-					});
-				}
-			}
-
-			public void Dispose()
-			{
-				timer.Dispose();
-			}
-		}
-
-		static object Get(object o, string name)
-		{
-			return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-		}
-
-		/// <summary>
-		/// Clicks a button of a window, bringing its tab to the front first as a user would.
-		/// </summary>
-		static void Click(object form, string button)
-		{
-			Button b = (Button)Get(form, button);
-			for (Control c = b.Parent; c != null; c = c.Parent)
-				if (c is TabPage)
-					((TabControl)c.Parent).SelectedTab = (TabPage)c;
-			b.PerformClick();
-		}
-
-		static void Raise(Control control, string method, EventArgs e)
-		{
-			typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
-		}
-
 		[Fact]
 		public void FirstStartWithoutDatabaseEndsInSetupAndFirstTerm()
 		{
@@ -102,15 +24,15 @@ namespace ClassManager.Tests
 			System.IO.File.Delete(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Lanlevik Data", "SCLS", "ClassSrv.mdb"));
 			Queue<string> setup = new Queue<string>(new string[] { "buttonTestDatabase", "buttonConfigExecSQL", "buttonOK" });
 			FrmMain main;
-			using (Dialogs dialogs = new Dialogs(delegate(Form f)
+			using (TestForms.Dialogs dialogs = new TestForms.Dialogs(delegate(Form f)
 			{
 				if (f is FrmDatabaseConfig && setup.Count > 0)
-					Click(f, setup.Dequeue());
+					TestForms.ClickButton(f, setup.Dequeue());
 				else if (f is FrmEditPeriod)
 				{
-					((TextBox)Get(f, "textName")).Text = "Term 1";
-					((MonthCalendar)Get(f, "monthCalendarTo")).SetDate(DateTime.Today.AddDays(120));
-					Click(f, "buttonOK");
+					((TextBox)TestForms.Field(f, "textName")).Text = "Term 1";
+					((MonthCalendar)TestForms.Field(f, "monthCalendarTo")).SetDate(DateTime.Today.AddDays(120));
+					TestForms.ClickButton(f, "buttonOK");
 				}
 				else
 					return false;
@@ -123,14 +45,14 @@ namespace ClassManager.Tests
 			}
 			Assert.Empty(setup);
 			Assert.True(db.UsingTestDatabase());
-			ComboBox terms = (ComboBox)Get(main, "comboBoxPeriod");
+			ComboBox terms = (ComboBox)TestForms.Field(main, "comboBoxPeriod");
 			Assert.Equal("Term 1", terms.Text);
 			// The term's colours show the term was taken up by the chart.
-			Assert.Equal(Color.FromArgb(200, 200, 200), ((AxcyvoTia.AxphGantX)Get(main, "axphGantX1")).GantBackColor);
+			Assert.Equal(Color.FromArgb(200, 200, 200), ((AxcyvoTia.AxphGantX)TestForms.Field(main, "axphGantX1")).GantBackColor);
 			ArrayList groups = new ArrayList();
 			db.ReadClassRoomGroup(groups);
 			Assert.Equal("Default", ((Grupping)Assert.Single(groups)).Name);
-			Assert.True(((MenuItem)Get(main, "menuItemClassRoomView")).Enabled);
+			Assert.True(((MenuItem)TestForms.Field(main, "menuItemClassRoomView")).Enabled);
 			main.Close();
 			main.Dispose();
 		}
@@ -170,8 +92,8 @@ namespace ClassManager.Tests
 
 				Main = new FrmMain();
 				Main.Show();
-				Chart = (AxcyvoTia.AxphGantX)Get(Main, "axphGantX1");
-				((MonthCalendar)Get(Main, "monthCalendar1")).SetDate(Day);
+				Chart = (AxcyvoTia.AxphGantX)TestForms.Field(Main, "axphGantX1");
+				((MonthCalendar)TestForms.Field(Main, "monthCalendar1")).SetDate(Day);
 			}
 
 			/// <summary>
@@ -179,13 +101,7 @@ namespace ClassManager.Tests
 			/// </summary>
 			public Point At(ClassRoom room, int hour, int minute)
 			{
-				int y = 0, x = 0;
-				while (y < 500 && (Chart.DataEntityFromYTree(y) == null || Chart.DataEntityFromYTree(y).UserIntegerReference != room.ID))
-					y++;
-				DateTime time = Day.AddHours(hour).AddMinutes(minute);
-				while (x < 2000 && DateTime.FromOADate(Chart.PixelToDate(x)) < time)
-					x++;
-				return new Point(x + Chart.TreeWidth, y + 8 + Chart.ScalerHeight);
+				return TestForms.ChartPoint(Chart, delegate(cyvoTia.IphDataEntity_Tree row) { return row.UserIntegerReference == room.ID; }, Day.AddHours(hour).AddMinutes(minute));
 			}
 
 			/// <summary>
@@ -194,12 +110,12 @@ namespace ClassManager.Tests
 			public void Drop(ClassRoom room, int hour, int minute)
 			{
 				// The course list holds the course under its group.
-				TreeListNode node = ((DevExpress.XtraTreeList.TreeList)Get(Main, "treeListCourse")).Nodes[0].Nodes[0];
+				TreeListNode node = ((DevExpress.XtraTreeList.TreeList)TestForms.Field(Main, "treeListCourse")).Nodes[0].Nodes[0];
 				Assert.Equal(Course.ID, ((Course)node.Tag).ID);
 				DataObject data = new DataObject();
 				data.SetData(typeof(TreeListNode), node);
 				Point p = Chart.PointToScreen(At(room, hour, minute));
-				Raise(Chart, "OnDragDrop", new DragEventArgs(data, 0, p.X, p.Y, DragDropEffects.Copy, DragDropEffects.Copy));
+				TestForms.Raise(Chart, "OnDragDrop", new DragEventArgs(data, 0, p.X, p.Y, DragDropEffects.Copy, DragDropEffects.Copy));
 			}
 
 			/// <summary>
@@ -207,10 +123,10 @@ namespace ClassManager.Tests
 			/// </summary>
 			public void Drag(Point from, Point to)
 			{
-				Raise(Chart, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, from.X, from.Y, 0));
-				Raise(Chart, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, (from.X + to.X) / 2, (from.Y + to.Y) / 2, 0));
-				Raise(Chart, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, to.X, to.Y, 0));
-				Raise(Chart, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, to.X, to.Y, 0));
+				TestForms.Raise(Chart, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, from.X, from.Y, 0));
+				TestForms.Raise(Chart, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, (from.X + to.X) / 2, (from.Y + to.Y) / 2, 0));
+				TestForms.Raise(Chart, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, to.X, to.Y, 0));
+				TestForms.Raise(Chart, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, to.X, to.Y, 0));
 			}
 
 			/// <summary>
@@ -233,7 +149,7 @@ namespace ClassManager.Tests
 		[Fact]
 		public void CourseDroppedOnRoomBecomesLessonInDatabaseAndChart()
 		{
-			using (Dialogs dialogs = new Dialogs(delegate(Form f) { return false; }))
+			using (TestForms.Dialogs dialogs = new TestForms.Dialogs(delegate(Form f) { return false; }))
 			using (Timetable t = new Timetable())
 			{
 				t.Drop(t.Room1, 10, 5);
@@ -244,7 +160,7 @@ namespace ClassManager.Tests
 				Assert.Equal(new ClassManagerTool().DateString(t.Day), stored.Date);
 				Assert.Equal("1005", stored.TimeFrom);
 				Assert.Equal("1050", stored.TimeTo);
-				Lesson shown = (Lesson)Assert.Single((ArrayList)Get(t.Main, "ArLesson"));
+				Lesson shown = (Lesson)Assert.Single((ArrayList)TestForms.Field(t.Main, "ArLesson"));
 				Assert.Equal(t.Day.AddHours(10).AddMinutes(5).ToString("g"), shown.gte.Start.ToString("g"));
 				Assert.Equal(stored.ID, (long)shown.gte.UserIntegerReference);
 			}
@@ -254,13 +170,13 @@ namespace ClassManager.Tests
 		public void LessonIsMovedEditedAndDeletedFromTheChart()
 		{
 			Queue<Form> edited = new Queue<Form>();
-			using (Dialogs dialogs = new Dialogs(delegate(Form f)
+			using (TestForms.Dialogs dialogs = new TestForms.Dialogs(delegate(Form f)
 			{
 				if (!(f is FrmEditLesson))
 					return false;
-				((DevExpress.XtraEditors.TimeEdit)Get(f, "timeEditTo")).Time = DateTime.Today.AddHours(13);
-				((RadioButton)Get(f, "radioRecurringWeek")).Checked = true;
-				Click(f, "buttonOK");
+				((DevExpress.XtraEditors.TimeEdit)TestForms.Field(f, "timeEditTo")).Time = DateTime.Today.AddHours(13);
+				((RadioButton)TestForms.Field(f, "radioRecurringWeek")).Checked = true;
+				TestForms.ClickButton(f, "buttonOK");
 				edited.Enqueue(f);
 				return true;
 			}))
@@ -280,7 +196,7 @@ namespace ClassManager.Tests
 				// A double click opens the lesson window, which makes it a weekly lesson with a new
 				// end time: one a week up to the end of the term, and the main window usable again.
 				Point bar = t.At(t.Room2, 11, 20);
-				Raise(t.Chart, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, bar.X, bar.Y, 0));
+				TestForms.Raise(t.Chart, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, bar.X, bar.Y, 0));
 				Assert.Single(edited);
 				Assert.True(t.Main.Enabled);
 				ArrayList weekly = t.Stored();
@@ -288,11 +204,11 @@ namespace ClassManager.Tests
 				foreach (Lesson l in weekly)
 					Assert.Equal("1100-1300", l.TimeFrom + "-" + l.TimeTo);
 				// The bar clicked is deleted from the chart's menu, with the whole series (Yes).
-				Raise(t.Chart, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, bar.X, bar.Y, 0));
-				Raise(t.Chart, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, bar.X, bar.Y, 0));
-				((MenuItem)Get(t.Main, "menuItemGanttDeleteLesson")).PerformClick();
+				TestForms.Raise(t.Chart, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, bar.X, bar.Y, 0));
+				TestForms.Raise(t.Chart, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, bar.X, bar.Y, 0));
+				((MenuItem)TestForms.Field(t.Main, "menuItemGanttDeleteLesson")).PerformClick();
 				Assert.Empty(t.Stored());
-				Assert.Empty((ArrayList)Get(t.Main, "ArLesson"));
+				Assert.Empty((ArrayList)TestForms.Field(t.Main, "ArLesson"));
 				Assert.Equal(new string[] { Language.GetInstance().Get("FrmMain_Mesg_DeleteLesson") }, dialogs.Messages.ToArray());
 			}
 		}

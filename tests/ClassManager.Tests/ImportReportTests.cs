@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using AxcyvoTia;
 using ClassManager;
@@ -27,34 +26,20 @@ namespace ClassManager.Tests
 		private static readonly string Day = DateTime.Now.AddDays(7).ToString("yyyyMMdd");
 
 		/// <summary>
-		/// The database as FrmMain leaves it after start on an empty one (default classroom and
-		/// course group), plus the term the course import asks for.
+		/// The database as FrmMain leaves it after start on an empty one (the fixture's default
+		/// classroom and course group), plus the term the course import asks for.
 		/// </summary>
 		public ImportReportTests()
 		{
 			Db = TestDatabase.Fresh();
 			int Rows;
-			Db.BeginTransAction();
-			Assert.True(Db.InsertClassRoomGroup(DefaultGroup()));
-			Assert.True(Db.InsertCourseGroup(DefaultGroup()));
 			Period Term = new Period();
-			Term.ID = -1;
 			Term.Name = "Term 1";
 			Term.DateFrom = DateTime.Now.AddDays(-30).ToString("yyyyMMdd");
 			Term.DateTo = DateTime.Now.AddDays(200).ToString("yyyyMMdd");
-			Term.BaseStatus = BaseStatus.New;
+			Db.BeginTransAction();
 			Assert.True(Db.InsertPeriod(Term));
 			Db.CommitTransAction(out Rows);
-		}
-
-		private static Grupping DefaultGroup()
-		{
-			Grupping Group = new Grupping();
-			Group.ID = -1;
-			Group.IsDefault = true;
-			Group.Name = "Default";
-			Group.BaseStatus = BaseStatus.New;
-			return Group;
 		}
 
 		public void Dispose()
@@ -71,16 +56,6 @@ namespace ClassManager.Tests
 			Files.Add(Name);
 			File.WriteAllLines(Name, Lines);
 			return Name;
-		}
-
-		private static object Field(object Obj, string Name)
-		{
-			return Obj.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Obj);
-		}
-
-		private static void Call(object Obj, string Name)
-		{
-			Obj.GetType().GetMethod(Name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Obj, new object[] { Obj, EventArgs.Empty });
 		}
 
 		/// <summary>
@@ -144,7 +119,7 @@ namespace ClassManager.Tests
 			Window.Show();
 			bool Success = (bool) Window.GetType().GetField("gImportSuccess").GetValue(Window);
 			List<string[]> Left = new List<string[]>();
-			foreach (ListViewItem Item in ((ListView) Field(Window, "listViewImport")).Items)
+			foreach (ListViewItem Item in ((ListView) TestForms.Field(Window, "listViewImport")).Items)
 			{
 				string[] Row = new string[Item.SubItems.Count];
 				for (int i = 0; i < Row.Length; i++)
@@ -369,15 +344,15 @@ namespace ClassManager.Tests
 				return Handler(Type);
 			};
 			Wizard.Show();
-			CheckBox[] Boxes = (CheckBox[]) Field(Wizard, "checkBoxType");
-			TextBox[] Names = (TextBox[]) Field(Wizard, "textBoxFile");
+			CheckBox[] Boxes = (CheckBox[]) TestForms.Field(Wizard, "checkBoxType");
+			TextBox[] Names = (TextBox[]) TestForms.Field(Wizard, "textBoxFile");
 			Names[(int) ImportType.Student].Text = "unticked.txt";
 			foreach (ImportType Type in Ticked)
 			{
 				Boxes[(int) Type].Checked = true;
 				Names[(int) Type].Text = Type + ".txt";
 			}
-			Call(Wizard, "buttonImportAll_Click");
+			TestForms.CallHandler(Wizard, "buttonImportAll_Click");
 			return Raised;
 		}
 
@@ -399,38 +374,49 @@ namespace ClassManager.Tests
 			List<string> Raised = RunWizard(Type => Type != ImportType.Teacher, out Wizard, ImportType.ClassRoom, ImportType.Teacher, ImportType.Course);
 
 			Assert.Equal(new string[] { "1 ClassRoom ClassRoom.txt", "1 Teacher Teacher.txt" }, Raised.ToArray());
-			CheckBox[] Boxes = (CheckBox[]) Field(Wizard, "checkBoxType");
+			CheckBox[] Boxes = (CheckBox[]) TestForms.Field(Wizard, "checkBoxType");
 			Assert.False(Boxes[(int) ImportType.ClassRoom].Checked);
 			Assert.True(Boxes[(int) ImportType.Teacher].Checked);
 			Assert.True(Boxes[(int) ImportType.Course].Checked);
 			Wizard.Close();
 		}
 
-		[Fact]
-		public void CourseReportListsTheCourseAndExportsItsLessonAndStudent()
+		/// <summary>
+		/// The school with its lesson, a report's settings and export file stored under its keys
+		/// (KeyStart + "ExpFile", KeyStart + "Seperator"), and the lists FrmMain hands a report
+		/// window: the term's courses, the course groups, the terms. Returns the export file.
+		/// </summary>
+		private string ReportSchool(string SettingsKey, string Settings, string KeyStart, string Separator, ArrayList Courses, ArrayList Groups, ArrayList Periods)
 		{
 			School(true);
 			string Export = TempFile();
 			UserConfig Config = UserConfig.GetInstance();
-			Config.SetUserConfigValue("ReportCourserSeting", "IntSet;Q1;ColHed;", 0);
-			Config.SetUserConfigValue("ReportCourseExpFile", Export, 0);
-			Config.SetUserConfigValue("ReportCourseSeperator", ",", 0);
-			ArrayList Courses = new ArrayList(), Groups = new ArrayList(), Periods = new ArrayList();
+			Config.SetUserConfigValue(SettingsKey, Settings, 0);
+			Config.SetUserConfigValue(KeyStart + "ExpFile", Export, 0);
+			Config.SetUserConfigValue(KeyStart + "Seperator", Separator, 0);
 			Db.ReadPeriod(Periods);
 			DC.ReadCourse(((Period) Periods[0]).ID, Courses);
 			Db.ReadCourseGroup(Groups);
-			// FrmMain holds the students (DC.ReadStuTea at start); the report finds names there.
+			// FrmMain holds the students (DC.ReadStuTea at start); the course report finds names there.
 			DC.ReadStuTea(new ArrayList(), StuTeaRecordType.Student);
+			return Export;
+		}
+
+		[Fact]
+		public void CourseReportListsTheCourseAndExportsItsLessonAndStudent()
+		{
+			ArrayList Courses = new ArrayList(), Groups = new ArrayList(), Periods = new ArrayList();
+			string Export = ReportSchool("ReportCourserSeting", "IntSet;Q1;ColHed;", "ReportCourse", ",", Courses, Groups, Periods);
 			FrmTabReportCourse Report = new FrmTabReportCourse();
 			Report.DoInit(Courses, Groups, Periods, (Period) Periods[0]);
 			Report.Show();
 
-			TreeListNode Group = ((TreeList) Field(Report, "treeListCourse")).Nodes[0];
+			TreeListNode Group = ((TreeList) TestForms.Field(Report, "treeListCourse")).Nodes[0];
 			Assert.Equal("Default", Group.GetDisplayText(0));
 			TreeListNode Course = Group.Nodes[0];
 			Assert.Equal(new string[] { "Maths", "Term 1", "1", "0", "0%" },
 				new string[] { Course.GetDisplayText(1), Course.GetDisplayText(2), Course.GetDisplayText(3), Course.GetDisplayText(4), Course.GetDisplayText(5) });
-			Call(Report, "buttonExport_Click");
+			TestForms.CallHandler(Report, "buttonExport_Click");
 			string[] Lines = File.ReadAllLines(Export);
 			Assert.Equal(2, Lines.Length);
 			Assert.StartsWith("Group,Course,Term,", Lines[0]);
@@ -442,29 +428,21 @@ namespace ClassManager.Tests
 		[Fact]
 		public void StudentReportListsTheStudentsCourseAndExportsIt()
 		{
-			School(true);
-			string Export = TempFile();
-			UserConfig Config = UserConfig.GetInstance();
-			Config.SetUserConfigValue("ReportStudentSeting", "SelStu;IntSet;Q2;ColHed;", 0);
-			Config.SetUserConfigValue("ReportStudentExpFile", Export, 0);
-			Config.SetUserConfigValue("ReportStudentSeperator", ";", 0);
 			ArrayList Courses = new ArrayList(), Groups = new ArrayList(), Periods = new ArrayList();
-			Db.ReadPeriod(Periods);
-			DC.ReadCourse(((Period) Periods[0]).ID, Courses);
-			Db.ReadCourseGroup(Groups);
+			string Export = ReportSchool("ReportStudentSeting", "SelStu;IntSet;Q2;ColHed;", "ReportStudent", ";", Courses, Groups, Periods);
 			FrmTabReportStuTea Report = new FrmTabReportStuTea();
 			Report.DoInit(Courses, Groups, Periods, (Period) Periods[0], StuTeaRecordType.Student);
 			Report.Show();
 
-			TreeList Tree = (TreeList) Field(Report, "treeListStuTea");
+			TreeList Tree = (TreeList) TestForms.Field(Report, "treeListStuTea");
 			TreeListNode Student = Tree.Nodes[0].Nodes[0];
 			Assert.Equal("Carl Ek", Student.GetDisplayText(1));
 			Tree.Selection.Add(Student);
-			Call(Report, "treeListStuTea_DoubleClick");
-			ListViewItem Course = Assert.Single(((ListView) Field(Report, "listViewSortCourse")).Items.Cast<ListViewItem>());
+			TestForms.CallHandler(Report, "treeListStuTea_DoubleClick");
+			ListViewItem Course = Assert.Single(((ListView) TestForms.Field(Report, "listViewSortCourse")).Items.Cast<ListViewItem>());
 			Assert.Equal(new string[] { "Default", "Maths", "Term 1", "1" },
 				new string[] { Course.SubItems[0].Text, Course.SubItems[1].Text, Course.SubItems[2].Text, Course.SubItems[3].Text });
-			Call(Report, "buttonExport_Click");
+			TestForms.CallHandler(Report, "buttonExport_Click");
 			string[] Lines = File.ReadAllLines(Export);
 			Assert.Equal(2, Lines.Length);
 			Assert.StartsWith("Student;Foreign ID;", Lines[0]);
@@ -477,9 +455,9 @@ namespace ClassManager.Tests
 		{
 			FrmLanguageSettings Settings = new FrmLanguageSettings();
 			Settings.Show();
-			Assert.True(((RadioButton) Field(Settings, "radioButtonEnglish")).Checked);
-			((RadioButton) Field(Settings, "radioButtonGerman")).Checked = true;
-			Call(Settings, "buttonOK_Click");
+			Assert.True(((RadioButton) TestForms.Field(Settings, "radioButtonEnglish")).Checked);
+			((RadioButton) TestForms.Field(Settings, "radioButtonGerman")).Checked = true;
+			TestForms.CallHandler(Settings, "buttonOK_Click");
 
 			// FrmMain at start: ReadUserConfig, then the first two letters of "SelectedLanguage".
 			UserConfig Config = UserConfig.GetInstance();
@@ -514,8 +492,8 @@ namespace ClassManager.Tests
 			FrmPrint Print = new FrmPrint();
 			Print.DoInit(Gant);
 			Print.Show();
-			((NumericUpDown) Field(Print, "numericUpDownWidth")).Value = 2;
-			PrintDocument Document = (PrintDocument) Field(Print, "printDocument");
+			((NumericUpDown) TestForms.Field(Print, "numericUpDownWidth")).Value = 2;
+			PrintDocument Document = (PrintDocument) TestForms.Field(Print, "printDocument");
 			string Output = TempFile();
 			Document.PrinterSettings.PrintToFile = true;
 			Document.PrinterSettings.PrintFileName = Output;
@@ -524,7 +502,7 @@ namespace ClassManager.Tests
 			Document.PrintPage += delegate { Pages++; };
 			Document.EndPrint += delegate { Ended = true; };
 
-			Call(Print, "buttonPrint_Click");
+			TestForms.CallHandler(Print, "buttonPrint_Click");
 
 			Assert.Equal(2, Pages);
 			Assert.True(Ended);

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using ClassManager;
 using cyvoTia;
@@ -20,16 +19,6 @@ namespace ClassManager.Tests
 	public class LessonTimeTests
 	{
 		readonly ClassManagerTool Cst = new ClassManagerTool();
-
-		static object Get(object o, string name)
-		{
-			return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-		}
-
-		static void Call(object o, string name, params object[] args)
-		{
-			o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
-		}
 
 		static TimeTables Table(string name, params string[] times)
 		{
@@ -56,12 +45,12 @@ namespace ClassManager.Tests
 
 		TimeTableElement Slot(FrmLessonTime form, int i)
 		{
-			return (TimeTableElement)((ArrayList)Get(form, "ArLocalTimeTable"))[i];
+			return (TimeTableElement)((ArrayList)TestForms.Field(form, "ArLocalTimeTable"))[i];
 		}
 
 		string Shown(FrmLessonTime form, string editor)
 		{
-			return Cst.TimeString(((DevExpress.XtraEditors.TimeEdit)Get(form, editor)).Time);
+			return Cst.TimeString(((DevExpress.XtraEditors.TimeEdit)TestForms.Field(form, editor)).Time);
 		}
 
 		/// <summary>
@@ -69,13 +58,8 @@ namespace ClassManager.Tests
 		/// </summary>
 		static void Mouse(AxcyvoTia.AxphGantX chart, string action, IphDataEntity_GantTime2 bar, DateTime at)
 		{
-			object top, left, bottom, right;
-			((IphGantRow3)bar.Row).GetRect(out top, out left, out bottom, out right);
-			int p = 0;
-			while (DateTime.FromOADate(chart.PixelToDate(p)) < at)
-				p++;
-			MethodInfo m = typeof(Control).GetMethod(action, BindingFlags.NonPublic | BindingFlags.Instance, null, new Type[] { typeof(MouseEventArgs) }, null);
-			m.Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Left, 1, chart.TreeWidth + p, (Convert.ToInt32(top) + Convert.ToInt32(bottom)) / 2, 0) });
+			Point p = TestForms.ChartPoint(chart, delegate(IphDataEntity_Tree row) { return row.GantRow == bar.Row; }, at);
+			TestForms.Raise(chart, action, new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
 		}
 
 		static void Drag(AxcyvoTia.AxphGantX chart, IphDataEntity_GantTime2 bar, DateTime from, DateTime to)
@@ -92,11 +76,11 @@ namespace ClassManager.Tests
 			FrmLessonTime form = Open(Table("Week", "0800", "0845"), new ArrayList());
 			try
 			{
-				((Button)Get(form, "buttonNew")).PerformClick();
+				TestForms.ClickButton(form, "buttonNew");
 				TimeTableElement lt = Slot(form, 1);
 				Assert.Equal("0900", lt.TimeFrom);
 				Assert.Equal("0945", lt.TimeTo);
-				Assert.Same(((IphDataEntity_Tree2)Get(form, "gDataEntity_Tree2")).GantRow, lt.gte.Row);
+				Assert.Same(((IphDataEntity_Tree2)TestForms.Field(form, "gDataEntity_Tree2")).GantRow, lt.gte.Row);
 				Assert.Equal("0900", Cst.TimeString(lt.gte.Start));
 				Assert.Equal("0945", Cst.TimeString(lt.gte.Stop));
 				Assert.True(lt.gte.Visible);
@@ -116,19 +100,19 @@ namespace ClassManager.Tests
 			try
 			{
 				TimeTableElement lt = Slot(form, 0);
-				AxcyvoTia.AxphGantX chart = (AxcyvoTia.AxphGantX)Get(form, "axphGantX1");
+				AxcyvoTia.AxphGantX chart = (AxcyvoTia.AxphGantX)TestForms.Field(form, "axphGantX1");
 				DateTime mid = Cst.TimeStringDate("0820");
 				Mouse(chart, "OnMouseDown", lt.gte, mid);
 				Mouse(chart, "OnMouseUp", lt.gte, mid);
 				Assert.Equal("0800", Shown(form, "timeEditLessonStart"));
 
-				((DevExpress.XtraEditors.TimeEdit)Get(form, "timeEditLessonStart")).Time = Cst.TimeStringDate("0815");
-				((DevExpress.XtraEditors.TimeEdit)Get(form, "timeEditLessonEnd")).Time = Cst.TimeStringDate("0910");
+				((DevExpress.XtraEditors.TimeEdit)TestForms.Field(form, "timeEditLessonStart")).Time = Cst.TimeStringDate("0815");
+				((DevExpress.XtraEditors.TimeEdit)TestForms.Field(form, "timeEditLessonEnd")).Time = Cst.TimeStringDate("0910");
 				Assert.Equal("0815", Cst.TimeString(lt.gte.Start));
 				Assert.Equal("0910", Cst.TimeString(lt.gte.Stop));
 				Assert.Equal("0800", lt.TimeFrom);
-				Call(form, "timeEditLessonEnd_DoLeave");
-				Call(form, "timeEditLessonStart_DoLeave");
+				TestForms.CallHandler(form, "timeEditLessonEnd_DoLeave");
+				TestForms.CallHandler(form, "timeEditLessonStart_DoLeave");
 				Assert.Equal("0815", lt.TimeFrom);
 				Assert.Equal("0910", lt.TimeTo);
 			}
@@ -145,9 +129,9 @@ namespace ClassManager.Tests
 			TimeTables tt = new TimeTables();
 			ArrayList all = new ArrayList();
 			FrmLessonTime form = Open(tt, all);
-			((TextBox)Get(form, "textBoxName2")).Text = "Mornings";
-			((Button)Get(form, "buttonNew")).PerformClick();
-			((Button)Get(form, "buttonOk")).PerformClick();
+			((TextBox)TestForms.Field(form, "textBoxName2")).Text = "Mornings";
+			TestForms.ClickButton(form, "buttonNew");
+			TestForms.ClickButton(form, "buttonOk");
 			Assert.True(form.IsDisposed);
 			Assert.Same(tt, Assert.Single(all));
 
@@ -170,7 +154,7 @@ namespace ClassManager.Tests
 			FrmLessonTime form = Open(Table("Week", "0800", "0845", "1000", "1045"), new ArrayList());
 			try
 			{
-				AxcyvoTia.AxphGantX chart = (AxcyvoTia.AxphGantX)Get(form, "axphGantX1");
+				AxcyvoTia.AxphGantX chart = (AxcyvoTia.AxphGantX)TestForms.Field(form, "axphGantX1");
 				TimeTableElement first = Slot(form, 0), second = Slot(form, 1);
 				Mouse(chart, "OnMouseDown", first.gte, Cst.TimeStringDate("0820"));
 				Mouse(chart, "OnMouseUp", first.gte, Cst.TimeStringDate("0820"));
@@ -195,7 +179,7 @@ namespace ClassManager.Tests
 			FrmLessonTime form = Open(Table("Week", "0800", "0845", "0900", "0945"), new ArrayList());
 			try
 			{
-				AxcyvoTia.AxphGantX chart = (AxcyvoTia.AxphGantX)Get(form, "axphGantX1");
+				AxcyvoTia.AxphGantX chart = (AxcyvoTia.AxphGantX)TestForms.Field(form, "axphGantX1");
 				TimeTableElement first = Slot(form, 0), second = Slot(form, 1);
 				Drag(chart, first.gte, Cst.TimeStringDate("0820"), Cst.TimeStringDate("0850"));
 				Assert.Equal(Cst.TimeString(first.gte.Start), first.TimeFrom);
@@ -204,7 +188,7 @@ namespace ClassManager.Tests
 				Assert.True(string.Compare(first.TimeTo, second.TimeFrom) > 0);
 				Assert.Equal(first.TimeFrom, Shown(form, "timeEditLessonStart"));
 				Assert.Equal(first.TimeTo, Shown(form, "timeEditLessonEnd"));
-				Assert.Equal(2, ((ArrayList)Get(form, "ArLocalTimeTable")).Count);
+				Assert.Equal(2, ((ArrayList)TestForms.Field(form, "ArLocalTimeTable")).Count);
 			}
 			finally
 			{
@@ -235,7 +219,7 @@ namespace ClassManager.Tests
 			man.Show();
 			try
 			{
-				ListView list = (ListView)Get(man, "listViewView");
+				ListView list = (ListView)TestForms.Field(man, "listViewView");
 				Assert.Equal(2, list.Items.Count);
 				ListViewItem item = list.Items[0];
 				Assert.Equal("Evenings", item.Text);
@@ -244,7 +228,7 @@ namespace ClassManager.Tests
 				Assert.Equal(Color.DarkKhaki, list.Items[1].BackColor);
 
 				item.Selected = true;
-				((Button)Get(man, "buttonDefault")).PerformClick();
+				TestForms.ClickButton(man, "buttonDefault");
 				Assert.Equal(new object[] { 1, evenings }, events.ToArray());
 				Assert.Equal(Color.DarkKhaki, list.Items[0].BackColor);
 				Assert.Equal(Color.Transparent, list.Items[1].BackColor);
