@@ -5,12 +5,11 @@ using System.Windows.Forms;
 namespace ClassManager
 {
 	/// <summary>
-	/// The program's name, its text and the version string Language.GetVersionNumber gives.
+	/// The program's name and its text.
 	/// </summary>
 	public class FrmAbout : FrmBaseMain
 	{
 		private System.Windows.Forms.Label labelTekst;
-		private System.Windows.Forms.Label labelVersion;
 		private System.Windows.Forms.Button buttonOK;
 
 		public FrmAbout()
@@ -22,7 +21,6 @@ namespace ClassManager
 		private void InitializeComponent()
 		{
 			this.labelTekst = new System.Windows.Forms.Label();
-			this.labelVersion = new System.Windows.Forms.Label();
 			this.buttonOK = new System.Windows.Forms.Button();
 			this.SuspendLayout();
 			// 
@@ -32,13 +30,6 @@ namespace ClassManager
 			this.labelTekst.Name = "labelTekst";
 			this.labelTekst.Size = new System.Drawing.Size(300, 48);
 			this.labelTekst.TabIndex = 0;
-			// 
-			// labelVersion
-			// 
-			this.labelVersion.Location = new System.Drawing.Point(8, 60);
-			this.labelVersion.Name = "labelVersion";
-			this.labelVersion.Size = new System.Drawing.Size(300, 20);
-			this.labelVersion.TabIndex = 1;
 			// 
 			// buttonOK
 			// 
@@ -56,7 +47,6 @@ namespace ClassManager
 			this.ClientSize = new System.Drawing.Size(316, 120);
 			this.Controls.AddRange(new System.Windows.Forms.Control[] {
 																		  this.labelTekst,
-																		  this.labelVersion,
 																		  this.buttonOK});
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 			this.MaximizeBox = false;
@@ -72,7 +62,6 @@ namespace ClassManager
 		{
 			Text = GetLocText("FrmAbout_Caption");
 			labelTekst.Text = GetLocText("FrmAbout_labelTekst");
-			labelVersion.Text = Language.GetInstance().GetVersionNumber();
 			buttonOK.Text = GetLocText("FrmAbout_buttonOK");
 		}
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.ComponentModel;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -14,9 +15,11 @@ namespace ClassManager
 	{
 		protected System.Windows.Forms.HelpProvider helpProviderMain;
 		/// <summary>
-		/// Set when the program itself closes the window, not the user.
+		/// Set when the program itself closes the window, not the user: the window is closed
+		/// while another window closes (the main window closing the windows it keeps).
 		/// </summary>
 		protected bool gDoClose = false;
+		private static int gClosing = 0;
 
 		public FrmBaseMain()
 		{
@@ -28,6 +31,20 @@ namespace ClassManager
 		{
 			AppSup.GetInstance().UnRegisterForm(this);
 			base.Dispose(disposing);
+		}
+
+		protected override void OnClosing(CancelEventArgs e)
+		{
+			gDoClose = gDoClose || gClosing > 0;
+			gClosing++;
+			try
+			{
+				base.OnClosing(e);
+			}
+			finally
+			{
+				gClosing--;
+			}
 		}
 
 		protected override void OnLoad(EventArgs e)

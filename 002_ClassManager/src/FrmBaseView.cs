@@ -138,6 +138,20 @@ namespace ClassManager
 		}
 		#endregion
 
+		/// <summary>
+		/// The main window keeps each list window for its own life: closed by the user, the window
+		/// only hides, so that the next Show finds it.
+		/// </summary>
+		protected override void OnFormClosing(FormClosingEventArgs e)
+		{
+			base.OnFormClosing(e);
+			if (!gDoClose && e.CloseReason == CloseReason.UserClosing)
+			{
+				e.Cancel = true;
+				Hide();
+			}
+		}
+
 		public override void UpdateLocalizedText()
 		{
 			buttonAdd.Text = GetLocText("FrmBaseView_buttonAdd");

@@ -235,7 +235,6 @@ namespace ClassManager
             // The cleanup button is enabled only when the list holds at least one item, and index
             // 0 is then selected, so SelectedItem is expected to be set here.
             ComboItem ci = (ComboItem) comboBoxTerm.SelectedItem;
-            if (ci == null) return;
             Period period = (Period) ci.GetData();
             ArrayList al = new ArrayList();
             // The courses are collected into a list first and cleaned up afterwards, one call per
@@ -382,9 +381,8 @@ namespace ClassManager
         #endregion public methods
 
         /// <summary>
-        /// Shows the selected term's date range, each end passed through FormatDate. The handler
-        /// casts SelectedItem with no null check, so it relies on an item being selected whenever
-        /// the index changes.
+        /// Shows the selected term's date range, each end passed through FormatDate. An index
+        /// change that leaves no item selected shows nothing.
         /// </summary>
         private void comboBoxTerm_SelectedIndexChanged(object sender, System.EventArgs e)
         {

@@ -475,7 +475,7 @@ namespace ClassManager
 
 			bool DoUpdate = false;
 			// Only compares counts, element order, LessonName, TimeFrom and TimeTo. A table that
-			// is not Original is always saved, so renaming it through textBoxName2 forces a save
+			// is not NotChanged is always saved, so renaming it through textBoxName2 forces a save
 			// even when no lesson changed.
 			if (gTimeTables.TimeElemets.Count != ArLocalTimeTable.Count || gTimeTables.BaseStatus != BaseStatus.NotChanged ) 
 			{
@@ -756,7 +756,7 @@ namespace ClassManager
 			axphGantX1.DrawShortLines = true;
 			axphGantX1.MoveInTimeWhenMoveRow = false;
 			axphGantX1.LengthSnapONOFF = true;
-			axphGantX1.ScalerIndicatorStyle = TxIndicatorStyle.txSIOriginal;
+			axphGantX1.ScalerIndicatorStyle = TxIndicatorStyle.isNormal;
 			axphGantX1.ScaleScrollButtons = TxScaleScrollButtons.txSSB1;
 			axphGantX1.ShowLinesTree = false;
 			axphGantX1.ShowButtonsTree = false;

@@ -32,7 +32,7 @@ namespace ClassManager
 			axphGantX1.MoveInTimeWhenMoveRow = false;
 			axphGantX1.LengthSnapONOFF       = true;
 
-			axphGantX1.ScalerIndicatorStyle  = cyvoTia.TxIndicatorStyle.xyNone;
+			axphGantX1.ScalerIndicatorStyle  = cyvoTia.TxIndicatorStyle.isNone;
 			axphGantX1.ScaleScrollButtons    = (cyvoTia.TxScaleScrollButtons)2;
 			axphGantX1.ShowLinesTree = false;
 			axphGantX1.ShowButtonsTree = false;

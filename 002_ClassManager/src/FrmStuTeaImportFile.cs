@@ -491,6 +491,7 @@ namespace ClassManager
 							TmpStuTea.WinLoginName = TmpListRef.WinLogin;
 							TmpStuTea.ComLoginName = TmpListRef.ComLogin;
 							TmpStuTea.TeacherProfile = TmpListRef.TeacherProf;
+							TmpStuTea.StudentLoginName = TmpListRef.StuLoginName;
 							TmpStuTea.RecordType = gScreenType;
 							TmpStuTea.BaseStatus = BaseStatus.New;
 						}
@@ -647,6 +648,7 @@ namespace ClassManager
 					TmpStuTea.WinLoginName = TmpListRef.WinLogin;
 					TmpStuTea.ComLoginName = TmpListRef.ComLogin;
 					TmpStuTea.TeacherProfile = TmpListRef.TeacherProf;
+					TmpStuTea.StudentLoginName = TmpListRef.StuLoginName;
 					TmpStuTea.RecordType = gScreenType;
 					if (TmpStuTea.ID != -1)
 					{

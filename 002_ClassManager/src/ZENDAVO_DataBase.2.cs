@@ -284,6 +284,7 @@ namespace ClassManager
 						pUserConfigItem.PosW													+", "+
 						pUserConfigItem.PosH													+")";
 					DoInsertCommand(SQL);
+					pUserConfigItem.ID	=NewID;
 				}
 			}
 			return true;

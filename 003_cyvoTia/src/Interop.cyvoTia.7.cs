@@ -161,8 +161,6 @@ namespace cyvoTia
         isNormal,
         isColorfull,
         isSober,
-        txSIOriginal,
-        xyNone,
     }
 
     [Guid("20C704D1-0545-11D4-BF9B-0040CA16652A")]

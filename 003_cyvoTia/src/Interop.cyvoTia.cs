@@ -183,8 +183,8 @@ namespace cyvoTia
         }
     }
     /// <summary>
-    /// This separate interface, with its own GUID, carries the text-label members; obtain it with a
-    /// cast (QueryInterface) on the same time entry rather than through IphDataEntity_GantTime.
+    /// This separate interface, with its own GUID, extends IphDataEntity_GantTime with the
+    /// text-label members; obtain it with a cast (QueryInterface) on the same time entry.
     /// </summary>
     [ComImport, Guid("0F1D2F29-AEBD-4413-8340-86330CD41370"), TypeLibType(4160)]
     public interface IphDataEntity_GantTime2 : IphDataEntity_GantTime

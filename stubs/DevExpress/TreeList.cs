@@ -22,6 +22,8 @@ namespace DevExpress.XtraTreeList
 	[Flags]
 	public enum ViewOptionsFlags
 	{
+		/// <summary>The columns share the list's width.</summary>
+		AutoWidth = 0x200,
 	}
 
 	public enum ShowButtonModeEnum
@@ -240,8 +242,11 @@ namespace DevExpress.XtraTreeList
 
 		void UpdateScrollBars()
 		{
-			int rows = VisibleRows().Count, total = TotalWidth();
+			int rows = VisibleRows().Count;
 			Size cs = ClientSize;
+			if ((ViewOptions & ViewOptionsFlags.AutoWidth) != 0)
+				FitColumns(cs.Width - (rows * RowHeight > cs.Height - HeaderHeight ? vBar.Width : 0));
+			int total = TotalWidth();
 			bool h = total > cs.Width;
 			bool v = rows * RowHeight > cs.Height - HeaderHeight - (h ? hBar.Height : 0);
 			if (v && !h && total > cs.Width - vBar.Width)
@@ -254,7 +259,21 @@ namespace DevExpress.XtraTreeList
 			SetBar(hBar, h, total, Math.Max(1, cs.Width - (v ? vBar.Width : 0)));
 		}
 
-		static void SetBar(ScrollBar bar, bool show, int units, int page)
+		// Each visible column takes its share of the width, in proportion to its own width.
+		void FitColumns(int width)
+		{
+			List<TreeListColumn> cols = VisibleColumns();
+			int total = TotalWidth();
+			for (int c = 0; c < cols.Count && total > 0; c++)
+			{
+				int w = c == cols.Count - 1 ? width : cols[c].Width * width / total;
+				total -= cols[c].Width;
+				width -= w;
+				cols[c].Width = Math.Max(1, w);
+			}
+		}
+
+				static void SetBar(ScrollBar bar, bool show, int units, int page)
 		{
 			bar.Visible = show;
 			int top = show ? Math.Max(0, units - page) : 0;

@@ -174,7 +174,7 @@ namespace GanttStub
 		public bool LengthSnapONOFF { get; set; }
 
 		/// <summary>
-		/// Any style but isNone and xyNone draws a red line at the present moment.
+		/// Any style but isNone draws a red line at the present moment.
 		/// </summary>
 		public TxIndicatorStyle ScalerIndicatorStyle
 		{
@@ -526,7 +526,7 @@ namespace GanttStub
 				foreach (DateTime t in ticks)
 					g.DrawLine(grid, X(t), scalerHeight, X(t), ClientSize.Height);
 			}
-			if (indicatorStyle != TxIndicatorStyle.isNone && indicatorStyle != TxIndicatorStyle.xyNone && DateTime.Now >= start && DateTime.Now <= stop)
+			if (indicatorStyle != TxIndicatorStyle.isNone && DateTime.Now >= start && DateTime.Now <= stop)
 				g.DrawLine(Pens.Red, X(DateTime.Now), scalerHeight, X(DateTime.Now), ClientSize.Height);
 			Dictionary<GantTime, int> lanes;
 			foreach (KeyValuePair<GantTime, Rectangle> b in BarLayout(out lanes))

@@ -16,7 +16,7 @@ namespace ClassManager.Tests
 	/// </summary>
 	public class ComponentWindowTests
 	{
-		readonly NCS_DataBase db = TestDatabase.Fresh();
+		readonly NCS_DataBase db = TestDatabase.WithGroups();
 		readonly DataCache DC = DataCache.GetInstance();
 		int CC;
 

@@ -37,13 +37,13 @@ namespace ClassManager.Tests
 			Assert.True(db.CreateTestDB(true));
 			Assert.False(db.CheckDatabase(new ArrayList()));
 			// The fixture runs every upgrade statement, after which CheckDatabase finds all tables.
-			TestDatabase.Fresh();
+			TestDatabase.WithGroups();
 		}
 
 		[Fact]
 		public void RoomsTermsAndStudentsAreStoredAndReadBack()
 		{
-			NCS_DataBase db = TestDatabase.Fresh();
+			NCS_DataBase db = TestDatabase.WithGroups();
 			ClassRoom room = new ClassRoom { Name = "Room 101", AltKey = "R101", GroupNameID = TestDatabase.RoomGroup.ID };
 			Period term = new Period { Name = "Autumn", DateFrom = "20260901", DateTo = "20261220" };
 			StuTea student = new StuTea { Name = "Anna Berg", AltKey = "S1", WinLoginName = "anna" };
@@ -68,7 +68,7 @@ namespace ClassManager.Tests
 		[Fact]
 		public void ExistingNameOrKeyIsRejected()
 		{
-			NCS_DataBase db = TestDatabase.Fresh();
+			NCS_DataBase db = TestDatabase.WithGroups();
 			string mesg;
 			Assert.True(Store(db, () => db.InsertClassRoom(new ClassRoom { Name = "Lab", AltKey = "L1", GroupNameID = TestDatabase.RoomGroup.ID })));
 			Assert.False(new ClassRoom { Name = "Lab", GroupNameID = TestDatabase.RoomGroup.ID }.ValidateInsert(out mesg));
@@ -82,7 +82,7 @@ namespace ClassManager.Tests
 		[Fact]
 		public void TermWithCourseCannotBeDeleted()
 		{
-			NCS_DataBase db = TestDatabase.Fresh();
+			NCS_DataBase db = TestDatabase.WithGroups();
 			Period term = new Period { Name = "Spring", DateFrom = "20270110", DateTo = "20270620" };
 			Period empty = new Period { Name = "Summer", DateFrom = "20270701", DateTo = "20270820" };
 			Assert.True(Store(db, () => db.InsertPeriod(term) && db.InsertPeriod(empty)));

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using ClassManager;
 using DevExpress.XtraTreeList.Nodes;
@@ -59,7 +60,7 @@ namespace ClassManager.Tests
 
 		sealed class Timetable : IDisposable
 		{
-			public readonly NCS_DataBase Db = TestDatabase.Fresh();
+			public readonly NCS_DataBase Db = TestDatabase.WithGroups();
 			public readonly Period Term = new Period();
 			public readonly ClassRoom Room1 = new ClassRoom(), Room2 = new ClassRoom();
 			public readonly Course Course = new Course();
@@ -211,6 +212,93 @@ namespace ClassManager.Tests
 				Assert.Empty((ArrayList)TestForms.Field(t.Main, "ArLesson"));
 				Assert.Equal(new string[] { Language.GetInstance().Get("FrmMain_Mesg_DeleteLesson") }, dialogs.Messages.ToArray());
 			}
+		}
+
+		/// <summary>
+		/// Each list window the main window keeps opens again after the user closed it, and
+		/// closes for good with the main window.
+		/// </summary>
+		[Fact]
+		public void ListWindowOpensAgainAfterTheUserClosedIt()
+		{
+			List<FrmBaseView> lists = new List<FrmBaseView>();
+			using (MainWindow main = new MainWindow())
+			{
+				foreach (string[] item in new string[][] {
+					new string[] { "menuItemClassRoomView", "pFrmClassRoom" }, new string[] { "menuItemClassRoomGroup", "pFrmClassRoomGrupping" },
+					new string[] { "menuItemPeriodView", "pFrmPeriod" }, new string[] { "menuItemTeacher", "pFrmTeacher" },
+					new string[] { "menuItemTeacherGR", "pFrmTeacherGroup" }, new string[] { "menuItemStudent", "pFrmStudent" },
+					new string[] { "menuItemStudentGR", "pFrmStudentGroup" }, new string[] { "menuItemCourseCourse", "pFrmCourse" },
+					new string[] { "menuItemCourseGroup", "pFrmCourseGrupping" }, new string[] { "menuItemLessonTime", "pFrmLessonTimeMan" } })
+				{
+					FrmBaseView list = (FrmBaseView)main.Field(item[1]);
+					main.Click(item[0]);
+					Assert.True(list.Visible, item[0]);
+					TestForms.ClickButton(list, "buttonClose");
+					Assert.False(list.Visible, item[0]);
+					main.Click(item[0]);
+					Assert.True(list.Visible, item[0]);
+					lists.Add(list);
+				}
+			}
+			Assert.All(lists, list => Assert.True(list.IsDisposed));
+		}
+
+		/// <summary>
+		/// A setting first made in this session (the language) is changed again in it: each
+		/// choice is stored where the program reads it at start.
+		/// </summary>
+		[Fact]
+		public void LanguageChosenTwiceInOneSessionKeepsTheLastChoice()
+		{
+			using (MainWindow main = new MainWindow())
+			{
+				foreach (string[] choice in new string[][] { new string[] { "radioButtonFrench", "fr" }, new string[] { "radioButtonGerman", "de" } })
+				{
+					Assert.Empty(main.Click("menuItemLanguage", delegate(Form f)
+					{
+						if (!(f is FrmLanguageSettings))
+							return false;
+						((RadioButton)TestForms.Field(f, choice[0])).Checked = true;
+						TestForms.ClickButton(f, "buttonOK");
+						return true;
+					}));
+					ArrayList stored = new ArrayList();
+					main.Db.ReadUserConfig(Environment.UserName.ToUpper(), stored);
+					Assert.Equal(choice[1], Assert.Single(stored.Cast<UserConfig.UserConfigItem>(), item => item.KeyField == "SelectedLanguage").ValueString);
+				}
+			}
+		}
+
+		/// <summary>
+		/// The import wizard, from the main window: a student whose only login is the student
+		/// login name (the sixth field) goes in with it.
+		/// </summary>
+		[Fact]
+		public void StudentWithOnlyAStudentLoginNameIsImported()
+		{
+			string file = System.IO.Path.GetTempFileName();
+			System.IO.File.WriteAllText(file, "\"Carl Ek\",\"S1\",\"\",\"\",\"\",\"cek\"\n");
+			using (MainWindow main = new MainWindow())
+			{
+				Assert.Empty(main.Click("menuItemImportWizard", delegate(Form f)
+				{
+					if (!(f is FrmImportWizard))
+						return false;
+					((CheckBox[])TestForms.Field(f, "checkBoxType"))[(int)ImportType.Student].Checked = true;
+					((TextBox[])TestForms.Field(f, "textBoxFile"))[(int)ImportType.Student].Text = file;
+					TestForms.ClickButton(f, "buttonImportAll");
+					TestForms.ClickButton(f, "buttonClose");
+					return true;
+				}));
+				StuTea student = (StuTea)Assert.Single((ArrayList)main.Field("ArStudent"));
+				Assert.Equal("Carl Ek", student.Name);
+				DataCache.GetInstance().ClearAll();
+				ArrayList stored = new ArrayList();
+				DataCache.GetInstance().ReadStuTea(stored, StuTeaRecordType.Student);
+				Assert.Equal("cek", ((StuTea)Assert.Single(stored)).StudentLoginName);
+			}
+			System.IO.File.Delete(file);
 		}
 	}
 }

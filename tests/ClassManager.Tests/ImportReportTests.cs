@@ -31,7 +31,7 @@ namespace ClassManager.Tests
 		/// </summary>
 		public ImportReportTests()
 		{
-			Db = TestDatabase.Fresh();
+			Db = TestDatabase.WithGroups();
 			int Rows;
 			Period Term = new Period();
 			Term.Name = "Term 1";

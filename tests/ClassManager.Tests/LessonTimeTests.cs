@@ -72,7 +72,7 @@ namespace ClassManager.Tests
 		[Fact]
 		public void NewSlotShowsAsBarAfterTheLastLessonAndRecess()
 		{
-			TestDatabase.Fresh();
+			TestDatabase.WithGroups();
 			FrmLessonTime form = Open(Table("Week", "0800", "0845"), new ArrayList());
 			try
 			{
@@ -95,7 +95,7 @@ namespace ClassManager.Tests
 		[Fact]
 		public void ChangingTheTimesOfAClickedSlotMovesItsBar()
 		{
-			TestDatabase.Fresh();
+			TestDatabase.WithGroups();
 			FrmLessonTime form = Open(Table("Week", "0800", "0845"), new ArrayList());
 			try
 			{
@@ -125,7 +125,7 @@ namespace ClassManager.Tests
 		[Fact]
 		public void OkStoresTheNewTimeTable()
 		{
-			NCS_DataBase db = TestDatabase.Fresh();
+			NCS_DataBase db = TestDatabase.WithGroups();
 			TimeTables tt = new TimeTables();
 			ArrayList all = new ArrayList();
 			FrmLessonTime form = Open(tt, all);
@@ -150,7 +150,7 @@ namespace ClassManager.Tests
 		[Fact]
 		public void ClickingAnotherBarLeavesThePreviousSlotAlone()
 		{
-			TestDatabase.Fresh();
+			TestDatabase.WithGroups();
 			FrmLessonTime form = Open(Table("Week", "0800", "0845", "1000", "1045"), new ArrayList());
 			try
 			{
@@ -175,7 +175,7 @@ namespace ClassManager.Tests
 		[Fact]
 		public void BarDraggedOntoAnotherSlotTakesItsNewTime()
 		{
-			TestDatabase.Fresh();
+			TestDatabase.WithGroups();
 			FrmLessonTime form = Open(Table("Week", "0800", "0845", "0900", "0945"), new ArrayList());
 			try
 			{
@@ -199,7 +199,7 @@ namespace ClassManager.Tests
 		[Fact]
 		public void ManagerListsTheTimeTablesAndSetsTheDefault()
 		{
-			NCS_DataBase db = TestDatabase.Fresh();
+			NCS_DataBase db = TestDatabase.WithGroups();
 			foreach (string name in new string[] { "Mornings", "Evenings" })
 			{
 				TimeTables tt = Table(name, "0815", "0900");

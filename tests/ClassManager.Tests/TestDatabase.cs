@@ -35,6 +35,13 @@ namespace ClassManager.Tests
 			// state the blank database was in.
 			ArrayList errors = new ArrayList();
 			Assert.True(db.CheckDatabase(errors), string.Join("\n", errors.ToArray()));
+			DataCache.GetInstance().ClearAll();
+			return db;
+		}
+
+		public static NCS_DataBase WithGroups()
+		{
+			NCS_DataBase db = Fresh();
 			int count;
 			RoomGroup = new Grupping { Name = "Default", IsDefault = true };
 			CourseGroup = new Grupping { Name = "Default", IsDefault = true };

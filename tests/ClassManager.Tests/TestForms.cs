@@ -76,7 +76,7 @@ namespace ClassManager.Tests
 		{
 			readonly Timer timer = new Timer();
 			readonly Func<Form, bool> answer;
-			readonly List<Form> busy = new List<Form>();
+			readonly List<Form> busy = new List<Form>(), seen = new List<Form>();
 			public readonly List<string> Messages = new List<string>();
 
 			public Dialogs(Func<Form, bool> answer)
@@ -91,10 +91,18 @@ namespace ClassManager.Tests
 			{
 				Form[] open = new Form[Application.OpenForms.Count];
 				((ICollection)Application.OpenForms).CopyTo(open, 0);
+				seen.RemoveAll(f => Array.IndexOf(open, f) < 0 || !f.Visible);
 				foreach (Form f in open)
 				{
 					if (!f.Visible || !f.Modal || busy.Contains(f))
 						continue;
+					// A window is answered once it is still open a tick later: one that works
+					// and closes itself while it loads (an import) is left alone.
+					if (!seen.Contains(f))
+					{
+						seen.Add(f);
+						continue;
+					}
 					if (f.GetType().Name == "MessageBoxForm")
 					{
 						Messages.Add(f.Text);
