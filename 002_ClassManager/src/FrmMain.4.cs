@@ -712,7 +712,7 @@ namespace ClassManager
 			if (Event == 1)
 			{
 				Grupping Temp = new Grupping();
-				pFrmEditClassRoomGrupping.DoInit(ArClassRoomGroup, GrouppingRecordType.Course, LessonDb.BaseSize);
+				pFrmEditClassRoomGrupping.DoInit(ArCourseGroup, GrouppingRecordType.Course, LessonDb.BaseSize);
 				pFrmEditClassRoomGrupping.EditGrupping(Temp, BaseStatus.New);
 				pFrmEditClassRoomGrupping.ShowDialog();
 			}
