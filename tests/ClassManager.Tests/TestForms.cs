@@ -115,9 +115,20 @@ namespace ClassManager.Tests
 					Form form = f;
 					f.BeginInvoke((MethodInvoker)delegate
 					{
-						if (!answer(form))
+						string fault = null;
+						try
 						{
-							Messages.Add("unexpected window " + form.GetType().Name);
+							if (!answer(form))
+								fault = "unexpected window ";
+						}
+						catch (Exception e)
+						{
+							// A failed answer closes the window, so that the step ends and fails.
+							fault = e.Message + " in ";
+						}
+						if (fault != null)
+						{
+							Messages.Add(fault + form.GetType().Name);
 							form.Close();
 						}
 						busy.Remove(form);
