@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
-using System.Drawing;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using ClassManager;
 using cyvoTia;
@@ -9,233 +10,167 @@ using Xunit;
 namespace ClassManager.Tests
 {
 	/// <summary>
-	/// The lesson-time windows: FrmLessonTime (one time table, its lesson slots as bars on the Gantt
-	/// chart) and FrmLessonTimeMan (the list of time tables), driven as FrmMain opens them (Show, not
-	/// ShowDialog). The rule that a slot may not end before it starts is checked only in
-	/// timeEditLessonStart/End_DoLeave, whose refusal always opens a message box: not tested.
-	/// Overlapping slots are refused nowhere (OnCollisionDetected does nothing). Time tables are
-	/// read back as FrmMain reads them (NCS_DataBase.ReadTimeTables; DataCache holds none).
+	/// Lesson times from the main window: Components > Lesson Times opens the list of time tables
+	/// FrmMain keeps; its Add and Edit open one time table (FrmLessonTime, its slots as bars on a
+	/// chart), its Default tells FrmMain, which lays out its chart by that table and keeps it in the
+	/// user's settings. Tables are read back as FrmMain reads them (NCS_DataBase.ReadTimeTables).
 	/// </summary>
 	public class LessonTimeTests
 	{
-		readonly ClassManagerTool Cst = new ClassManagerTool();
+		static readonly ClassManagerTool Cst = new ClassManagerTool();
 
-		static TimeTables Table(string name, params string[] times)
+		/// <summary>
+		/// Presses a button of the time tables' list; the time table it opens goes to the steps.
+		/// What the steps throw is kept and the window closed (left to the message loop, it would
+		/// leave the window open).
+		/// </summary>
+		static List<string> Press(FrmLessonTimeMan man, string button, Action<Form> steps)
 		{
-			TimeTables tt = new TimeTables();
-			tt.Name = name;
-			for (int i = 0; i < times.Length; i += 2)
+			Exception thrown = null;
+			using (TestForms.Dialogs dialogs = new TestForms.Dialogs(delegate(Form f)
 			{
-				TimeTableElement e = new TimeTableElement();
-				e.LessonName = "L" + i / 2;
-				e.TimeFrom = times[i];
-				e.TimeTo = times[i + 1];
-				tt.TimeElemets.Add(e);
+				if (!(f is FrmLessonTime))
+					return false;
+				try
+				{
+					steps(f);
+					return true;
+				}
+				catch (Exception e)
+				{
+					thrown = e;
+					return false;
+				}
+			}))
+			{
+				TestForms.ClickButton(man, button);
+				Assert.Null(thrown);
+				return dialogs.Messages;
 			}
-			return tt;
 		}
 
-		static FrmLessonTime Open(TimeTables tt, ArrayList all)
+		static DevExpress.XtraEditors.TimeEdit Editor(Form form, string name)
 		{
-			FrmLessonTime form = new FrmLessonTime();
-			form.DoInit(tt, all);
-			form.Show();
-			return form;
+			return (DevExpress.XtraEditors.TimeEdit)TestForms.Field(form, name);
 		}
 
-		TimeTableElement Slot(FrmLessonTime form, int i)
+		static TimeTableElement Slot(Form form, int i)
 		{
 			return (TimeTableElement)((ArrayList)TestForms.Field(form, "ArLocalTimeTable"))[i];
 		}
 
-		string Shown(FrmLessonTime form, string editor)
+		/// <summary>
+		/// Mouse actions on the time table's chart at moments ("HHmm") on the bar's row.
+		/// </summary>
+		static void Mouse(Form form, IphDataEntity_GantTime2 bar, params string[] actionsAt)
 		{
-			return Cst.TimeString(((DevExpress.XtraEditors.TimeEdit)TestForms.Field(form, editor)).Time);
+			AxcyvoTia.AxphGantX chart = (AxcyvoTia.AxphGantX)TestForms.Field(form, "axphGantX1");
+			for (int i = 0; i < actionsAt.Length; i += 2)
+			{
+				System.Drawing.Point p = TestForms.ChartPoint(chart, delegate(IphDataEntity_Tree row) { return row.GantRow == bar.Row; }, Cst.TimeStringDate(actionsAt[i + 1]));
+				TestForms.Raise(chart, actionsAt[i], new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
+			}
+		}
+
+		static string Times(TimeTableElement slot)
+		{
+			return slot.TimeFrom + "-" + slot.TimeTo;
+		}
+
+		static TimeTables Stored(NCS_DataBase db, string name)
+		{
+			ArrayList tables = new ArrayList();
+			Assert.True(db.ReadTimeTables(tables));
+			return Assert.Single(tables.Cast<TimeTables>(), t => t.Name == name);
+		}
+
+		static void Select(FrmLessonTimeMan man, string name)
+		{
+			foreach (ListViewItem item in ((ListView)TestForms.Field(man, "listViewView")).Items)
+				item.Selected = item.Text == name;
 		}
 
 		/// <summary>
-		/// A mouse action on the chart at the given moment on the bar's row.
+		/// A new time table: its slots follow one another with the recess between, from the day's
+		/// start. Made the default, it lays out the main chart, cannot be deleted and is kept for
+		/// the next start.
 		/// </summary>
-		static void Mouse(AxcyvoTia.AxphGantX chart, string action, IphDataEntity_GantTime2 bar, DateTime at)
-		{
-			Point p = TestForms.ChartPoint(chart, delegate(IphDataEntity_Tree row) { return row.GantRow == bar.Row; }, at);
-			TestForms.Raise(chart, action, new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
-		}
-
-		static void Drag(AxcyvoTia.AxphGantX chart, IphDataEntity_GantTime2 bar, DateTime from, DateTime to)
-		{
-			Mouse(chart, "OnMouseDown", bar, from);
-			Mouse(chart, "OnMouseMove", bar, to);
-			Mouse(chart, "OnMouseUp", bar, to);
-		}
-
 		[Fact]
-		public void NewSlotShowsAsBarAfterTheLastLessonAndRecess()
+		public void TimeTableIsMadeAndKeptAsTheDefaultForTheNextStart()
 		{
-			TestDatabase.WithGroups();
-			FrmLessonTime form = Open(Table("Week", "0800", "0845"), new ArrayList());
-			try
+			using (MainWindow main = new MainWindow())
 			{
-				TestForms.ClickButton(form, "buttonNew");
-				TimeTableElement lt = Slot(form, 1);
-				Assert.Equal("0900", lt.TimeFrom);
-				Assert.Equal("0945", lt.TimeTo);
-				Assert.Same(((IphDataEntity_Tree2)TestForms.Field(form, "gDataEntity_Tree2")).GantRow, lt.gte.Row);
-				Assert.Equal("0900", Cst.TimeString(lt.gte.Start));
-				Assert.Equal("0945", Cst.TimeString(lt.gte.Stop));
-				Assert.True(lt.gte.Visible);
-				Assert.Equal("0900", Shown(form, "timeEditLessonStart"));
-			}
-			finally
-			{
-				form.Close();
-			}
-		}
+				main.Click("menuItemLessonTime");
+				FrmLessonTimeMan man = (FrmLessonTimeMan)main.Field("pFrmLessonTimeMan");
+				Assert.Empty(Press(man, "buttonAdd", delegate(Form f)
+				{
+					((TextBox)TestForms.Field(f, "textBoxName2")).Text = "Mornings";
+					Editor(f, "timeEditDayFrom").Time = Cst.TimeStringDate("0700");
+					TestForms.ClickButton(f, "buttonNew");
+					TestForms.ClickButton(f, "buttonNew");
+					TestForms.ClickButton(f, "buttonOk");
+				}));
+				TimeTables made = Stored(main.Db, "Mornings");
+				Assert.Equal("0700", made.StartTime);
+				Assert.Equal(new string[] { "0700-0745", "0800-0845" }, made.TimeElemets.Cast<TimeTableElement>().Select(Times).ToArray());
 
-		[Fact]
-		public void ChangingTheTimesOfAClickedSlotMovesItsBar()
-		{
-			TestDatabase.WithGroups();
-			FrmLessonTime form = Open(Table("Week", "0800", "0845"), new ArrayList());
-			try
-			{
-				TimeTableElement lt = Slot(form, 0);
-				AxcyvoTia.AxphGantX chart = (AxcyvoTia.AxphGantX)TestForms.Field(form, "axphGantX1");
-				DateTime mid = Cst.TimeStringDate("0820");
-				Mouse(chart, "OnMouseDown", lt.gte, mid);
-				Mouse(chart, "OnMouseUp", lt.gte, mid);
-				Assert.Equal("0800", Shown(form, "timeEditLessonStart"));
-
-				((DevExpress.XtraEditors.TimeEdit)TestForms.Field(form, "timeEditLessonStart")).Time = Cst.TimeStringDate("0815");
-				((DevExpress.XtraEditors.TimeEdit)TestForms.Field(form, "timeEditLessonEnd")).Time = Cst.TimeStringDate("0910");
-				Assert.Equal("0815", Cst.TimeString(lt.gte.Start));
-				Assert.Equal("0910", Cst.TimeString(lt.gte.Stop));
-				Assert.Equal("0800", lt.TimeFrom);
-				TestForms.CallHandler(form, "timeEditLessonEnd_DoLeave");
-				TestForms.CallHandler(form, "timeEditLessonStart_DoLeave");
-				Assert.Equal("0815", lt.TimeFrom);
-				Assert.Equal("0910", lt.TimeTo);
-			}
-			finally
-			{
-				form.Close();
-			}
-		}
-
-		[Fact]
-		public void OkStoresTheNewTimeTable()
-		{
-			NCS_DataBase db = TestDatabase.WithGroups();
-			TimeTables tt = new TimeTables();
-			ArrayList all = new ArrayList();
-			FrmLessonTime form = Open(tt, all);
-			((TextBox)TestForms.Field(form, "textBoxName2")).Text = "Mornings";
-			TestForms.ClickButton(form, "buttonNew");
-			TestForms.ClickButton(form, "buttonOk");
-			Assert.True(form.IsDisposed);
-			Assert.Same(tt, Assert.Single(all));
-
-			ArrayList back = new ArrayList();
-			Assert.True(db.ReadTimeTables(back));
-			TimeTables read = (TimeTables)Assert.Single(back);
-			Assert.Equal(tt.ID, read.ID);
-			Assert.Equal("Mornings", read.Name);
-			Assert.Equal("0800", read.StartTime);
-			Assert.Equal(45, read.LessonLength);
-			TimeTableElement slot = (TimeTableElement)Assert.Single(read.TimeElemets);
-			Assert.Equal("0800", slot.TimeFrom);
-			Assert.Equal("0845", slot.TimeTo);
-		}
-
-		[Fact]
-		public void ClickingAnotherBarLeavesThePreviousSlotAlone()
-		{
-			TestDatabase.WithGroups();
-			FrmLessonTime form = Open(Table("Week", "0800", "0845", "1000", "1045"), new ArrayList());
-			try
-			{
-				AxcyvoTia.AxphGantX chart = (AxcyvoTia.AxphGantX)TestForms.Field(form, "axphGantX1");
-				TimeTableElement first = Slot(form, 0), second = Slot(form, 1);
-				Mouse(chart, "OnMouseDown", first.gte, Cst.TimeStringDate("0820"));
-				Mouse(chart, "OnMouseUp", first.gte, Cst.TimeStringDate("0820"));
-				Mouse(chart, "OnMouseDown", second.gte, Cst.TimeStringDate("1020"));
-				Mouse(chart, "OnMouseUp", second.gte, Cst.TimeStringDate("1020"));
-				Assert.Equal("1000", Shown(form, "timeEditLessonStart"));
-				Assert.Equal("1045", Shown(form, "timeEditLessonEnd"));
-				Assert.Equal("0800", Cst.TimeString(first.gte.Start));
-				Assert.Equal("0845", Cst.TimeString(first.gte.Stop));
-				Assert.Equal("0800", first.TimeFrom);
-			}
-			finally
-			{
-				form.Close();
-			}
-		}
-
-		[Fact]
-		public void BarDraggedOntoAnotherSlotTakesItsNewTime()
-		{
-			TestDatabase.WithGroups();
-			FrmLessonTime form = Open(Table("Week", "0800", "0845", "0900", "0945"), new ArrayList());
-			try
-			{
-				AxcyvoTia.AxphGantX chart = (AxcyvoTia.AxphGantX)TestForms.Field(form, "axphGantX1");
-				TimeTableElement first = Slot(form, 0), second = Slot(form, 1);
-				Drag(chart, first.gte, Cst.TimeStringDate("0820"), Cst.TimeStringDate("0850"));
-				Assert.Equal(Cst.TimeString(first.gte.Start), first.TimeFrom);
-				Assert.Equal(Cst.TimeString(first.gte.Stop), first.TimeTo);
-				Assert.True(string.Compare(first.TimeFrom, "0800") > 0);
-				Assert.True(string.Compare(first.TimeTo, second.TimeFrom) > 0);
-				Assert.Equal(first.TimeFrom, Shown(form, "timeEditLessonStart"));
-				Assert.Equal(first.TimeTo, Shown(form, "timeEditLessonEnd"));
-				Assert.Equal(2, ((ArrayList)TestForms.Field(form, "ArLocalTimeTable")).Count);
-			}
-			finally
-			{
-				form.Close();
-			}
-		}
-
-		[Fact]
-		public void ManagerListsTheTimeTablesAndSetsTheDefault()
-		{
-			NCS_DataBase db = TestDatabase.WithGroups();
-			foreach (string name in new string[] { "Mornings", "Evenings" })
-			{
-				TimeTables tt = Table(name, "0815", "0900");
-				tt.StartTime = "0815";
-				db.BeginTransAction();
-				Assert.True(db.InsertTimeTables(tt));
-				int rc;
-				db.CommitTransAction(out rc);
-			}
-			ArrayList all = new ArrayList();
-			Assert.True(db.ReadTimeTables(all));
-			TimeTables evenings = (TimeTables)all[0], mornings = (TimeTables)all[1];
-			ArrayList events = new ArrayList();
-			FrmLessonTimeMan man = new FrmLessonTimeMan();
-			man.Event_DoEvent += delegate(int code, TimeTables t) { events.Add(code); events.Add(t); };
-			man.DoInit(all, mornings);
-			man.Show();
-			try
-			{
-				ListView list = (ListView)TestForms.Field(man, "listViewView");
-				Assert.Equal(2, list.Items.Count);
-				ListViewItem item = list.Items[0];
-				Assert.Equal("Evenings", item.Text);
-				Assert.Equal("8:15", item.SubItems[1].Text);
-				Assert.Equal("16:00", item.SubItems[2].Text);
-				Assert.Equal(Color.DarkKhaki, list.Items[1].BackColor);
-
-				item.Selected = true;
+				AxcyvoTia.AxphGantX chart = (AxcyvoTia.AxphGantX)main.Field("axphGantX1");
+				Assert.Equal(8, chart.Start.Hour);
+				Select(man, "Mornings");
 				TestForms.ClickButton(man, "buttonDefault");
-				Assert.Equal(new object[] { 1, evenings }, events.ToArray());
-				Assert.Equal(Color.DarkKhaki, list.Items[0].BackColor);
-				Assert.Equal(Color.Transparent, list.Items[1].BackColor);
+				Assert.Equal(7, chart.Start.Hour);
+
+				using (TestForms.Dialogs dialogs = new TestForms.Dialogs(delegate { return false; }))
+				{
+					TestForms.ClickButton(man, "buttonDelete");
+					Assert.Single(dialogs.Messages);
+				}
+				Stored(main.Db, "Mornings");
+
+				// The program ends and starts again on the same database.
+				main.Form.Close();
+				main.Db.ConnectDB();
+				using (TestForms.Dialogs dialogs = new TestForms.Dialogs(delegate { return false; }))
+				using (FrmMain next = new FrmMain())
+				{
+					next.Show();
+					Assert.Empty(dialogs.Messages);
+					Assert.Equal(made.ID, ((TimeTables)TestForms.Field(next, "gDefaultTimeTable")).ID);
+					Assert.Equal(7, ((AxcyvoTia.AxphGantX)TestForms.Field(next, "axphGantX1")).Start.Hour);
+					next.Close();
+				}
 			}
-			finally
+		}
+
+		/// <summary>
+		/// The slots follow their bars: a time typed for a clicked slot is kept when another bar is
+		/// clicked, which leaves the first bar where it is; a bar dragged on the chart gives its slot
+		/// the new time. OK stores the edited table.
+		/// </summary>
+		[Fact]
+		public void SlotsFollowTheirBarsOnTheChart()
+		{
+			using (MainWindow main = new MainWindow())
 			{
-				man.Close();
+				main.Click("menuItemLessonTime");
+				FrmLessonTimeMan man = (FrmLessonTimeMan)main.Field("pFrmLessonTimeMan");
+				string plain = Language.GetInstance().Get("FrmMain_Group_Default"), firstBar = null;
+				Select(man, plain);
+				Assert.Empty(Press(man, "buttonEdit", delegate(Form f)
+				{
+					TestForms.ClickButton(f, "buttonNew");
+					TestForms.ClickButton(f, "buttonNew");
+					TimeTableElement first = Slot(f, 0), second = Slot(f, 1);
+					Mouse(f, first.gte, "OnMouseDown", "0820", "OnMouseUp", "0820");
+					Editor(f, "timeEditLessonEnd").Time = Cst.TimeStringDate("0830");
+					Mouse(f, second.gte, "OnMouseDown", "0920", "OnMouseUp", "0920");
+					firstBar = Cst.TimeString(first.gte.Start) + "-" + Cst.TimeString(first.gte.Stop);
+					Mouse(f, second.gte, "OnMouseDown", "0920", "OnMouseMove", "1020", "OnMouseUp", "1020");
+					TestForms.ClickButton(f, "buttonOk");
+				}));
+				Assert.Equal("0800-0830", firstBar);
+				TimeTables stored = Stored(main.Db, plain);
+				Assert.Equal(new string[] { "0800-0830", "1000-1045" }, stored.TimeElemets.Cast<TimeTableElement>().Select(Times).ToArray());
 			}
 		}
 	}

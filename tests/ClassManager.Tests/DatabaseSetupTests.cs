@@ -1,0 +1,164 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using ClassManager;
+using Xunit;
+
+namespace ClassManager.Tests
+{
+	/// <summary>
+	/// Configuration > Database Configuration (FrmDatabaseConfig, opened modal by FrmMain, which
+	/// loads the database again each time the window changes it). The data link is the stand-in's
+	/// dialog with one connection-string box.
+	/// </summary>
+	public class DatabaseSetupTests
+	{
+		/// <summary>
+		/// Answers the data link dialog with a connection string.
+		/// </summary>
+		static bool Link(Form dialog, string connection)
+		{
+			((TextBox)TestForms.Field(dialog, "textBoxConnection")).Text = connection;
+			dialog.AcceptButton.PerformClick();
+			return true;
+		}
+
+		/// <summary>
+		/// The answer, with what it throws kept and the window closed (left to the message loop, it
+		/// would leave the window open).
+		/// </summary>
+		static Func<Form, bool> Kept(List<Exception> thrown, Func<Form, bool> answer)
+		{
+			return delegate(Form f)
+			{
+				try
+				{
+					return answer(f);
+				}
+				catch (Exception e)
+				{
+					thrown.Add(e);
+					return false;
+				}
+			};
+		}
+
+		/// <summary>
+		/// On a server without a ClassManager database: the data link names the server, Execute SQL
+		/// offers a new database and makes it, the data link then names it; View Tables and View SQL
+		/// list what it lacks, Execute SQL (Update) makes the tables, and the main window loads the
+		/// new database and asks for its first term.
+		/// </summary>
+		[Fact]
+		public void NewDatabaseIsMadeOnTheServerAndLoaded()
+		{
+			const string name = "cm_setup_test";
+			MainWindow main = new MainWindow();
+			try
+			{
+				main.Db.ExecuteSQLStatement("drop database if exists " + name, false);
+				Queue<string> links = new Queue<string>(new string[] { "Provider=SQLOLEDB", "Provider=SQLOLEDB;Initial Catalog=" + name });
+				Queue<string> names = new Queue<string>(new string[] { name, "" });
+				List<string> views = new List<string>();
+				List<Exception> thrown = new List<Exception>();
+				List<string> messages = main.Click("menuItemConfigDatabase", Kept(thrown, delegate(Form f)
+				{
+					if (f is FrmDatabaseConfig)
+					{
+						foreach (string button in new string[] { "buttonConnChange", "buttonConfigExecSQL", "buttonConfigViewTable", "buttonConfigViewSQL", "buttonConfigExecSQL" })
+							TestForms.ClickButton(f, button);
+						((CheckBox)TestForms.Field(f, "checkBoxUseBatchSQL")).Checked = true;
+						TestForms.ClickButton(f, "buttonOK");
+					}
+					else if (f.GetType().Name == "DataLinkDialog")
+						return Link(f, links.Dequeue());
+					else if (f is FrmNewDatabase)
+					{
+						string typed = names.Dequeue();
+						((TextBox)TestForms.Field(f, "textBoxName")).Text = typed;
+						TestForms.ClickButton(f, typed.Length > 0 ? "buttonOK" : "buttonUpdate");
+					}
+					else if (f is FrmDatabaseConfigView)
+					{
+						views.Add(((ListBox)TestForms.Field(f, "listBoxView")).Items[0].ToString());
+						TestForms.ClickButton(f, "buttonClose");
+					}
+					else if (f is FrmEditPeriod)
+						return MainWindow.Term(f, "Term A", DateTime.Today.AddDays(90));
+					else
+						return false;
+					return true;
+				}));
+				Assert.Empty(thrown);
+				Assert.Empty(links);
+				Assert.Empty(names);
+				Assert.All(messages, m => Assert.Equal(Language.GetInstance().Get("FrmDatabaseConfig_Caption"), m));
+				Assert.Equal("Missing table: ClassRoom", views[0]);
+				Assert.StartsWith("create table ClassRoomGroup", views[1]);
+				Assert.Equal(name, main.Db.GetProviderString());
+				Assert.Equal("Term A", ((ComboBox)main.Field("comboBoxPeriod")).Text);
+				Assert.Single((ArrayList)main.Field("ArClassRoomGroup"));
+				// Batch SQL (Advanced) is kept under the key FrmMain reads at start.
+				Assert.True(main.Db.GetUseBatchSQL());
+				ArrayList config = new ArrayList();
+				main.Db.ReadConfiguration(config);
+				Assert.Equal("TRUE", config.Cast<Configuration.ConfigurationItem>().Single(c => c.Key == "BatchSQL_" + name).Value);
+			}
+			finally
+			{
+				// Batch SQL off again for the tests that follow. Closing writes the user's settings to
+				// the database in use: after a failure midway an error window it opens is closed.
+				main.Db.SetUseBatchSQL(false);
+				using (new TestForms.Dialogs(delegate { return false; }))
+					main.Dispose();
+			}
+		}
+
+		/// <summary>
+		/// A wrong password is refused: the database stays closed and Execute SQL asks to connect
+		/// first; Reconnect asks again and the right password opens it. A data source that cannot
+		/// be opened ends the program when the window closes.
+		/// </summary>
+		[Fact]
+		public void WrongPasswordIsRefusedAndNoDatabaseEndsTheProgram()
+		{
+			System.Data.Common.DbConnectionStringBuilder server = new System.Data.Common.DbConnectionStringBuilder();
+			server.ConnectionString = Environment.GetEnvironmentVariable("CLASSMANAGER_MARIADB") ?? "User ID=classmanager;Password=classmanager";
+			Queue<string> passwords = new Queue<string>(new string[] { "wrong", (string)server["Password"] });
+			List<ConnectionState> states = new List<ConnectionState>();
+			List<Exception> thrown = new List<Exception>();
+			using (MainWindow main = new MainWindow())
+			{
+				string sample = main.Db.GetConnectString();
+				Queue<string> links = new Queue<string>(new string[] { sample + ";User ID=" + server["User ID"] + ";Password=wrong", "Provider=SQLOLEDB;Initial Catalog=cm_nowhere" });
+				List<string> messages = main.Click("menuItemConfigDatabase", Kept(thrown, delegate(Form f)
+				{
+					if (f is FrmDatabaseConfig)
+						foreach (string button in new string[] { "buttonConnChange", "buttonConfigExecSQL", "buttonConnReconnect", "buttonConnChange", "buttonOK" })
+						{
+							TestForms.ClickButton(f, button);
+							states.Add(main.Db.GetConnectionState());
+						}
+					else if (f.GetType().Name == "DataLinkDialog")
+						return Link(f, links.Dequeue());
+					else if (f is FrmPassword)
+					{
+						((TextBox)TestForms.Field(f, "textBoxPassword")).Text = passwords.Dequeue();
+						TestForms.ClickButton(f, "buttonOk");
+					}
+					else
+						return false;
+					return true;
+				}));
+				Assert.Empty(thrown);
+				Assert.Empty(passwords);
+				Assert.Equal(new ConnectionState[] { ConnectionState.Closed, ConnectionState.Closed, ConnectionState.Open, ConnectionState.Closed, ConnectionState.Closed }, states.ToArray());
+				Assert.Equal(new string[] { Language.GetInstance().Get("FrmDatabaseConfig_MesgError"), Language.GetInstance().Get("FrmMain_Mesg_Error") }, messages.ToArray());
+				Assert.True(main.Form.IsDisposed);
+			}
+		}
+	}
+}
