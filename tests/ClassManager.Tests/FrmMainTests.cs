@@ -15,14 +15,16 @@ namespace ClassManager.Tests
 	/// </summary>
 	public class FrmMainTests
 	{
+		/// <summary>
+		/// The first start, without a database, goes through the setup to the first term; the
+		/// next start finds the database.
+		/// </summary>
 		[Fact]
 		public void FirstStartWithoutDatabaseEndsInSetupAndFirstTerm()
 		{
-			// No database: none open, and the sample database's file gone.
 			Language.GetInstance().ChangeLanguage("en");
 			NCS_DataBase db = NCS_DataBase.GetInstance();
-			db.CloseDB();
-			System.IO.File.Delete(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Lanlevik Data", "SCLS", "ClassSrv.mdb"));
+			string folder = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Lanlevik Data", "SCLS");
 			Queue<string> setup = new Queue<string>(new string[] { "buttonTestDatabase", "buttonConfigExecSQL", "buttonOK" });
 			FrmMain main;
 			using (TestForms.Dialogs dialogs = new TestForms.Dialogs(delegate(Form f)
@@ -40,6 +42,11 @@ namespace ClassManager.Tests
 				return true;
 			}))
 			{
+				// No database: none open (closing one never opened reports an error), the sample
+				// database's file and the settings file gone.
+				db.CloseDB();
+				System.IO.File.Delete(System.IO.Path.Combine(folder, "ClassSrv.mdb"));
+				System.IO.File.Delete(System.IO.Path.Combine(folder, "ClassManager.Ini"));
 				main = new FrmMain();
 				main.Show();
 				Assert.Equal("Database Configuration", dialogs.Messages[dialogs.Messages.Count - 1]);
@@ -56,45 +63,66 @@ namespace ClassManager.Tests
 			Assert.True(((MenuItem)TestForms.Field(main, "menuItemClassRoomView")).Enabled);
 			main.Close();
 			main.Dispose();
+			// A second start finds the database the setup stored: no setup, the term kept.
+			List<string> messages;
+			main = MainWindowTests.StartAgain(out messages);
+			Assert.Empty(messages);
+			Assert.Equal("Term 1", ((ComboBox)TestForms.Field(main, "comboBoxPeriod")).Text);
+			main.Close();
+			main.Dispose();
 		}
 
+		/// <summary>
+		/// The main window on a fresh database, with the default groups it added and the term it
+		/// asked for; two rooms, two teachers, a course taught by both (Tina by default) and the
+		/// default lesson times' slots stored as plain data, which FrmMain loads by its Refresh.
+		/// The calendar shows tomorrow.
+		/// </summary>
 		sealed class Timetable : IDisposable
 		{
-			public readonly NCS_DataBase Db = TestDatabase.WithGroups();
-			public readonly Period Term = new Period();
+			public readonly MainWindow Window = new MainWindow();
+			public readonly NCS_DataBase Db;
+			public readonly Period Term;
 			public readonly ClassRoom Room1 = new ClassRoom(), Room2 = new ClassRoom();
+			public readonly StuTea Tina = new StuTea(), Tom = new StuTea();
 			public readonly Course Course = new Course();
 			public readonly FrmMain Main;
 			public readonly AxcyvoTia.AxphGantX Chart;
+			public readonly MonthCalendar Calendar;
 			public readonly DateTime Day = DateTime.Today.AddDays(1);
-			readonly ClassManagerTool Cst = new ClassManagerTool();
 
 			public Timetable()
 			{
 				int count;
-				StuTea teacher = new StuTea();
-				teacher.Name = "Tina Teacher";
-				Term.Name = "Term";
-				Term.DateFrom = Cst.DateString(DateTime.Today.AddDays(-10));
-				Term.DateTo = Cst.DateString(DateTime.Today.AddDays(60));
+				Db = Window.Db;
+				Main = Window.Form;
+				Term = (Period)Assert.Single((ArrayList)Window.Field("ArPeriod"));
 				Room1.Name = "Room 1";
 				Room2.Name = "Room 2";
-				Room1.GroupNameID = Room2.GroupNameID = TestDatabase.RoomGroup.ID;
+				Room1.GroupNameID = Room2.GroupNameID = ((Grupping)((ArrayList)Window.Field("ArClassRoomGroup"))[0]).ID;
+				Tina.Name = "Tina Teacher";
+				Tom.Name = "Tom Teacher";
+				ArrayList tables = new ArrayList();
+				Db.ReadTimeTables(tables);
+				TimeTables times = (TimeTables)tables[0];
+				foreach (string slot in new string[] { "0800-0845", "1000-1045", "1100-1145" })
+					times.TimeElemets.Add(new TimeTableElement { TimeFrom = slot.Substring(0, 4), TimeTo = slot.Substring(5) });
+				times.BaseStatus = BaseStatus.Changed;
 				Db.BeginTransAction();
-				Assert.True(Db.InsertPeriod(Term) && Db.InsertClassRoom(Room1) && Db.InsertClassRoom(Room2));
-				Assert.True(DataCache.GetInstance().InsertStuTea(teacher, StuTeaRecordType.Teacher));
+				Assert.True(Db.InsertClassRoom(Room1) && Db.InsertClassRoom(Room2) && Db.InsertTimeTables(times));
+				Assert.True(DataCache.GetInstance().InsertStuTea(Tina, StuTeaRecordType.Teacher) && DataCache.GetInstance().InsertStuTea(Tom, StuTeaRecordType.Teacher));
 				Course.Name = "Maths";
 				Course.PeriodID = Term.ID;
-				Course.GroupNameID = TestDatabase.CourseGroup.ID;
-				Course.DefaultTeacherID = teacher.ID;
+				Course.GroupNameID = ((Grupping)((ArrayList)Window.Field("ArCourseGroup"))[0]).ID;
+				Course.DefaultTeacherID = Tina.ID;
 				Assert.True(DataCache.GetInstance().InsertCourse(Course));
-				DataCache.GetInstance().InsertTeacherCourse(Course.ID, new ArrayList { teacher }, new ArrayList());
+				DataCache.GetInstance().InsertTeacherCourse(Course.ID, new ArrayList { Tina, Tom }, new ArrayList());
 				Db.CommitTransAction(out count);
+				Assert.Empty(Window.Click("menuItemRefresh"));
 
-				Main = new FrmMain();
-				Main.Show();
-				Chart = (AxcyvoTia.AxphGantX)TestForms.Field(Main, "axphGantX1");
-				((MonthCalendar)TestForms.Field(Main, "monthCalendar1")).SetDate(Day);
+				Chart = (AxcyvoTia.AxphGantX)Window.Field("axphGantX1");
+				Calendar = (MonthCalendar)Window.Field("monthCalendar1");
+				Calendar.SetDate(Day);
 			}
 
 			/// <summary>
@@ -131,6 +159,16 @@ namespace ClassManager.Tests
 			}
 
 			/// <summary>
+			/// A click on the bar at a point, then an item of the chart's right-button menu.
+			/// </summary>
+			public void Menu(Point bar, string item)
+			{
+				TestForms.Raise(Chart, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, bar.X, bar.Y, 0));
+				TestForms.Raise(Chart, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, bar.X, bar.Y, 0));
+				((MenuItem)TestForms.Field(Main, item)).PerformClick();
+			}
+
+			/// <summary>
 			/// The lessons of the term as the database holds them.
 			/// </summary>
 			public ArrayList Stored()
@@ -142,16 +180,19 @@ namespace ClassManager.Tests
 
 			public void Dispose()
 			{
-				Main.Close();
-				Main.Dispose();
+				Window.Dispose();
 			}
 		}
 
+		/// <summary>
+		/// A course dropped on a room's row becomes a lesson in the lesson-time slot the drop
+		/// falls in, stored and drawn.
+		/// </summary>
 		[Fact]
 		public void CourseDroppedOnRoomBecomesLessonInDatabaseAndChart()
 		{
-			using (TestForms.Dialogs dialogs = new TestForms.Dialogs(delegate(Form f) { return false; }))
 			using (Timetable t = new Timetable())
+			using (TestForms.Dialogs dialogs = new TestForms.Dialogs(delegate(Form f) { return false; }))
 			{
 				t.Drop(t.Room1, 10, 5);
 				Assert.Empty(dialogs.Messages);
@@ -159,18 +200,23 @@ namespace ClassManager.Tests
 				Assert.Equal(t.Course.ID, stored.CourseID);
 				Assert.Equal(t.Room1.ID, stored.ClassRoomID);
 				Assert.Equal(new ClassManagerTool().DateString(t.Day), stored.Date);
-				Assert.Equal("1005", stored.TimeFrom);
-				Assert.Equal("1050", stored.TimeTo);
+				Assert.Equal("1000", stored.TimeFrom);
+				Assert.Equal("1045", stored.TimeTo);
 				Lesson shown = (Lesson)Assert.Single((ArrayList)TestForms.Field(t.Main, "ArLesson"));
-				Assert.Equal(t.Day.AddHours(10).AddMinutes(5).ToString("g"), shown.gte.Start.ToString("g"));
+				Assert.Equal(t.Day.AddHours(10).ToString("g"), shown.gte.Start.ToString("g"));
 				Assert.Equal(stored.ID, (long)shown.gte.UserIntegerReference);
 			}
 		}
 
+		/// <summary>
+		/// A lesson is moved in time and to another room by dragging its bar, made weekly in its
+		/// window, and deleted with its series from the chart's menu.
+		/// </summary>
 		[Fact]
 		public void LessonIsMovedEditedAndDeletedFromTheChart()
 		{
 			Queue<Form> edited = new Queue<Form>();
+			using (Timetable t = new Timetable())
 			using (TestForms.Dialogs dialogs = new TestForms.Dialogs(delegate(Form f)
 			{
 				if (!(f is FrmEditLesson))
@@ -181,7 +227,6 @@ namespace ClassManager.Tests
 				edited.Enqueue(f);
 				return true;
 			}))
-			using (Timetable t = new Timetable())
 			{
 				t.Drop(t.Room1, 10, 0);
 				// A bar dragged an hour to the right moves the lesson in time.
@@ -201,16 +246,67 @@ namespace ClassManager.Tests
 				Assert.Single(edited);
 				Assert.True(t.Main.Enabled);
 				ArrayList weekly = t.Stored();
-				Assert.Equal(9, weekly.Count);
+				Assert.Equal((new ClassManagerTool().StringDate(t.Term.DateTo) - t.Day).Days / 7 + 1, weekly.Count);
 				foreach (Lesson l in weekly)
 					Assert.Equal("1100-1300", l.TimeFrom + "-" + l.TimeTo);
 				// The bar clicked is deleted from the chart's menu, with the whole series (Yes).
-				TestForms.Raise(t.Chart, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, bar.X, bar.Y, 0));
-				TestForms.Raise(t.Chart, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, bar.X, bar.Y, 0));
-				((MenuItem)TestForms.Field(t.Main, "menuItemGanttDeleteLesson")).PerformClick();
+				t.Menu(bar, "menuItemGanttDeleteLesson");
 				Assert.Empty(t.Stored());
 				Assert.Empty((ArrayList)TestForms.Field(t.Main, "ArLesson"));
 				Assert.Equal(new string[] { Language.GetInstance().Get("FrmMain_Mesg_DeleteLesson") }, dialogs.Messages.ToArray());
+			}
+		}
+
+		/// <summary>
+		/// From the chart's menu a moved lesson is aligned to the slot it starts in, then
+		/// dismissed; the course's lessons window gives it the course's other teacher. After a
+		/// refresh the chart shows today and draws the lesson when its day is chosen.
+		/// </summary>
+		[Fact]
+		public void LessonIsAlignedDismissedGivenAnotherTeacherAndShownOnItsDay()
+		{
+			int listed = 0;
+			using (Timetable t = new Timetable())
+			using (TestForms.Dialogs dialogs = new TestForms.Dialogs(delegate(Form f)
+			{
+				if (!(f is FrmCourseLesson))
+					return false;
+				foreach (ListViewItem row in ((ListView)TestForms.Field(f, "listViewLesson")).Items)
+				{
+					row.Selected = true;
+					listed++;
+				}
+				ComboBox teacher = (ComboBox)TestForms.Field(f, "comboBoxTeacher");
+				teacher.SelectedIndex = teacher.FindStringExact("Tom Teacher");
+				TestForms.ClickButton(f, "buttonAssign");
+				TestForms.ClickButton(f, "buttonClose");
+				return true;
+			}))
+			{
+				t.Drop(t.Room1, 10, 5);
+				t.Drag(t.At(t.Room1, 10, 20), t.At(t.Room1, 11, 10));
+				t.Menu(t.At(t.Room1, 11, 10), "menuItemGanttAlign");
+				Lesson stored = (Lesson)Assert.Single(t.Stored());
+				Assert.Equal("1100-1145", stored.TimeFrom + "-" + stored.TimeTo);
+				t.Menu(t.At(t.Room1, 11, 20), "menuItemGanttDismiss");
+				Assert.Equal(4, ((Lesson)Assert.Single(t.Stored())).Status);
+
+				DevExpress.XtraTreeList.TreeList courses = (DevExpress.XtraTreeList.TreeList)TestForms.Field(t.Main, "treeListCourse");
+				courses.Selection.Add(courses.Nodes[0].Nodes[0]);
+				((MenuItem)TestForms.Field(t.Main, "menuItem_Course_Lessons")).PerformClick();
+				Assert.Equal(1, listed);
+				ArrayList lessons = new ArrayList();
+				DataCache.GetInstance().ReadCourseLesson(t.Course.ID, lessons);
+				Assert.Equal(t.Tom.ID, ((StuTeaInLesson)Assert.Single(((Lesson)Assert.Single(lessons)).TeacherInLesson)).StuTeaID);
+
+				((MenuItem)TestForms.Field(t.Main, "menuItemRefresh")).PerformClick();
+				Lesson shown = (Lesson)Assert.Single((ArrayList)TestForms.Field(t.Main, "ArLesson"));
+				Assert.Equal(DateTime.Today.AddHours(8), t.Chart.Start);
+				Assert.Null(shown.gte);
+				t.Calendar.SetDate(t.Day);
+				Assert.Equal(t.Day.AddHours(8), t.Chart.Start);
+				Assert.Equal(t.Day.AddHours(11).ToString("g"), shown.gte.Start.ToString("g"));
+				Assert.Empty(dialogs.Messages);
 			}
 		}
 
