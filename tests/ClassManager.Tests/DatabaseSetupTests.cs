@@ -27,26 +27,6 @@ namespace ClassManager.Tests
 		}
 
 		/// <summary>
-		/// The answer, with what it throws kept and the window closed (left to the message loop, it
-		/// would leave the window open).
-		/// </summary>
-		static Func<Form, bool> Kept(List<Exception> thrown, Func<Form, bool> answer)
-		{
-			return delegate(Form f)
-			{
-				try
-				{
-					return answer(f);
-				}
-				catch (Exception e)
-				{
-					thrown.Add(e);
-					return false;
-				}
-			};
-		}
-
-		/// <summary>
 		/// On a server without a ClassManager database: the data link names the server, Execute SQL
 		/// offers a new database and makes it, the data link then names it; View Tables and View SQL
 		/// list what it lacks, Execute SQL (Update) makes the tables, and the main window loads the
@@ -63,8 +43,7 @@ namespace ClassManager.Tests
 				Queue<string> links = new Queue<string>(new string[] { "Provider=SQLOLEDB", "Provider=SQLOLEDB;Initial Catalog=" + name });
 				Queue<string> names = new Queue<string>(new string[] { name, "" });
 				List<string> views = new List<string>();
-				List<Exception> thrown = new List<Exception>();
-				List<string> messages = main.Click("menuItemConfigDatabase", Kept(thrown, delegate(Form f)
+				List<string> messages = main.Click("menuItemConfigDatabase", delegate(Form f)
 				{
 					if (f is FrmDatabaseConfig)
 					{
@@ -91,8 +70,7 @@ namespace ClassManager.Tests
 					else
 						return false;
 					return true;
-				}));
-				Assert.Empty(thrown);
+				});
 				Assert.Empty(links);
 				Assert.Empty(names);
 				Assert.All(messages, m => Assert.Equal(Language.GetInstance().Get("FrmDatabaseConfig_Caption"), m));
@@ -129,12 +107,11 @@ namespace ClassManager.Tests
 			server.ConnectionString = Environment.GetEnvironmentVariable("CLASSMANAGER_MARIADB") ?? "User ID=classmanager;Password=classmanager";
 			Queue<string> passwords = new Queue<string>(new string[] { "wrong", (string)server["Password"] });
 			List<ConnectionState> states = new List<ConnectionState>();
-			List<Exception> thrown = new List<Exception>();
 			using (MainWindow main = new MainWindow())
 			{
 				string sample = main.Db.GetConnectString();
 				Queue<string> links = new Queue<string>(new string[] { sample + ";User ID=" + server["User ID"] + ";Password=wrong", "Provider=SQLOLEDB;Initial Catalog=cm_nowhere" });
-				List<string> messages = main.Click("menuItemConfigDatabase", Kept(thrown, delegate(Form f)
+				List<string> messages = main.Click("menuItemConfigDatabase", delegate(Form f)
 				{
 					if (f is FrmDatabaseConfig)
 						foreach (string button in new string[] { "buttonConnChange", "buttonConfigExecSQL", "buttonConnReconnect", "buttonConnChange", "buttonOK" })
@@ -152,8 +129,7 @@ namespace ClassManager.Tests
 					else
 						return false;
 					return true;
-				}));
-				Assert.Empty(thrown);
+				});
 				Assert.Empty(passwords);
 				Assert.Equal(new ConnectionState[] { ConnectionState.Closed, ConnectionState.Closed, ConnectionState.Open, ConnectionState.Closed, ConnectionState.Closed }, states.ToArray());
 				Assert.Equal(new string[] { Language.GetInstance().Get("FrmDatabaseConfig_MesgError"), Language.GetInstance().Get("FrmMain_Mesg_Error") }, messages.ToArray());

@@ -32,11 +32,7 @@ namespace ClassManager.Tests
 				if (f is FrmDatabaseConfig && setup.Count > 0)
 					TestForms.ClickButton(f, setup.Dequeue());
 				else if (f is FrmEditPeriod)
-				{
-					((TextBox)TestForms.Field(f, "textName")).Text = "Term 1";
-					((MonthCalendar)TestForms.Field(f, "monthCalendarTo")).SetDate(DateTime.Today.AddDays(120));
-					TestForms.ClickButton(f, "buttonOK");
-				}
+					MainWindow.Term(f, "Term 1", DateTime.Today.AddDays(120));
 				else
 					return false;
 				return true;

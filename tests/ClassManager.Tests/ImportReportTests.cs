@@ -43,15 +43,6 @@ namespace ClassManager.Tests
 		}
 
 		/// <summary>
-		/// The rows an import window still lists, cells joined with "|".
-		/// </summary>
-		static IEnumerable<string> Rows(Form import)
-		{
-			return ((ListView)TestForms.Field(import, "listViewImport")).Items.Cast<ListViewItem>()
-				.Select(row => string.Join("|", row.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(cell => cell.Text)));
-		}
-
-		/// <summary>
 		/// Answers Mono's file dialog (a CommonDialog's form) with a file name and its Open button.
 		/// </summary>
 		static bool Pick(Form dialog, string file)
@@ -88,7 +79,7 @@ namespace ClassManager.Tests
 						return Pick(f, file);
 					TestForms.ClickButton(f, "buttonOpenFileDialog");
 					TestForms.ClickButton(f, "buttonImportAll");
-					left.AddRange(Rows(f));
+					left.AddRange(TestForms.Rows(f, "listViewImport"));
 					TestForms.ClickButton(f, "buttonCancel");
 					return true;
 				}));
@@ -190,7 +181,7 @@ namespace ClassManager.Tests
 				}
 				if (f.GetType().GetField("gImportSuccess") == null)
 					return false;
-				left.AddRange(Rows(f).Select(row => f.GetType().Name + "|" + row));
+				left.AddRange(TestForms.Rows(f, "listViewImport").Select(row => f.GetType().Name + "|" + row));
 				TestForms.ClickButton(f, "buttonCancel");
 				return true;
 			}));

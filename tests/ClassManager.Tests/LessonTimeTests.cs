@@ -21,32 +21,16 @@ namespace ClassManager.Tests
 
 		/// <summary>
 		/// Presses a button of the time tables' list; the time table it opens goes to the steps.
-		/// What the steps throw is kept and the window closed (left to the message loop, it would
-		/// leave the window open).
 		/// </summary>
 		static List<string> Press(FrmLessonTimeMan man, string button, Action<Form> steps)
 		{
-			Exception thrown = null;
-			using (TestForms.Dialogs dialogs = new TestForms.Dialogs(delegate(Form f)
+			return TestForms.Press(man, button, delegate(Form f)
 			{
 				if (!(f is FrmLessonTime))
 					return false;
-				try
-				{
-					steps(f);
-					return true;
-				}
-				catch (Exception e)
-				{
-					thrown = e;
-					return false;
-				}
-			}))
-			{
-				TestForms.ClickButton(man, button);
-				Assert.Null(thrown);
-				return dialogs.Messages;
-			}
+				steps(f);
+				return true;
+			});
 		}
 
 		static DevExpress.XtraEditors.TimeEdit Editor(Form form, string name)

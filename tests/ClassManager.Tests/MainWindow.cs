@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Windows.Forms;
 using ClassManager;
 
@@ -51,6 +52,15 @@ namespace ClassManager.Tests
 				((MenuItem)Field(menuItem)).PerformClick();
 				return dialogs.Messages;
 			}
+		}
+
+		/// <summary>
+		/// A click on a button of the main window's toolbar.
+		/// </summary>
+		public void Tool(string button)
+		{
+			ToolBarButtonClickEventArgs e = new ToolBarButtonClickEventArgs((ToolBarButton)Field(button));
+			typeof(ToolBar).GetMethod("OnButtonClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Field("toolBarMain"), new object[] { e });
 		}
 
 		public void Dispose()

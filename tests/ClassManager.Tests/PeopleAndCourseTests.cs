@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Windows.Forms;
 using ClassManager;
 using DevExpress.XtraTreeList;
@@ -24,53 +23,9 @@ namespace ClassManager.Tests
 			get { return Language.GetInstance().Get("Global_Error"); }
 		}
 
-		static void Fill(object form, string box, string text)
-		{
-			((TextBox)TestForms.Field(form, box)).Text = text;
-		}
-
-		/// <summary>
-		/// The rows of a list view, cells joined with "|".
-		/// </summary>
-		static string[] Rows(object form, string list)
-		{
-			ListView view = (ListView)TestForms.Field(form, list);
-			string[] rows = new string[view.Items.Count];
-			for (int i = 0; i < rows.Length; i++)
-			{
-				string[] cells = new string[view.Items[i].SubItems.Count];
-				for (int j = 0; j < cells.Length; j++)
-					cells[j] = view.Items[i].SubItems[j].Text;
-				rows[i] = string.Join("|", cells);
-			}
-			return rows;
-		}
-
 		static void Select(object form, string list, int row)
 		{
 			((ListView)TestForms.Field(form, list)).Items[row].Selected = true;
-		}
-
-		/// <summary>
-		/// Presses a button of a window; the windows it opens go to the answer. Returns the
-		/// captions of the message boxes it showed.
-		/// </summary>
-		static string[] Press(object form, string button, Func<Form, bool> answer = null)
-		{
-			using (TestForms.Dialogs dialogs = new TestForms.Dialogs(answer ?? delegate { return false; }))
-			{
-				TestForms.ClickButton(form, button);
-				return dialogs.Messages.ToArray();
-			}
-		}
-
-		/// <summary>
-		/// A click on a button of the main window's toolbar.
-		/// </summary>
-		static void Toolbar(MainWindow main, int button)
-		{
-			ToolBar bar = (ToolBar)main.Field("toolBarMain");
-			typeof(ToolBar).GetMethod("OnButtonClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(bar, new object[] { new ToolBarButtonClickEventArgs(bar.Buttons[button]) });
 		}
 
 		/// <summary>
@@ -82,9 +37,9 @@ namespace ClassManager.Tests
 			{
 				if (!(f is FrmEditStuTea))
 					return false;
-				Fill(f, "textName", name);
-				Fill(f, "textWinLoginName", login);
-				Fill(f, "textTeacherProfile", third);
+				TestForms.Fill(f, "textName", name);
+				TestForms.Fill(f, "textWinLoginName", login);
+				TestForms.Fill(f, "textTeacherProfile", third);
 				TestForms.ClickButton(f, "buttonOK");
 				return true;
 			};
@@ -94,7 +49,7 @@ namespace ClassManager.Tests
 		{
 			bool teacher = type == StuTeaRecordType.Teacher;
 			main.Click(teacher ? "menuItemTeacher" : "menuItemStudent");
-			Assert.Empty(Press(main.Field(teacher ? "pFrmTeacher" : "pFrmStudent"), "buttonAdd", Person(name, name.ToLower(), "")));
+			Assert.Empty(TestForms.Press(main.Field(teacher ? "pFrmTeacher" : "pFrmStudent"), "buttonAdd", Person(name, name.ToLower(), "")));
 		}
 
 		/// <summary>
@@ -104,12 +59,12 @@ namespace ClassManager.Tests
 		{
 			bool teacher = type == StuTeaRecordType.Teacher;
 			main.Click(teacher ? "menuItemTeacherGR" : "menuItemStudentGR");
-			Assert.Empty(Press(main.Field(teacher ? "pFrmTeacherGroup" : "pFrmStudentGroup"), "buttonAdd", delegate(Form f)
+			Assert.Empty(TestForms.Press(main.Field(teacher ? "pFrmTeacherGroup" : "pFrmStudentGroup"), "buttonAdd", delegate(Form f)
 			{
 				if (!(f is FrmEditStuTeaGroup))
 					return false;
-				Fill(f, "textName", name);
-				Fill(f, "textAltInfo", "first year");
+				TestForms.Fill(f, "textName", name);
+				TestForms.Fill(f, "textAltInfo", "first year");
 				Select(f, "listViewAvailable", 0);
 				TestForms.CallHandler(f, "menuItemAdd_Click");
 				TestForms.ClickButton(f, "buttonOK");
@@ -180,7 +135,7 @@ namespace ClassManager.Tests
 		{
 			using (MainWindow main = new MainWindow())
 			{
-				Toolbar(main, 1);
+				main.Tool("toolBarButtonTeacher");
 				main.Click("menuItemStudent");
 				foreach (StuTeaRecordType type in new[] { StuTeaRecordType.Teacher, StuTeaRecordType.Student })
 				{
@@ -188,23 +143,23 @@ namespace ClassManager.Tests
 					Form list = (Form)main.Field(teacher ? "pFrmTeacher" : "pFrmStudent");
 					ArrayList kept = (ArrayList)main.Field(teacher ? "ArTeacher" : "ArStudent");
 					Assert.True(list.Visible);
-					Assert.Empty(Press(list, "buttonAdd", Person("One", "login", "third")));
+					Assert.Empty(TestForms.Press(list, "buttonAdd", Person("One", "login", "third")));
 					StuTea stored = (StuTea)Assert.Single(Stored(l => DC.ReadStuTea(l, type)));
 					// The third login box is the teacher's profile but the student's own login name.
 					Assert.Equal(teacher ? "One|login|third|" : "One|login||third", stored.Name + "|" + stored.WinLoginName + "|" + stored.TeacherProfile + "|" + stored.StudentLoginName);
 					Assert.Equal(stored.ID, ((StuTea)Assert.Single(kept)).ID);
 
 					Select(list, "listViewView", 0);
-					Assert.Empty(Press(list, "buttonEdit", Person("Two", "login", "third")));
-					Assert.Equal("Two|||login||third", Assert.Single(Rows(list, "listViewView")));
+					Assert.Empty(TestForms.Press(list, "buttonEdit", Person("Two", "login", "third")));
+					Assert.Equal("Two|||login||third", Assert.Single(TestForms.Rows(list)));
 					StuTea edited = (StuTea)Assert.Single(Stored(l => DC.ReadStuTea(l, type)));
 					Assert.Equal(stored.ID + " Two", edited.ID + " " + edited.Name);
 
 					Select(list, "listViewView", 0);
-					Assert.Empty(Press(list, "buttonDelete"));
+					Assert.Empty(TestForms.Press(list, "buttonDelete"));
 					Assert.Empty(Stored(l => DC.ReadStuTea(l, type)));
 					Assert.Empty(kept);
-					Assert.Empty(Rows(list, "listViewView"));
+					Assert.Empty(TestForms.Rows(list));
 				}
 			}
 		}
@@ -221,7 +176,7 @@ namespace ClassManager.Tests
 				AddPerson(main, StuTeaRecordType.Student, "Anna");
 				Queue<Func<Form, bool>> tries = new Queue<Func<Form, bool>>(new[] { Person("Bob", "", ""), Person("Bob", "anna", ""), Person("Bob", "bob", "") });
 				string refused = Language.GetInstance().Get("FrmEditStuTea_Mesg_Error");
-				Assert.Equal(new[] { refused, refused }, Press(main.Field("pFrmStudent"), "buttonAdd", delegate(Form f) { return tries.Dequeue()(f); }));
+				Assert.Equal(new[] { refused, refused }, TestForms.Press(main.Field("pFrmStudent"), "buttonAdd", delegate(Form f) { return tries.Dequeue()(f); }));
 				Assert.Empty(tries);
 				ArrayList students = Stored(l => DC.ReadStuTea(l, StuTeaRecordType.Student));
 				Assert.Equal("Anna,Bob", Names(students));
@@ -244,18 +199,18 @@ namespace ClassManager.Tests
 					AddPerson(main, type, "Bob" + type);
 					AddGroup(main, type, "Class" + type);
 					Form list = (Form)main.Field(type == StuTeaRecordType.Teacher ? "pFrmTeacherGroup" : "pFrmStudentGroup");
-					Assert.Equal(new[] { "Class" + type + "||first year" }, Rows(list, "listViewView"));
+					Assert.Equal(new[] { "Class" + type + "||first year" }, TestForms.Rows(list));
 					StuTeaGroup stored = (StuTeaGroup)Assert.Single(Stored(l => DC.ReadStuTeaGroup(l, type)));
 					Assert.Equal("Anna" + type, Names(Stored(l => DC.ReadStuTeaGroupMember(stored.ID, l, type, true))));
 
 					// Opened again, the window splits the people into the member and the rest.
 					string[] members = null;
 					Select(list, "listViewView", 0);
-					Assert.Empty(Press(list, "buttonEdit", delegate(Form f)
+					Assert.Empty(TestForms.Press(list, "buttonEdit", delegate(Form f)
 					{
 						if (!(f is FrmEditStuTeaGroup))
 							return false;
-						members = Rows(f, "listViewInGroup");
+						members = TestForms.Rows(f, "listViewInGroup");
 						Select(f, "listViewAvailable", 0);
 						TestForms.CallHandler(f, "menuItemAdd_Click");
 						TestForms.ClickButton(f, "buttonOK");
@@ -265,9 +220,9 @@ namespace ClassManager.Tests
 					Assert.Equal(2, Stored(l => DC.ReadStuTeaGroupMember(stored.ID, l, type, true)).Count);
 
 					Select(list, "listViewView", 0);
-					Assert.Empty(Press(list, "buttonDelete"));
+					Assert.Empty(TestForms.Press(list, "buttonDelete"));
 					Assert.Empty(Stored(l => DC.ReadStuTeaGroup(l, type)));
-					Assert.Empty(Rows(list, "listViewView"));
+					Assert.Empty(TestForms.Rows(list));
 				}
 			}
 		}
@@ -285,13 +240,13 @@ namespace ClassManager.Tests
 				AddPerson(main, StuTeaRecordType.Teacher, "Brown");
 				AddPerson(main, StuTeaRecordType.Student, "Anna");
 				AddGroup(main, StuTeaRecordType.Student, "Class 1a");
-				Toolbar(main, 4);
+				main.Tool("toolBarButtonCourse");
 				Form list = (Form)main.Field("pFrmCourse");
-				Assert.Empty(Press(list, "buttonAdd", delegate(Form f)
+				Assert.Empty(TestForms.Press(list, "buttonAdd", delegate(Form f)
 				{
 					if (!(f is FrmEditCourseNew))
 						return false;
-					Fill(f, "textCourseName", "French");
+					TestForms.Fill(f, "textCourseName", "French");
 					AddEveryone(f);
 					TestForms.ClickButton(f, "buttonOK");
 					return true;
@@ -305,7 +260,7 @@ namespace ClassManager.Tests
 				Assert.Equal("Class 1a", Names(Stored(l => DC.ReadCourseGroupMember(french.ID, l, StuTeaRecordType.Student))));
 				Assert.Equal(french.ID, ((Course)Assert.Single((ArrayList)main.Field("ArCourse"))).ID);
 				Assert.Equal(new[] { "Default", "Default/French" }, Tree(main));
-				Assert.StartsWith("French||Default|Brown|", Assert.Single(Rows(list, "listViewView")));
+				Assert.StartsWith("French||Default|Brown|", Assert.Single(TestForms.Rows(list)));
 
 				TreeList tree = (TreeList)main.Field("treeListCourse");
 				tree.Selection.Add(tree.Nodes[0].Nodes[0]);
@@ -313,7 +268,7 @@ namespace ClassManager.Tests
 				{
 					if (!(f is FrmEditCourseNew))
 						return false;
-					Fill(f, "textCourseName", "Latin");
+					TestForms.Fill(f, "textCourseName", "Latin");
 					TestForms.ClickButton(f, "buttonOK");
 					return true;
 				}));
@@ -325,7 +280,7 @@ namespace ClassManager.Tests
 				Assert.Empty(Stored(l => DC.ReadCourse(term, l)));
 				Assert.Empty((ArrayList)main.Field("ArCourse"));
 				Assert.Equal(new[] { "Default" }, Tree(main));
-				Assert.Empty(Rows(list, "listViewView"));
+				Assert.Empty(TestForms.Rows(list));
 			}
 		}
 
@@ -350,7 +305,7 @@ namespace ClassManager.Tests
 				{
 					if (!(f is FrmEditCourseNew))
 						return false;
-					Fill(f, "textCourseName", "French");
+					TestForms.Fill(f, "textCourseName", "French");
 					if (tries++ == 1)
 						AddEveryone(f);
 					TestForms.ClickButton(f, "buttonOK");
@@ -361,11 +316,11 @@ namespace ClassManager.Tests
 
 				Form teachers = (Form)main.Field("pFrmTeacher"), groups = (Form)main.Field("pFrmStudentGroup");
 				Select(teachers, "listViewView", 0);
-				Assert.Equal(new[] { Error }, Press(teachers, "buttonDelete"));
+				Assert.Equal(new[] { Error }, TestForms.Press(teachers, "buttonDelete"));
 				Assert.Single(Stored(l => DC.ReadStuTea(l, StuTeaRecordType.Teacher)));
 				Assert.Single((ArrayList)main.Field("ArTeacher"));
 				Select(groups, "listViewView", 0);
-				Assert.Equal(new[] { Error }, Press(groups, "buttonDelete"));
+				Assert.Equal(new[] { Error }, TestForms.Press(groups, "buttonDelete"));
 				Assert.Single(Stored(l => DC.ReadStuTeaGroup(l, StuTeaRecordType.Student)));
 			}
 		}
@@ -391,8 +346,8 @@ namespace ClassManager.Tests
 						TestForms.ClickButton(f, "buttonCancel");
 					else
 					{
-						Fill(f, "textName", name);
-						Fill(f, "textBoxAltKey", "G" + names.Count);
+						TestForms.Fill(f, "textName", name);
+						TestForms.Fill(f, "textBoxAltKey", "G" + names.Count);
 						TestForms.ClickButton(f, "buttonOK");
 					}
 					return true;
@@ -400,8 +355,8 @@ namespace ClassManager.Tests
 				string[] refused = { Language.GetInstance().Get("FrmEditGrupping_Mesg_Error") };
 				main.Click("menuItemCourseGroup");
 				Form list = (Form)main.Field("pFrmCourseGrupping");
-				Assert.Empty(Press(list, "buttonAdd", group));
-				Assert.Equal(refused, Press(list, "buttonAdd", group));
+				Assert.Empty(TestForms.Press(list, "buttonAdd", group));
+				Assert.Equal(refused, TestForms.Press(list, "buttonAdd", group));
 				Assert.Equal(new[] { "Default", "Languages" }, Tree(main));
 				Assert.Equal(2, ((ArrayList)main.Field("ArCourseGroup")).Count);
 
@@ -423,10 +378,10 @@ namespace ClassManager.Tests
 
 				Select(list, "listViewView", 0);
 				Select(list, "listViewView", 1);
-				Assert.Equal(new[] { Error }, Press(list, "buttonDelete"));
+				Assert.Equal(new[] { Error }, TestForms.Press(list, "buttonDelete"));
 				Assert.Equal("Default,Music", Names(Stored(l => main.Db.ReadCourseGroup(l))));
 				Assert.Equal(new[] { "Default", "Music" }, Tree(main));
-				Assert.Equal(2, Rows(list, "listViewView").Length);
+				Assert.Equal(2, TestForms.Rows(list).Length);
 			}
 		}
 	}

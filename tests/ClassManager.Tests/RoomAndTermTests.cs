@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Reflection;
 using System.Windows.Forms;
 using ClassManager;
 using Xunit;
@@ -16,19 +15,6 @@ namespace ClassManager.Tests
 	public class RoomAndTermTests
 	{
 		static readonly Language L = Language.GetInstance();
-
-		/// <summary>
-		/// Presses a button of a window; the windows it opens go to the answer. Returns the
-		/// captions of the message boxes it showed.
-		/// </summary>
-		static List<string> Press(object form, string button, Func<Form, bool> answer = null)
-		{
-			using (TestForms.Dialogs dialogs = new TestForms.Dialogs(answer ?? delegate { return false; }))
-			{
-				TestForms.ClickButton(form, button);
-				return dialogs.Messages;
-			}
-		}
 
 		/// <summary>
 		/// Answers an edit window of type T: fills it and presses OK; a window expected to refuse
@@ -55,32 +41,10 @@ namespace ClassManager.Tests
 		{
 			return Ok<FrmEditClassRoom>(delegate(Form f)
 			{
-				Put(f, "textName", name);
-				Put(f, "textAltKey", key);
+				TestForms.Fill(f, "textName", name);
+				TestForms.Fill(f, "textAltKey", key);
 				((ComboBox)TestForms.Field(f, "comboBoxGrupping")).SelectedIndex = group;
 			}, refused);
-		}
-
-		static void Put(Form f, string box, string text)
-		{
-			((TextBox)TestForms.Field(f, box)).Text = text;
-		}
-
-		/// <summary>
-		/// The rows of a list window, cells joined with "|".
-		/// </summary>
-		static string[] Rows(object form)
-		{
-			ListView view = (ListView)TestForms.Field(form, "listViewView");
-			string[] rows = new string[view.Items.Count];
-			for (int i = 0; i < rows.Length; i++)
-			{
-				string[] cells = new string[view.Items[i].SubItems.Count];
-				for (int j = 0; j < cells.Length; j++)
-					cells[j] = view.Items[i].SubItems[j].Text;
-				rows[i] = string.Join("|", cells);
-			}
-			return rows;
 		}
 
 		/// <summary>
@@ -108,15 +72,6 @@ namespace ClassManager.Tests
 				return row.Text;
 			}
 			return null;
-		}
-
-		/// <summary>
-		/// A click on a button of the main window's toolbar.
-		/// </summary>
-		static void Tool(MainWindow main, string button)
-		{
-			ToolBarButtonClickEventArgs e = new ToolBarButtonClickEventArgs((ToolBarButton)main.Field(button));
-			typeof(ToolBar).GetMethod("OnButtonClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main.Field("toolBarMain"), new object[] { e });
 		}
 
 		static ArrayList Stored(Func<ArrayList, bool> read)
@@ -159,21 +114,21 @@ namespace ClassManager.Tests
 
 				main.Click("menuItem_TreeView_View");
 				FrmClassRoom list = (FrmClassRoom)main.Field("pFrmClassRoom");
-				Assert.Equal(new[] { "Room 7|R7|Default" }, Rows(list));
+				Assert.Equal(new[] { "Room 7|R7|Default" }, TestForms.Rows(list));
 				Select(list, "Room 7");
-				Assert.Empty(Press(list, "buttonEdit", Room("Room 8", "R7")));
+				Assert.Empty(TestForms.Press(list, "buttonEdit", Room("Room 8", "R7")));
 				Assert.Equal("Room 8", ChartRow(main, room.ID));
-				Assert.Equal(new[] { "Room 8|R7|Default" }, Rows(list));
+				Assert.Equal(new[] { "Room 8|R7|Default" }, TestForms.Rows(list));
 				Assert.Equal("Room 8", ((ClassRoom)Assert.Single(Stored(main.Db.ReadClassRoom))).Name);
 
 				ChartRow(main, room.ID, true);
 				Assert.Empty(main.Click("menuItem_TreeView_Edit", Room("Room 8", "R8")));
-				Assert.Equal(new[] { "Room 8|R8|Default" }, Rows(list));
+				Assert.Equal(new[] { "Room 8|R8|Default" }, TestForms.Rows(list));
 				Assert.Equal("R8", ((ClassRoom)Assert.Single(Stored(main.Db.ReadClassRoom))).AltKey);
 				Assert.Empty(main.Click("menuItem_TreeView_Delete"));
 				Assert.Empty(rooms);
 				Assert.Null(ChartRow(main, room.ID));
-				Assert.Empty(Rows(list));
+				Assert.Empty(TestForms.Rows(list));
 				Assert.Empty(Stored(main.Db.ReadClassRoom));
 			}
 		}
@@ -187,13 +142,13 @@ namespace ClassManager.Tests
 		{
 			using (MainWindow main = new MainWindow())
 			{
-				Tool(main, "toolBarButtonClassRoom");
+				main.Tool("toolBarButtonClassRoom");
 				FrmClassRoom list = (FrmClassRoom)main.Field("pFrmClassRoom");
-				Assert.Empty(Press(list, "buttonAdd", Room("Lab", "L1")));
+				Assert.Empty(TestForms.Press(list, "buttonAdd", Room("Lab", "L1")));
 				foreach (string[] room in new[] { new[] { "Lab", "" }, new[] { "Lab 2", "L1" }, new[] { " ", "" } })
-					Assert.Equal(new[] { L.Get("Global_Error") }, Press(list, "buttonAdd", Room(room[0], room[1], 0, true)));
+					Assert.Equal(new[] { L.Get("Global_Error") }, TestForms.Press(list, "buttonAdd", Room(room[0], room[1], 0, true)));
 				Assert.Single(Stored(main.Db.ReadClassRoom));
-				Assert.Empty(Press(list, "buttonAdd", Room("Lab 2", "L2")));
+				Assert.Empty(TestForms.Press(list, "buttonAdd", Room("Lab 2", "L2")));
 
 				int count;
 				ClassRoom lab = (ClassRoom)((ArrayList)main.Field("ArClassRoom"))[0];
@@ -204,8 +159,8 @@ namespace ClassManager.Tests
 				ChartRow(main, lab.ID, true);
 				Assert.Equal(new[] { L.Get("FrmMain_Mesg_CantDelClassRoom") }, main.Click("menuItem_TreeView_Delete"));
 				Select(list, "Lab", "Lab 2");
-				Assert.Equal(new[] { L.Get("Global_Error") }, Press(list, "buttonDelete"));
-				Assert.Equal(new[] { "Lab|L1|Default" }, Rows(list));
+				Assert.Equal(new[] { L.Get("Global_Error") }, TestForms.Press(list, "buttonDelete"));
+				Assert.Equal(new[] { "Lab|L1|Default" }, TestForms.Rows(list));
 				Assert.Equal("Lab", ChartRow(main, lab.ID));
 				Assert.Equal(lab.ID, ((ClassRoom)Assert.Single(Stored(main.Db.ReadClassRoom))).ID);
 			}
@@ -223,10 +178,10 @@ namespace ClassManager.Tests
 				ArrayList groups = (ArrayList)main.Field("ArClassRoomGroup");
 				main.Click("menuItemClassRoomGroup");
 				FrmGrupping list = (FrmGrupping)main.Field("pFrmClassRoomGrupping");
-				Assert.Empty(Press(list, "buttonAdd", Ok<FrmEditGrupping>(f => Put(f, "textName", "Building B"))));
-				Assert.Equal(new[] { L.Get("FrmEditGrupping_Mesg_Error") }, Press(list, "buttonAdd", Ok<FrmEditGrupping>(f => Put(f, "textName", "Building B"), true)));
+				Assert.Empty(TestForms.Press(list, "buttonAdd", Ok<FrmEditGrupping>(f => TestForms.Fill(f, "textName", "Building B"))));
+				Assert.Equal(new[] { L.Get("FrmEditGrupping_Mesg_Error") }, TestForms.Press(list, "buttonAdd", Ok<FrmEditGrupping>(f => TestForms.Fill(f, "textName", "Building B"), true)));
 				Select(list, "Building B");
-				Assert.Empty(Press(list, "buttonEdit", Ok<FrmEditGrupping>(f => Put(f, "textName", "Building C"))));
+				Assert.Empty(TestForms.Press(list, "buttonEdit", Ok<FrmEditGrupping>(f => TestForms.Fill(f, "textName", "Building C"))));
 				Assert.Equal(2, groups.Count);
 				Grupping building = (Grupping)groups[1];
 				Assert.Equal("Building C", building.Name);
@@ -236,16 +191,16 @@ namespace ClassManager.Tests
 				ClassRoom room = (ClassRoom)((ArrayList)main.Field("ArClassRoom"))[0];
 				Assert.Equal(building.ID, room.GroupNameID);
 				Select(list, "Building C");
-				Assert.Equal(new[] { L.Get("Global_Error") }, Press(list, "buttonDelete"));
+				Assert.Equal(new[] { L.Get("Global_Error") }, TestForms.Press(list, "buttonDelete"));
 				Assert.Equal(2, Stored(main.Db.ReadClassRoomGroup).Count);
 
 				ChartRow(main, room.ID, true);
 				Assert.Empty(main.Click("menuItem_TreeView_Delete"));
 				Select(list, "Default", "Building C");
-				Assert.Equal(new[] { L.Get("Global_Error") }, Press(list, "buttonDelete"));
+				Assert.Equal(new[] { L.Get("Global_Error") }, TestForms.Press(list, "buttonDelete"));
 				Assert.True(((Grupping)Assert.Single(groups)).IsDefault);
 				Assert.True(((Grupping)Assert.Single(Stored(main.Db.ReadClassRoomGroup))).IsDefault);
-				Assert.Single(Rows(list));
+				Assert.Single(TestForms.Rows(list));
 			}
 		}
 
@@ -261,12 +216,12 @@ namespace ClassManager.Tests
 				ArrayList terms = (ArrayList)main.Field("ArPeriod");
 				ComboBox box = (ComboBox)main.Field("comboBoxPeriod");
 				Course maths = CourseIn(main, (Period)terms[0]);
-				Tool(main, "toolBarButtonPeriod");
+				main.Tool("toolBarButtonPeriod");
 				FrmPeriod list = (FrmPeriod)main.Field("pFrmPeriod");
 				Assert.True(list.Visible);
 				bool okWithoutName = true;
 				DateTime from = DateTime.Today.AddDays(200);
-				Assert.Empty(Press(list, "buttonAdd", delegate(Form f)
+				Assert.Empty(TestForms.Press(list, "buttonAdd", delegate(Form f)
 				{
 					if (!(f is FrmEditPeriod))
 						return false;
@@ -281,7 +236,7 @@ namespace ClassManager.Tests
 				Assert.Equal(new ClassManagerTool().DateString(from), spring.DateFrom);
 
 				Select(list, "Spring");
-				Assert.Empty(Press(list, "buttonEdit", Ok<FrmEditPeriod>(f => Put(f, "textName", "Summer"))));
+				Assert.Empty(TestForms.Press(list, "buttonEdit", Ok<FrmEditPeriod>(f => TestForms.Fill(f, "textName", "Summer"))));
 				Assert.Equal(new object[] { "Term 1", "Summer" }, new ArrayList(box.Items).ToArray());
 				Assert.Contains(Stored(main.Db.ReadPeriod).ToArray(), t => ((Period)t).Name == "Summer");
 
@@ -297,7 +252,7 @@ namespace ClassManager.Tests
 				}
 
 				Select(list, "Term 1", "Summer");
-				Assert.Equal(new[] { L.Get("Global_Error") }, Press(list, "buttonDelete"));
+				Assert.Equal(new[] { L.Get("Global_Error") }, TestForms.Press(list, "buttonDelete"));
 				Assert.Equal("Term 1", ((Period)Assert.Single(terms)).Name);
 				Assert.Equal(new object[] { "Term 1" }, new ArrayList(box.Items).ToArray());
 				Assert.Single(Stored(main.Db.ReadPeriod));

@@ -10,11 +10,6 @@ namespace ClassManager.Tests
 	/// </summary>
 	public static class TestDatabase
 	{
-		/// <summary>
-		/// The default groups that FrmMain adds to an empty database; rooms and courses need one.
-		/// </summary>
-		public static Grupping RoomGroup, CourseGroup;
-
 		public static NCS_DataBase Fresh()
 		{
 			Language.GetInstance().ChangeLanguage("en");
@@ -35,19 +30,6 @@ namespace ClassManager.Tests
 			// state the blank database was in.
 			ArrayList errors = new ArrayList();
 			Assert.True(db.CheckDatabase(errors), string.Join("\n", errors.ToArray()));
-			DataCache.GetInstance().ClearAll();
-			return db;
-		}
-
-		public static NCS_DataBase WithGroups()
-		{
-			NCS_DataBase db = Fresh();
-			int count;
-			RoomGroup = new Grupping { Name = "Default", IsDefault = true };
-			CourseGroup = new Grupping { Name = "Default", IsDefault = true };
-			db.BeginTransAction();
-			Assert.True(db.InsertClassRoomGroup(RoomGroup) && db.InsertCourseGroup(CourseGroup));
-			db.CommitTransAction(out count);
 			DataCache.GetInstance().ClearAll();
 			return db;
 		}

@@ -42,6 +42,41 @@ namespace ClassManager.Tests
 			b.PerformClick();
 		}
 
+		public static void Fill(object form, string box, string text)
+		{
+			((TextBox)Field(form, box)).Text = text;
+		}
+
+		/// <summary>
+		/// The rows of a list view, cells joined with "|".
+		/// </summary>
+		public static string[] Rows(object form, string list = "listViewView")
+		{
+			ListView view = (ListView)Field(form, list);
+			string[] rows = new string[view.Items.Count];
+			for (int i = 0; i < rows.Length; i++)
+			{
+				string[] cells = new string[view.Items[i].SubItems.Count];
+				for (int j = 0; j < cells.Length; j++)
+					cells[j] = view.Items[i].SubItems[j].Text;
+				rows[i] = string.Join("|", cells);
+			}
+			return rows;
+		}
+
+		/// <summary>
+		/// Presses a button of a window; the windows it opens go to the answer. Returns the
+		/// captions of the message boxes it showed.
+		/// </summary>
+		public static List<string> Press(object form, string button, Func<Form, bool> answer = null)
+		{
+			using (Dialogs dialogs = new Dialogs(answer ?? delegate { return false; }))
+			{
+				ClickButton(form, button);
+				return dialogs.Messages;
+			}
+		}
+
 		/// <summary>
 		/// Raises a control's event through its protected On... method, as the input it stands for would.
 		/// </summary>
@@ -121,10 +156,10 @@ namespace ClassManager.Tests
 							if (!answer(form))
 								fault = "unexpected window ";
 						}
-						catch (Exception e)
+						catch (Exception thrown)
 						{
 							// A failed answer closes the window, so that the step ends and fails.
-							fault = e.Message + " in ";
+							fault = thrown.Message + " in ";
 						}
 						if (fault != null)
 						{
