@@ -68,12 +68,6 @@ namespace ClassManager.Tests
 			return Assert.Single(tables.Cast<TimeTables>(), t => t.Name == name);
 		}
 
-		static void Select(FrmLessonTimeMan man, string name)
-		{
-			foreach (ListViewItem item in ((ListView)TestForms.Field(man, "listViewView")).Items)
-				item.Selected = item.Text == name;
-		}
-
 		/// <summary>
 		/// A new time table: its slots follow one another with the recess between, from the day's
 		/// start. Made the default, it lays out the main chart, cannot be deleted and is kept for
@@ -100,7 +94,7 @@ namespace ClassManager.Tests
 
 				AxcyvoTia.AxphGantX chart = (AxcyvoTia.AxphGantX)main.Field("axphGantX1");
 				Assert.Equal(8, chart.Start.Hour);
-				Select(man, "Mornings");
+				TestForms.Select(man, "Mornings");
 				TestForms.ClickButton(man, "buttonDefault");
 				Assert.Equal(7, chart.Start.Hour);
 
@@ -139,7 +133,7 @@ namespace ClassManager.Tests
 				main.Click("menuItemLessonTime");
 				FrmLessonTimeMan man = (FrmLessonTimeMan)main.Field("pFrmLessonTimeMan");
 				string plain = Language.GetInstance().Get("FrmMain_Group_Default"), firstBar = null;
-				Select(man, plain);
+				TestForms.Select(man, plain);
 				Assert.Empty(Press(man, "buttonEdit", delegate(Form f)
 				{
 					TestForms.ClickButton(f, "buttonNew");

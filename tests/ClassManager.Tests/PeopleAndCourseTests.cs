@@ -105,17 +105,6 @@ namespace ClassManager.Tests
 		}
 
 		/// <summary>
-		/// What the database holds, read through an emptied cache.
-		/// </summary>
-		ArrayList Stored(Action<ArrayList> read)
-		{
-			ArrayList records = new ArrayList();
-			DC.ClearAll();
-			read(records);
-			return records;
-		}
-
-		/// <summary>
 		/// The names of records (people, groups, courses), joined with ",".
 		/// </summary>
 		static string Names(ArrayList records)
@@ -144,7 +133,7 @@ namespace ClassManager.Tests
 					ArrayList kept = (ArrayList)main.Field(teacher ? "ArTeacher" : "ArStudent");
 					Assert.True(list.Visible);
 					Assert.Empty(TestForms.Press(list, "buttonAdd", Person("One", "login", "third")));
-					StuTea stored = (StuTea)Assert.Single(Stored(l => DC.ReadStuTea(l, type)));
+					StuTea stored = (StuTea)Assert.Single(TestForms.Stored(l => DC.ReadStuTea(l, type)));
 					// The third login box is the teacher's profile but the student's own login name.
 					Assert.Equal(teacher ? "One|login|third|" : "One|login||third", stored.Name + "|" + stored.WinLoginName + "|" + stored.TeacherProfile + "|" + stored.StudentLoginName);
 					Assert.Equal(stored.ID, ((StuTea)Assert.Single(kept)).ID);
@@ -152,12 +141,12 @@ namespace ClassManager.Tests
 					Select(list, "listViewView", 0);
 					Assert.Empty(TestForms.Press(list, "buttonEdit", Person("Two", "login", "third")));
 					Assert.Equal("Two|||login||third", Assert.Single(TestForms.Rows(list)));
-					StuTea edited = (StuTea)Assert.Single(Stored(l => DC.ReadStuTea(l, type)));
+					StuTea edited = (StuTea)Assert.Single(TestForms.Stored(l => DC.ReadStuTea(l, type)));
 					Assert.Equal(stored.ID + " Two", edited.ID + " " + edited.Name);
 
 					Select(list, "listViewView", 0);
 					Assert.Empty(TestForms.Press(list, "buttonDelete"));
-					Assert.Empty(Stored(l => DC.ReadStuTea(l, type)));
+					Assert.Empty(TestForms.Stored(l => DC.ReadStuTea(l, type)));
 					Assert.Empty(kept);
 					Assert.Empty(TestForms.Rows(list));
 				}
@@ -178,7 +167,7 @@ namespace ClassManager.Tests
 				string refused = Language.GetInstance().Get("FrmEditStuTea_Mesg_Error");
 				Assert.Equal(new[] { refused, refused }, TestForms.Press(main.Field("pFrmStudent"), "buttonAdd", delegate(Form f) { return tries.Dequeue()(f); }));
 				Assert.Empty(tries);
-				ArrayList students = Stored(l => DC.ReadStuTea(l, StuTeaRecordType.Student));
+				ArrayList students = TestForms.Stored(l => DC.ReadStuTea(l, StuTeaRecordType.Student));
 				Assert.Equal("Anna,Bob", Names(students));
 				Assert.Equal("bob", ((StuTea)students[1]).WinLoginName);
 			}
@@ -200,8 +189,8 @@ namespace ClassManager.Tests
 					AddGroup(main, type, "Class" + type);
 					Form list = (Form)main.Field(type == StuTeaRecordType.Teacher ? "pFrmTeacherGroup" : "pFrmStudentGroup");
 					Assert.Equal(new[] { "Class" + type + "||first year" }, TestForms.Rows(list));
-					StuTeaGroup stored = (StuTeaGroup)Assert.Single(Stored(l => DC.ReadStuTeaGroup(l, type)));
-					Assert.Equal("Anna" + type, Names(Stored(l => DC.ReadStuTeaGroupMember(stored.ID, l, type, true))));
+					StuTeaGroup stored = (StuTeaGroup)Assert.Single(TestForms.Stored(l => DC.ReadStuTeaGroup(l, type)));
+					Assert.Equal("Anna" + type, Names(TestForms.Stored(l => DC.ReadStuTeaGroupMember(stored.ID, l, type, true))));
 
 					// Opened again, the window splits the people into the member and the rest.
 					string[] members = null;
@@ -217,11 +206,11 @@ namespace ClassManager.Tests
 						return true;
 					}));
 					Assert.StartsWith("Anna" + type + "|", Assert.Single(members));
-					Assert.Equal(2, Stored(l => DC.ReadStuTeaGroupMember(stored.ID, l, type, true)).Count);
+					Assert.Equal(2, TestForms.Stored(l => DC.ReadStuTeaGroupMember(stored.ID, l, type, true)).Count);
 
 					Select(list, "listViewView", 0);
 					Assert.Empty(TestForms.Press(list, "buttonDelete"));
-					Assert.Empty(Stored(l => DC.ReadStuTeaGroup(l, type)));
+					Assert.Empty(TestForms.Stored(l => DC.ReadStuTeaGroup(l, type)));
 					Assert.Empty(TestForms.Rows(list));
 				}
 			}
@@ -252,12 +241,12 @@ namespace ClassManager.Tests
 					return true;
 				}));
 				long term = ((Period)((ArrayList)main.Field("ArPeriod"))[0]).ID;
-				Course french = (Course)Assert.Single(Stored(l => DC.ReadCourse(term, l)));
+				Course french = (Course)Assert.Single(TestForms.Stored(l => DC.ReadCourse(term, l)));
 				Assert.Equal("French", french.Name);
 				Assert.Equal(((StuTea)((ArrayList)main.Field("ArTeacher"))[0]).ID, french.DefaultTeacherID);
-				Assert.Equal("Anna", Names(Stored(l => DC.ReadCourseStuTea(french.ID, l, StuTeaRecordType.Student))));
-				Assert.Equal("Brown", Names(Stored(l => DC.ReadCourseStuTea(french.ID, l, StuTeaRecordType.Teacher))));
-				Assert.Equal("Class 1a", Names(Stored(l => DC.ReadCourseGroupMember(french.ID, l, StuTeaRecordType.Student))));
+				Assert.Equal("Anna", Names(TestForms.Stored(l => DC.ReadCourseStuTea(french.ID, l, StuTeaRecordType.Student))));
+				Assert.Equal("Brown", Names(TestForms.Stored(l => DC.ReadCourseStuTea(french.ID, l, StuTeaRecordType.Teacher))));
+				Assert.Equal("Class 1a", Names(TestForms.Stored(l => DC.ReadCourseGroupMember(french.ID, l, StuTeaRecordType.Student))));
 				Assert.Equal(french.ID, ((Course)Assert.Single((ArrayList)main.Field("ArCourse"))).ID);
 				Assert.Equal(new[] { "Default", "Default/French" }, Tree(main));
 				Assert.StartsWith("French||Default|Brown|", Assert.Single(TestForms.Rows(list)));
@@ -272,12 +261,12 @@ namespace ClassManager.Tests
 					TestForms.ClickButton(f, "buttonOK");
 					return true;
 				}));
-				Assert.Equal("Latin", Names(Stored(l => DC.ReadCourse(term, l))));
+				Assert.Equal("Latin", Names(TestForms.Stored(l => DC.ReadCourse(term, l))));
 				Assert.Equal(new[] { "Default", "Default/Latin" }, Tree(main));
 
 				tree.Selection.Add(tree.Nodes[0].Nodes[0]);
 				Assert.Empty(main.Click("menuItem_Course_Delete"));
-				Assert.Empty(Stored(l => DC.ReadCourse(term, l)));
+				Assert.Empty(TestForms.Stored(l => DC.ReadCourse(term, l)));
 				Assert.Empty((ArrayList)main.Field("ArCourse"));
 				Assert.Equal(new[] { "Default" }, Tree(main));
 				Assert.Empty(TestForms.Rows(list));
@@ -317,11 +306,11 @@ namespace ClassManager.Tests
 				Form teachers = (Form)main.Field("pFrmTeacher"), groups = (Form)main.Field("pFrmStudentGroup");
 				Select(teachers, "listViewView", 0);
 				Assert.Equal(new[] { Error }, TestForms.Press(teachers, "buttonDelete"));
-				Assert.Single(Stored(l => DC.ReadStuTea(l, StuTeaRecordType.Teacher)));
+				Assert.Single(TestForms.Stored(l => DC.ReadStuTea(l, StuTeaRecordType.Teacher)));
 				Assert.Single((ArrayList)main.Field("ArTeacher"));
 				Select(groups, "listViewView", 0);
 				Assert.Equal(new[] { Error }, TestForms.Press(groups, "buttonDelete"));
-				Assert.Single(Stored(l => DC.ReadStuTeaGroup(l, StuTeaRecordType.Student)));
+				Assert.Single(TestForms.Stored(l => DC.ReadStuTeaGroup(l, StuTeaRecordType.Student)));
 			}
 		}
 
@@ -373,13 +362,13 @@ namespace ClassManager.Tests
 				}));
 				Assert.Empty(names);
 				Assert.Equal("Music", chosen);
-				Assert.Equal("Default,Languages,Music", Names(Stored(l => main.Db.ReadCourseGroup(l))));
+				Assert.Equal("Default,Languages,Music", Names(TestForms.Stored(l => main.Db.ReadCourseGroup(l))));
 				Assert.Equal(new[] { "Default", "Languages", "Music" }, Tree(main));
 
 				Select(list, "listViewView", 0);
 				Select(list, "listViewView", 1);
 				Assert.Equal(new[] { Error }, TestForms.Press(list, "buttonDelete"));
-				Assert.Equal("Default,Music", Names(Stored(l => main.Db.ReadCourseGroup(l))));
+				Assert.Equal("Default,Music", Names(TestForms.Stored(l => main.Db.ReadCourseGroup(l))));
 				Assert.Equal(new[] { "Default", "Music" }, Tree(main));
 				Assert.Equal(2, TestForms.Rows(list).Length);
 			}

@@ -48,15 +48,6 @@ namespace ClassManager.Tests
 		}
 
 		/// <summary>
-		/// Selects the rows of a list window whose first cell is one of the names.
-		/// </summary>
-		static void Select(object form, params string[] names)
-		{
-			foreach (ListViewItem item in ((ListView)TestForms.Field(form, "listViewView")).Items)
-				item.Selected = Array.IndexOf(names, item.Text) >= 0;
-		}
-
-		/// <summary>
 		/// The text of the chart's row for a room, or null when the chart shows none.
 		/// </summary>
 		static string ChartRow(MainWindow main, long id, bool rightClick = false)
@@ -72,13 +63,6 @@ namespace ClassManager.Tests
 				return row.Text;
 			}
 			return null;
-		}
-
-		static ArrayList Stored(Func<ArrayList, bool> read)
-		{
-			ArrayList stored = new ArrayList();
-			read(stored);
-			return stored;
 		}
 
 		/// <summary>
@@ -108,28 +92,28 @@ namespace ClassManager.Tests
 				Assert.Empty(main.Click("menuItem_TreeView_AddNew", Room("Room 7", "R7")));
 				ClassRoom room = (ClassRoom)Assert.Single(rooms);
 				Assert.Equal("Room 7", ChartRow(main, room.ID));
-				ClassRoom stored = (ClassRoom)Assert.Single(Stored(main.Db.ReadClassRoom));
+				ClassRoom stored = (ClassRoom)Assert.Single(TestForms.Stored(l => main.Db.ReadClassRoom(l)));
 				Assert.Equal(room.ID, stored.ID);
 				Assert.Equal("R7", stored.AltKey);
 
 				main.Click("menuItem_TreeView_View");
 				FrmClassRoom list = (FrmClassRoom)main.Field("pFrmClassRoom");
 				Assert.Equal(new[] { "Room 7|R7|Default" }, TestForms.Rows(list));
-				Select(list, "Room 7");
+				TestForms.Select(list, "Room 7");
 				Assert.Empty(TestForms.Press(list, "buttonEdit", Room("Room 8", "R7")));
 				Assert.Equal("Room 8", ChartRow(main, room.ID));
 				Assert.Equal(new[] { "Room 8|R7|Default" }, TestForms.Rows(list));
-				Assert.Equal("Room 8", ((ClassRoom)Assert.Single(Stored(main.Db.ReadClassRoom))).Name);
+				Assert.Equal("Room 8", ((ClassRoom)Assert.Single(TestForms.Stored(l => main.Db.ReadClassRoom(l)))).Name);
 
 				ChartRow(main, room.ID, true);
 				Assert.Empty(main.Click("menuItem_TreeView_Edit", Room("Room 8", "R8")));
 				Assert.Equal(new[] { "Room 8|R8|Default" }, TestForms.Rows(list));
-				Assert.Equal("R8", ((ClassRoom)Assert.Single(Stored(main.Db.ReadClassRoom))).AltKey);
+				Assert.Equal("R8", ((ClassRoom)Assert.Single(TestForms.Stored(l => main.Db.ReadClassRoom(l)))).AltKey);
 				Assert.Empty(main.Click("menuItem_TreeView_Delete"));
 				Assert.Empty(rooms);
 				Assert.Null(ChartRow(main, room.ID));
 				Assert.Empty(TestForms.Rows(list));
-				Assert.Empty(Stored(main.Db.ReadClassRoom));
+				Assert.Empty(TestForms.Stored(l => main.Db.ReadClassRoom(l)));
 			}
 		}
 
@@ -147,7 +131,7 @@ namespace ClassManager.Tests
 				Assert.Empty(TestForms.Press(list, "buttonAdd", Room("Lab", "L1")));
 				foreach (string[] room in new[] { new[] { "Lab", "" }, new[] { "Lab 2", "L1" }, new[] { " ", "" } })
 					Assert.Equal(new[] { L.Get("Global_Error") }, TestForms.Press(list, "buttonAdd", Room(room[0], room[1], 0, true)));
-				Assert.Single(Stored(main.Db.ReadClassRoom));
+				Assert.Single(TestForms.Stored(l => main.Db.ReadClassRoom(l)));
 				Assert.Empty(TestForms.Press(list, "buttonAdd", Room("Lab 2", "L2")));
 
 				int count;
@@ -158,11 +142,11 @@ namespace ClassManager.Tests
 
 				ChartRow(main, lab.ID, true);
 				Assert.Equal(new[] { L.Get("FrmMain_Mesg_CantDelClassRoom") }, main.Click("menuItem_TreeView_Delete"));
-				Select(list, "Lab", "Lab 2");
+				TestForms.Select(list, "Lab", "Lab 2");
 				Assert.Equal(new[] { L.Get("Global_Error") }, TestForms.Press(list, "buttonDelete"));
 				Assert.Equal(new[] { "Lab|L1|Default" }, TestForms.Rows(list));
 				Assert.Equal("Lab", ChartRow(main, lab.ID));
-				Assert.Equal(lab.ID, ((ClassRoom)Assert.Single(Stored(main.Db.ReadClassRoom))).ID);
+				Assert.Equal(lab.ID, ((ClassRoom)Assert.Single(TestForms.Stored(l => main.Db.ReadClassRoom(l)))).ID);
 			}
 		}
 
@@ -180,26 +164,26 @@ namespace ClassManager.Tests
 				FrmGrupping list = (FrmGrupping)main.Field("pFrmClassRoomGrupping");
 				Assert.Empty(TestForms.Press(list, "buttonAdd", Ok<FrmEditGrupping>(f => TestForms.Fill(f, "textName", "Building B"))));
 				Assert.Equal(new[] { L.Get("FrmEditGrupping_Mesg_Error") }, TestForms.Press(list, "buttonAdd", Ok<FrmEditGrupping>(f => TestForms.Fill(f, "textName", "Building B"), true)));
-				Select(list, "Building B");
+				TestForms.Select(list, "Building B");
 				Assert.Empty(TestForms.Press(list, "buttonEdit", Ok<FrmEditGrupping>(f => TestForms.Fill(f, "textName", "Building C"))));
 				Assert.Equal(2, groups.Count);
 				Grupping building = (Grupping)groups[1];
 				Assert.Equal("Building C", building.Name);
-				Assert.Contains(Stored(main.Db.ReadClassRoomGroup).ToArray(), g => ((Grupping)g).ID == building.ID && ((Grupping)g).Name == "Building C");
+				Assert.Contains(TestForms.Stored(l => main.Db.ReadClassRoomGroup(l)).ToArray(), g => ((Grupping)g).ID == building.ID && ((Grupping)g).Name == "Building C");
 
 				Assert.Empty(main.Click("menuItem_TreeView_AddNew", Room("Room 1", "", 1)));
 				ClassRoom room = (ClassRoom)((ArrayList)main.Field("ArClassRoom"))[0];
 				Assert.Equal(building.ID, room.GroupNameID);
-				Select(list, "Building C");
+				TestForms.Select(list, "Building C");
 				Assert.Equal(new[] { L.Get("Global_Error") }, TestForms.Press(list, "buttonDelete"));
-				Assert.Equal(2, Stored(main.Db.ReadClassRoomGroup).Count);
+				Assert.Equal(2, TestForms.Stored(l => main.Db.ReadClassRoomGroup(l)).Count);
 
 				ChartRow(main, room.ID, true);
 				Assert.Empty(main.Click("menuItem_TreeView_Delete"));
-				Select(list, "Default", "Building C");
+				TestForms.Select(list, "Default", "Building C");
 				Assert.Equal(new[] { L.Get("Global_Error") }, TestForms.Press(list, "buttonDelete"));
 				Assert.True(((Grupping)Assert.Single(groups)).IsDefault);
-				Assert.True(((Grupping)Assert.Single(Stored(main.Db.ReadClassRoomGroup))).IsDefault);
+				Assert.True(((Grupping)Assert.Single(TestForms.Stored(l => main.Db.ReadClassRoomGroup(l)))).IsDefault);
 				Assert.Single(TestForms.Rows(list));
 			}
 		}
@@ -231,14 +215,14 @@ namespace ClassManager.Tests
 					return MainWindow.Term(f, "Spring", from.AddDays(90));
 				}));
 				Assert.False(okWithoutName);
-				Assert.Equal(2, Stored(main.Db.ReadPeriod).Count);
+				Assert.Equal(2, TestForms.Stored(l => main.Db.ReadPeriod(l)).Count);
 				Period spring = (Period)terms[1];
 				Assert.Equal(new ClassManagerTool().DateString(from), spring.DateFrom);
 
-				Select(list, "Spring");
+				TestForms.Select(list, "Spring");
 				Assert.Empty(TestForms.Press(list, "buttonEdit", Ok<FrmEditPeriod>(f => TestForms.Fill(f, "textName", "Summer"))));
 				Assert.Equal(new object[] { "Term 1", "Summer" }, new ArrayList(box.Items).ToArray());
-				Assert.Contains(Stored(main.Db.ReadPeriod).ToArray(), t => ((Period)t).Name == "Summer");
+				Assert.Contains(TestForms.Stored(l => main.Db.ReadPeriod(l)).ToArray(), t => ((Period)t).Name == "Summer");
 
 				ArrayList courses = (ArrayList)main.Field("ArCourse");
 				using (TestForms.Dialogs dialogs = new TestForms.Dialogs(delegate { return false; }))
@@ -251,11 +235,11 @@ namespace ClassManager.Tests
 					Assert.Empty(dialogs.Messages);
 				}
 
-				Select(list, "Term 1", "Summer");
+				TestForms.Select(list, "Term 1", "Summer");
 				Assert.Equal(new[] { L.Get("Global_Error") }, TestForms.Press(list, "buttonDelete"));
 				Assert.Equal("Term 1", ((Period)Assert.Single(terms)).Name);
 				Assert.Equal(new object[] { "Term 1" }, new ArrayList(box.Items).ToArray());
-				Assert.Single(Stored(main.Db.ReadPeriod));
+				Assert.Single(TestForms.Stored(l => main.Db.ReadPeriod(l)));
 			}
 		}
 
@@ -275,7 +259,7 @@ namespace ClassManager.Tests
 				main.Db.CommitTransAction(out count);
 				CourseIn(main, old);
 				Assert.Empty(main.Click("menuItemRefresh"));
-				foreach (Period term in Stored(main.Db.ReadPeriod))
+				foreach (Period term in TestForms.Stored(l => main.Db.ReadPeriod(l)))
 					Assert.Equal(term.ID == old.ID, term.Closed);
 
 				object[] offered = null;
@@ -289,8 +273,8 @@ namespace ClassManager.Tests
 					return true;
 				}));
 				Assert.Equal("2020", Assert.Single(offered).ToString());
-				Assert.Equal("Term 1", ((Period)Assert.Single(Stored(main.Db.ReadPeriod))).Name);
-				Assert.Empty(Stored(list => main.Db._ReadCourse(old.ID, list)));
+				Assert.Equal("Term 1", ((Period)Assert.Single(TestForms.Stored(l => main.Db.ReadPeriod(l)))).Name);
+				Assert.Empty(TestForms.Stored(list => main.Db._ReadCourse(old.ID, list)));
 				Assert.Equal("Term 1", ((Period)Assert.Single((ArrayList)main.Field("ArPeriod"))).Name);
 				Assert.Equal(new object[] { "Term 1" }, new ArrayList(((ComboBox)main.Field("comboBoxPeriod")).Items).ToArray());
 			}

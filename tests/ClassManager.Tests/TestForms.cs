@@ -65,6 +65,26 @@ namespace ClassManager.Tests
 		}
 
 		/// <summary>
+		/// Selects the rows of a list window whose first cell is one of the names.
+		/// </summary>
+		public static void Select(object form, params string[] names)
+		{
+			foreach (ListViewItem item in ((ListView)Field(form, "listViewView")).Items)
+				item.Selected = Array.IndexOf(names, item.Text) >= 0;
+		}
+
+		/// <summary>
+		/// What the database holds, read through an emptied cache.
+		/// </summary>
+		public static ArrayList Stored(Action<ArrayList> read)
+		{
+			ArrayList records = new ArrayList();
+			ClassManager.DataCache.GetInstance().ClearAll();
+			read(records);
+			return records;
+		}
+
+		/// <summary>
 		/// Presses a button of a window; the windows it opens go to the answer. Returns the
 		/// captions of the message boxes it showed.
 		/// </summary>
