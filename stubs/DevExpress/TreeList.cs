@@ -273,7 +273,7 @@ namespace DevExpress.XtraTreeList
 			}
 		}
 
-				static void SetBar(ScrollBar bar, bool show, int units, int page)
+		static void SetBar(ScrollBar bar, bool show, int units, int page)
 		{
 			bar.Visible = show;
 			int top = show ? Math.Max(0, units - page) : 0;

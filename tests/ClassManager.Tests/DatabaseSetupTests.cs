@@ -73,7 +73,10 @@ namespace ClassManager.Tests
 				});
 				Assert.Empty(links);
 				Assert.Empty(names);
-				Assert.All(messages, m => Assert.Equal(Language.GetInstance().Get("FrmDatabaseConfig_Caption"), m));
+				// Execute SQL's boxes (the new database is made, then the tables) and Batch SQL's
+				// (this server refuses its BEGIN ... END test).
+				string caption = Language.GetInstance().Get("FrmDatabaseConfig_Caption");
+				Assert.Equal(new string[] { caption, caption, caption }, messages.ToArray());
 				Assert.Equal("Missing table: ClassRoom", views[0]);
 				Assert.StartsWith("create table ClassRoomGroup", views[1]);
 				Assert.Equal(name, main.Db.GetProviderString());

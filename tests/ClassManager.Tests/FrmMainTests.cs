@@ -337,11 +337,11 @@ namespace ClassManager.Tests
 		}
 
 		/// <summary>
-		/// A setting first made in this session (the language) is changed again in it: each
+		/// A setting first made in this run (the language) is changed again in it: each
 		/// choice is stored where the program reads it at start.
 		/// </summary>
 		[Fact]
-		public void LanguageChosenTwiceInOneSessionKeepsTheLastChoice()
+		public void LanguageChosenTwiceInOneRunKeepsTheLastChoice()
 		{
 			using (MainWindow main = new MainWindow())
 			{
@@ -360,37 +360,6 @@ namespace ClassManager.Tests
 					Assert.Equal(choice[1], Assert.Single(stored.Cast<UserConfig.UserConfigItem>(), item => item.KeyField == "SelectedLanguage").ValueString);
 				}
 			}
-		}
-
-		/// <summary>
-		/// The import wizard, from the main window: a student whose only login is the student
-		/// login name (the sixth field) goes in with it.
-		/// </summary>
-		[Fact]
-		public void StudentWithOnlyAStudentLoginNameIsImported()
-		{
-			string file = System.IO.Path.GetTempFileName();
-			System.IO.File.WriteAllText(file, "\"Carl Ek\",\"S1\",\"\",\"\",\"\",\"cek\"\n");
-			using (MainWindow main = new MainWindow())
-			{
-				Assert.Empty(main.Click("menuItemImportWizard", delegate(Form f)
-				{
-					if (!(f is FrmImportWizard))
-						return false;
-					((CheckBox[])TestForms.Field(f, "checkBoxType"))[(int)ImportType.Student].Checked = true;
-					((TextBox[])TestForms.Field(f, "textBoxFile"))[(int)ImportType.Student].Text = file;
-					TestForms.ClickButton(f, "buttonImportAll");
-					TestForms.ClickButton(f, "buttonClose");
-					return true;
-				}));
-				StuTea student = (StuTea)Assert.Single((ArrayList)main.Field("ArStudent"));
-				Assert.Equal("Carl Ek", student.Name);
-				DataCache.GetInstance().ClearAll();
-				ArrayList stored = new ArrayList();
-				DataCache.GetInstance().ReadStuTea(stored, StuTeaRecordType.Student);
-				Assert.Equal("cek", ((StuTea)Assert.Single(stored)).StudentLoginName);
-			}
-			System.IO.File.Delete(file);
 		}
 	}
 }

@@ -43,7 +43,8 @@ namespace ClassManager.Tests
 		}
 
 		/// <summary>
-		/// Answers Mono's file dialog (a CommonDialog's form) with a file name and its Open button.
+		/// Answers Mono's file dialog (a CommonDialog's form) with a file name and its Open button;
+		/// a name the dialog refuses fails the step.
 		/// </summary>
 		static bool Pick(Form dialog, string file)
 		{
@@ -52,6 +53,8 @@ namespace ClassManager.Tests
 			object owner = dialog.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
 			((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner)).Text = file;
 			dialog.AcceptButton.PerformClick();
+			if (dialog.DialogResult != DialogResult.OK)
+				throw new InvalidOperationException("the file dialog refused " + file);
 			return true;
 		}
 
@@ -77,6 +80,8 @@ namespace ClassManager.Tests
 				{
 					if (f.GetType() != (Type)item[1])
 						return Pick(f, file);
+					// The dialog opens in the folder of the file, not in one an earlier run left.
+					((FileDialog)TestForms.Field(f, "openFileDialog")).InitialDirectory = Path.GetDirectoryName(file);
 					TestForms.ClickButton(f, "buttonOpenFileDialog");
 					TestForms.ClickButton(f, "buttonImportAll");
 					left.AddRange(TestForms.Rows(f, "listViewImport"));
@@ -121,7 +126,7 @@ namespace ClassManager.Tests
 			Assert.Equal("Room 101", room.Name);
 			StuTea anna = Person(StuTeaRecordType.Teacher), carl = Person(StuTeaRecordType.Student);
 			Assert.Equal(new[] { "Anna Berg", "T1", "maths", "aberg", "pc1", "prof" }, new[] { anna.Name, anna.AltKey, anna.AltInfo, anna.WinLoginName, anna.ComLoginName, anna.TeacherProfile });
-			Assert.Equal("Carl Ek", carl.Name);
+			Assert.Equal(new[] { "Carl Ek", "cek" }, new[] { carl.Name, carl.StudentLoginName });
 			DC.ReadCourse(-1, courses);
 			Course maths = (Course)Assert.Single(courses);
 			Assert.Equal(anna.ID, maths.DefaultTeacherID);
