@@ -103,7 +103,7 @@ namespace ClassManager
 
 			try
 			{
-				fs = new FileStream(FileName,FileMode.Open,FileAccess.ReadWrite,FileShare.ReadWrite);
+				fs = new FileStream(FileName,FileMode.Open,FileAccess.Read,FileShare.ReadWrite);
 				sr = new StreamReader(fs);
 			}
 			catch(Exception exc)
@@ -120,14 +120,13 @@ namespace ClassManager
 			while (sr.Peek() >-1)
 			{
 				s=sr.ReadLine();
-				// The whole line is upper-cased, so the stored value comes back upper-cased as
-				// well.
-				s=s.ToUpper();
+				// Only the section name and the key are compared in upper case; the value keeps
+				// its letter case.
 				if (s.StartsWith("["))
 				{
 					DatabaseSection=false;
 				}
-				if (s.StartsWith("[DATABASE]"))
+				if (s.ToUpper().StartsWith("[DATABASE]"))
 				{
 					DatabaseSection=true;
 				}
@@ -142,7 +141,7 @@ namespace ClassManager
 						s=s.Remove(0,1);
 					}
 					// The value keeps everything after the first '=' untrimmed, so
-					// "ConnectionString = x" yields " X" with a leading space.
+					// "ConnectionString = x" yields " x" with a leading space.
 					if (s.StartsWith("="))
 						Value=s.Substring(1);
 					else
@@ -150,7 +149,7 @@ namespace ClassManager
 				}
 				// Runs for every line. Outside the database section Key and Value keep their last
 				// values, so the previous pair is passed again.
-				SetConfigValue("",Key.Trim(),Value);
+				SetConfigValue("",Key.Trim().ToUpper(),Value);
 			}
 			fs.Close();
 			return true;

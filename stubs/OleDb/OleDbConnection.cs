@@ -273,8 +273,8 @@ namespace System.Data.OleDb
 			string value;
 			if (TryGet(keys, out value, "user id", "uid", "user", "user name"))
 			{
-				// ConfigFile upper-cases the whole string it reads; MariaDB account names are
-				// case-sensitive, so the ClassManager accounts are lower case.
+				// OLE DB providers match account names in any letter case; MariaDB account names
+				// are case-sensitive, so the ClassManager accounts are lower case.
 				settings.UserID = value.ToLowerInvariant();
 			}
 			if (TryGet(keys, out value, "password", "pwd"))
@@ -333,7 +333,7 @@ namespace System.Data.OleDb
 
 		/// <summary>
 		/// Whether a file is there, its name matched without regard to case in every part of the
-		/// path (ConfigFile upper-cases the strings it reads; Windows paths ignore case).
+		/// path (Windows paths ignore case).
 		/// </summary>
 		internal static bool FileExists(string file)
 		{

@@ -16,6 +16,11 @@ namespace ClassManager.Tests
 	/// </summary>
 	public class DatabaseSetupTests
 	{
+		static readonly System.Data.Common.DbConnectionStringBuilder server = new System.Data.Common.DbConnectionStringBuilder
+		{
+			ConnectionString = Environment.GetEnvironmentVariable("CLASSMANAGER_MARIADB") ?? "User ID=classmanager;Password=classmanager"
+		};
+
 		/// <summary>
 		/// Answers the data link dialog with a connection string.
 		/// </summary>
@@ -30,7 +35,8 @@ namespace ClassManager.Tests
 		/// On a server without a ClassManager database: the data link names the server, Execute SQL
 		/// offers a new database and makes it, the data link then names it; View Tables and View SQL
 		/// list what it lacks, Execute SQL (Update) makes the tables, and the main window loads the
-		/// new database and asks for its first term.
+		/// new database and asks for its first term. The next start logs in with the password the
+		/// data link gave, as it was typed.
 		/// </summary>
 		[Fact]
 		public void NewDatabaseIsMadeOnTheServerAndLoaded()
@@ -40,7 +46,7 @@ namespace ClassManager.Tests
 			try
 			{
 				main.Db.ExecuteSQLStatement("drop database if exists " + name, false);
-				Queue<string> links = new Queue<string>(new string[] { "Provider=SQLOLEDB", "Provider=SQLOLEDB;Initial Catalog=" + name });
+				Queue<string> links = new Queue<string>(new string[] { "Provider=SQLOLEDB", "Provider=SQLOLEDB;Initial Catalog=" + name + ";User ID=" + server["User ID"] + ";Password=" + server["Password"] });
 				Queue<string> names = new Queue<string>(new string[] { name, "" });
 				List<string> views = new List<string>();
 				List<string> messages = main.Click("menuItemConfigDatabase", delegate(Form f)
@@ -87,6 +93,12 @@ namespace ClassManager.Tests
 				ArrayList config = new ArrayList();
 				main.Db.ReadConfiguration(config);
 				Assert.Equal("TRUE", config.Cast<Configuration.ConfigurationItem>().Single(c => c.Key == "BatchSQL_" + name).Value);
+				main.Form.Close();
+				FrmMain again = MainWindowTests.StartAgain(out messages);
+				Assert.Empty(messages);
+				Assert.Equal(name, main.Db.GetProviderString());
+				again.Close();
+				again.Dispose();
 			}
 			finally
 			{
@@ -106,8 +118,6 @@ namespace ClassManager.Tests
 		[Fact]
 		public void WrongPasswordIsRefusedAndNoDatabaseEndsTheProgram()
 		{
-			System.Data.Common.DbConnectionStringBuilder server = new System.Data.Common.DbConnectionStringBuilder();
-			server.ConnectionString = Environment.GetEnvironmentVariable("CLASSMANAGER_MARIADB") ?? "User ID=classmanager;Password=classmanager";
 			Queue<string> passwords = new Queue<string>(new string[] { "wrong", (string)server["Password"] });
 			List<ConnectionState> states = new List<ConnectionState>();
 			using (MainWindow main = new MainWindow())

@@ -23,9 +23,9 @@ namespace ClassManager.Tests
 		{
 			NCS_DataBase db = NCS_DataBase.GetInstance();
 			typeof(NCS_DataBase).GetField("Config", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(db, new ConfigFile());
-			Assert.True(db.ConnectDB());
 			using (TestForms.Dialogs dialogs = new TestForms.Dialogs(delegate { return false; }))
 			{
+				Assert.True(db.ConnectDB());
 				FrmMain main = new FrmMain();
 				main.Show();
 				messages = dialogs.Messages;

@@ -13,7 +13,10 @@ namespace ClassManager.Tests
 		public static NCS_DataBase Fresh()
 		{
 			Language.GetInstance().ChangeLanguage("en");
-			NCS_DataBase db = NCS_DataBase.GetInstance();
+			NCS_DataBase db;
+			// The first call connects as ClassManager.Ini says; a password it asks for is not given.
+			using (new TestForms.Dialogs(delegate { return false; }))
+				db = NCS_DataBase.GetInstance();
 			Assert.True(db.CreateTestDB(true));
 			ArrayList sql = new ArrayList(), index = new ArrayList(), cleanUp = new ArrayList();
 			Assert.True(db.GetSQLStatement(sql, index, cleanUp));
