@@ -1107,6 +1107,7 @@ namespace ClassManager
 
 			// save cache ( students ) in this course
 			this.SortStudentCourseMem.Remove(CourseID.ToString());
+			this.gLastCourseMember_CourseID = -1;
 
 			for (int inx = 0; inx < pArStudent.Count; inx++)
 			{
@@ -1305,6 +1306,7 @@ namespace ClassManager
 
 				// update group member cache
 				this.SortStudentGrMember.Remove(GroupID.ToString());
+				this.gLastCourseMember_CourseID = -1;
 
 				for (int inx = 0; inx < ArLi.Count; inx++)
 				{
@@ -1321,6 +1323,7 @@ namespace ClassManager
 			{
 				// The teacher branch rebuilds the member cache first, because UpdateCourseTeachers
 				// below reads SortTeacherGrMember.
+				Fill_SortTeacherGrMember();
 				this.SortTeacherGrMember.Remove(GroupID.ToString());
 
 				for (int inx = 0; inx < ArLi.Count; inx++)

@@ -182,14 +182,26 @@ namespace ClassManager.Tests
 
 		/// <summary>
 		/// A course dropped on a room's row becomes a lesson in the lesson-time slot the drop
-		/// falls in, stored and drawn.
+		/// falls in, stored and drawn. A student the course window adds to the course then is in
+		/// the next lesson dropped.
 		/// </summary>
 		[Fact]
 		public void CourseDroppedOnRoomBecomesLessonInDatabaseAndChart()
 		{
 			using (Timetable t = new Timetable())
-			using (TestForms.Dialogs dialogs = new TestForms.Dialogs(delegate(Form f) { return false; }))
+			using (TestForms.Dialogs dialogs = new TestForms.Dialogs(delegate(Form f)
 			{
+				if (!(f is FrmEditCourseNew))
+					return false;
+				PeopleAndCourseTests.AddEveryone(f);
+				TestForms.ClickButton(f, "buttonOK");
+				return true;
+			}))
+			{
+				StuTea sam = new StuTea { Name = "Sam Student", StudentLoginName = "sam" };
+				Assert.True(DataCache.GetInstance().InsertStuTea(sam, StuTeaRecordType.Student));
+				((MenuItem)t.Window.Field("menuItemRefresh")).PerformClick();
+				t.Calendar.SetDate(t.Day);
 				t.Drop(t.Room1, 10, 5);
 				Assert.Empty(dialogs.Messages);
 				Lesson stored = (Lesson)Assert.Single(t.Stored());
@@ -201,6 +213,15 @@ namespace ClassManager.Tests
 				Lesson shown = (Lesson)Assert.Single((ArrayList)TestForms.Field(t.Main, "ArLesson"));
 				Assert.Equal(t.Day.AddHours(10).ToString("g"), shown.gte.Start.ToString("g"));
 				Assert.Equal(stored.ID, (long)shown.gte.UserIntegerReference);
+
+				DevExpress.XtraTreeList.TreeList courses = (DevExpress.XtraTreeList.TreeList)t.Window.Field("treeListCourse");
+				courses.Selection.Add(courses.Nodes[0].Nodes[0]);
+				((MenuItem)t.Window.Field("menuItem_Course_Edit")).PerformClick();
+				t.Drop(t.Room1, 11, 5);
+				Assert.Empty(dialogs.Messages);
+				ArrayList students = new ArrayList();
+				t.Db.ReadStuTeaInLesson(t.Course.ID, students, StuTeaRecordType.Student, t.Stored().Cast<Lesson>().Single(l => l.TimeFrom == "1100").ID, false);
+				Assert.Equal(sam.ID, ((StuTeaInLesson)Assert.Single(students)).StuTeaID);
 			}
 		}
 

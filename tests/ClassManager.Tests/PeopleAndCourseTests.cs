@@ -76,7 +76,7 @@ namespace ClassManager.Tests
 		/// In the course window: every student, every student group and every teacher join the
 		/// course, through the window's Add menu items.
 		/// </summary>
-		static void AddEveryone(Form course)
+		internal static void AddEveryone(Form course)
 		{
 			TreeList students = (TreeList)TestForms.Field(course, "treeListAvStudent");
 			students.Selection.Add((TreeListNode)TestForms.Field(course, "gAvStudentRootNode"));
