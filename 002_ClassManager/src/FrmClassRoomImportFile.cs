@@ -528,6 +528,7 @@ namespace ClassManager
 
 		private void buttonImportAll_Click(object sender, System.EventArgs e)
 		{
+			gDoTerminate=false;
 			buttonImportAll.Enabled=false;
 			buttonOpenFileDialog.Enabled=false;
 			buttonNewGroup.Enabled=false;
@@ -1469,8 +1470,10 @@ namespace ClassManager
 			// This selects the Multi tab, because the placeholder tab is still present before
 			// Load. Controls stay disabled, so the user cannot change the import mode.
 			tabControlImport.SelectedIndex=1;
-			ReadImportFileMulti(ImportFile);
-			gDoImport=true;
+			if (ReadImportFileMulti(ImportFile))
+				gDoImport=true;
+			else
+				gDoTerminate=true;
 			gImportSuccess=false;
 		}
 
