@@ -277,6 +277,7 @@ namespace ClassManager
             buttonImportAll.Enabled = false;
             buttonOpenFileDialog.Enabled = false;
             menuItemExclude.Enabled = false;
+            gDoTerminate = false;
             DoImport();
             buttonImportAll.Enabled = true;
             buttonOpenFileDialog.Enabled = true;
@@ -1119,7 +1120,11 @@ namespace ClassManager
         /// </summary>
         public void DoImport(string ImportFile)
         {
-            ReadImportFile(ImportFile);
+            if (!ReadImportFile(ImportFile))
+            {
+                gImportSuccess = false;
+                return;
+            }
             buttonImportAll.Enabled = false;
             buttonOpenFileDialog.Enabled = false;
             menuItemExclude.Enabled = false;
