@@ -731,6 +731,7 @@ namespace ClassManager
 			tabControlImport.Enabled = false;
 			menuItemExclude.Enabled = false;
 
+			gDoTerminate = false;
 			ImportSingle();
 
 			buttonImportAll.Enabled = true;
@@ -2046,8 +2047,14 @@ namespace ClassManager
 			tabControlImport.SelectedIndex = 1;
 			Application.DoEvents();
 
-			ReadImportFileMulti(ImportFile);
-			gDoImport = true;
+			if(ReadImportFileMulti(ImportFile))
+			{
+				gDoImport = true;
+			}
+			else
+			{
+				gDoTerminate = true;
+			}
 			gImportSuccess = false;
 		}
 
