@@ -1090,7 +1090,7 @@ namespace ClassManager {
 			System.Windows.Forms.IDataObject data = e.Data;
 			if (data != null) {
 				DevExpress.XtraTreeList.Nodes.TreeListNode aNode = (DevExpress.XtraTreeList.Nodes.TreeListNode)data.GetData(typeof(DevExpress.XtraTreeList.Nodes.TreeListNode));
-				if (aNode.Tag != null) {
+				if (aNode != null && aNode.Tag != null) {
 					if (AllowDragFromOwn == false)
 						if (aNode.TreeList == pDragOnList)
 							return;
@@ -1158,7 +1158,7 @@ namespace ClassManager {
 				// When the root was dropped, aNode now holds the last child visited, not the root,
 				// so this step acts on that child; if the root had no children it acts on the
 				// root, whose Tag is null.
-				if (aNode.Tag != null) {
+				if (aNode != null && aNode.Tag != null) {
 					if (aNode.Tag.GetType() == typeof(StuTea)) {
 						oStudent = (StuTea)aNode.Tag;
 						if (NewStudentInCourse(oStudent, pArStuTeaCourse)) {
