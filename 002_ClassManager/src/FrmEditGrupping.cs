@@ -349,9 +349,8 @@ namespace ClassManager
 			ClassManagerTable dbt = new ClassManagerTable();
 			this.ArGrupping = pArGrupping;
 			gRecordType = RecordType;
-			// The loop counts over TabClassRoomGroup even for course groups, so TabCourseGroup is
-			// indexed with that count.
-			for (int i = 0; i < pBaseSize.TabClassRoomGroup.Count; i++) 
+			// The loop counts over the column list that matches the record type.
+			for (int i = 0; i < (RecordType == GrouppingRecordType.ClassRoom ? pBaseSize.TabClassRoomGroup.Count : pBaseSize.TabCourseGroup.Count); i++) 
 			{
 				if (RecordType == GrouppingRecordType.ClassRoom)
 				{
