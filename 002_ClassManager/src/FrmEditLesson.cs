@@ -222,6 +222,7 @@ namespace ClassManager
 			this.comboBoxCourseName.Name = "comboBoxCourseName";
 			this.comboBoxCourseName.Size = new Size(192, 21);
 			this.comboBoxCourseName.TabIndex = 3;
+			this.comboBoxCourseName.SelectedIndexChanged += new EventHandler(this.comboBoxCourseName_SelectedIndexChanged);
 			// 
 			// buttonCancel
 			// 
@@ -483,6 +484,14 @@ namespace ClassManager
 		private void timeEditTo_Enter(object sender, EventArgs e)
 		{
 			timeEditTo.SelectAll();
+		}
+
+		private void comboBoxCourseName_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if(comboBoxCourseName.SelectedIndex >= 0)
+			{
+				FillTeacher((Course) ArCourse[comboBoxCourseName.SelectedIndex], gLesson.TeacherInLesson);
+			}
 		}
 
 		private void textBoxNumberField(object sender, KeyPressEventArgs e)
@@ -777,6 +786,7 @@ namespace ClassManager
 					if(gLesson.Status == (long)LessonStatus.NotHeld)
 					{
 						StateEdit();
+						buttonDelete.Enabled = (tmpDismiss == false);
 					}
 				}
 				else
@@ -844,6 +854,7 @@ namespace ClassManager
 			// applies to the classroom below.
 			tmpTmpIndex = 0;
 			comboBoxCourseName.Items.Clear();
+			comboBoxTeacher.Items.Clear();
 			for(tmpIndex =0; tmpIndex <ArCourse.Count; tmpIndex++)
 			{
 				tmpCourse				= (Course) ArCourse[tmpIndex];
