@@ -465,8 +465,7 @@ namespace ClassManager
 				return false;
 			}
 
-			// gStuTea is set only by EditStuTea. A dialog that only had DoInit called must still
-			// get a record here before OK is pressed.
+			// gStuTea is a fresh record after DoInit, or the record that EditStuTea passed in.
 			gStuTea.ReplaceContent(tStuTeaTest);
 
 			// call the event handler for new stu/tea
@@ -524,6 +523,7 @@ namespace ClassManager
 			textTeacherProfile.Text="";
 
 			gStuTeaID = -1;
+			gStuTea = new StuTea();
 
 			// set the maxlength for length fields and captions
 
