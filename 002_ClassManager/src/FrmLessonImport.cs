@@ -456,6 +456,7 @@ namespace ClassManager
 			buttonImportAll.Enabled		= false;
 			buttonOpenFileDialog.Enabled = false;
 			menuItemExclude.Enabled		= false;
+			gDoTerminate				= false;
 			DoImport();
 			buttonImportAll.Enabled		= true;
 			buttonOpenFileDialog.Enabled = true;
@@ -904,7 +905,7 @@ namespace ClassManager
 						{
 							Lesson	=	(Lesson)Tmp;
 							Imp.ErrorNo = ImpError.DuplicateLessonAltKey;
-							break;
+							continue;
 						}
 						// When the user answered No, existing lessons are skipped and flagged
 						// ReplacePostponed. This lets them be offered again on the next import.
@@ -1383,9 +1384,10 @@ namespace ClassManager
          buttonImportAll.Enabled		= false;
          buttonOpenFileDialog.Enabled	= false;
 			menuItemExclude.Enabled			= false;
-         ReadImportFile(ImportFile);
-         
-         gDoImport         = true;
+         if (ReadImportFile(ImportFile))
+            gDoImport      = true;
+         else
+            gDoTerminate   = true;
          gImportSuccess    = false;
       }
 

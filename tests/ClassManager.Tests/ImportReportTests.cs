@@ -149,7 +149,8 @@ namespace ClassManager.Tests
 		/// The import wizard, every kind ticked, each file but the students' holding a line the
 		/// import refuses: the wizard stops at that import, whose window keeps the line with the
 		/// reason, and leaves it ticked with the later ones not run, until the user unticks it and
-		/// imports again. The other lines go in: rooms and courses into the groups they name.
+		/// imports again. The other lines go in: rooms and courses into the groups they name, and
+		/// the lessons after one whose new key came twice.
 		/// </summary>
 		[Fact]
 		public void WizardStopsAtEachImportThatLeftALineAndKeepsItTicked()
@@ -162,7 +163,8 @@ namespace ClassManager.Tests
 				new[] { "\"Class 1A\",\"G1\",\"first\",\"S1\"", "\"Class 1A\",\"G1\",\"first\",\"S9\"" },
 				new[] { "\"Maths\",\"C1\",\"algebra\",\"10:20:30\",\"T1\",\"Science\",\"SC\"", "\"Art\",\"C3\",\"\",\"300:0:0\",\"\",\"\",\"\"" },
 				new[] { "\"C1\",\"S1\",\"\"", "\"C1\",\"T1\",\"*\"", "\"C1\",\"S9\",\"\"" },
-				new[] { "\"C1\",\"R1\",\"" + Day + "\",\"0900\",\"0945\",\"T1\",\"L1\"", "\"C1\",\"R1\",\"" + Day + "\",\"1100\",\"1030\",\"T1\",\"L2\"" } };
+				new[] { "\"C1\",\"R1\",\"" + Day + "\",\"0900\",\"0945\",\"T1\",\"L1\"", "\"C1\",\"R1\",\"" + Day + "\",\"1000\",\"1045\",\"T1\",\"L1\"",
+					"\"C1\",\"R1\",\"" + Day + "\",\"1100\",\"1030\",\"T1\",\"L2\"", "\"C1\",\"R1\",\"" + Day + "\",\"1200\",\"1245\",\"T1\",\"L3\"" } };
 			List<string> left = new List<string>(), ticked = new List<string>();
 			Assert.Empty(main.Click("menuItemImportWizard", delegate(Form f)
 			{
@@ -197,6 +199,7 @@ namespace ClassManager.Tests
 			string[] refused = { "FrmClassRoomImportFile|Error|Foreign ID already exists|Room 103|R1|",
 				"FrmStuTeaImportFile|Error|Name is missing||T3|", "FrmStuTeaGroupImportFile|Error|Unknown student|Class 1A|G1|first|S9|",
 				"FrmCourseImportFile|Error|Invalid color (use R:G:B)|Art|C3|", "FrmClassesImportFile|Error|Unknown member|C1|Maths|S9|",
+				"FrmLessonImport|Error|Lesson foreign ID already exists|C1|Maths|R1|Room 101|" + Day + "|1000|1045|T1|Anna Berg|L1",
 				"FrmLessonImport|Error|End time is before start time|C1|Maths|R1|Room 101|" + Day + "|1100|1030|T1||L2" };
 			Assert.Equal(refused.Length, left.Count);
 			for (int i = 0; i < refused.Length; i++)
@@ -225,7 +228,7 @@ namespace ClassManager.Tests
 			Assert.Equal(anna.ID, maths.DefaultTeacherID);
 			Assert.Equal("S1 T1", Keys(CourseMembers(maths, StuTeaRecordType.Student)) + " " + Keys(CourseMembers(maths, StuTeaRecordType.Teacher)));
 			DC.ReadCourseLesson(maths.ID, lessons);
-			Assert.Equal("L1", ((Lesson)Assert.Single(lessons)).AltKey);
+			Assert.Equal("L1 L3", string.Join(" ", lessons.Cast<Lesson>().Select(lesson => lesson.AltKey).OrderBy(key => key)));
 		}
 
 		/// <summary>
