@@ -874,7 +874,12 @@ namespace ClassManager
 			// The hidden editor formats the scale time in the user's time format. The first five
 			// characters are taken, and a leading zero is dropped, so 08:30 shows as 8:30.
 			timeEditDummy.EditValue = new DateTime(System.DateTime.Now.Year,System.DateTime.Now.Month,System.DateTime.Now.Day,e.theDate.Hour,e.theDate.Minute,0,0);
-			String t = timeEditDummy.Text.Substring(0,5);
+			String t = timeEditDummy.Text;
+			if(t.Length > 5)
+			{
+				t = t.Substring(0,5);
+			}
+			t = t.Trim();
 			if(t.StartsWith("0"))
 			{
 				t = t.Substring(1);
