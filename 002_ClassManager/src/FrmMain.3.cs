@@ -712,7 +712,10 @@ namespace ClassManager
         private void treeListCourse_MouseLeave(object sender, System.EventArgs e)
         {
             this.toolTipMain.Active = false;
-            toolBarMain.Visible = true;
+            if (menuItemShowToolbar.Checked)
+            {
+                toolBarMain.Visible = true;
+            }
         }
 
         #endregion
