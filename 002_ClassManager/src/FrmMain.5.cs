@@ -885,11 +885,10 @@ namespace ClassManager
 						pLesson3.gte			  	= null;
 						pLesson3.BaseStatus       	= BaseStatus.New;              
 						pLesson3.TeacherInLesson.Clear();
-						// The loop bound comes from pLesson2 but items are read from pLesson, so
-						// both lists must have at least as many entries. The same StuTeaInLesson
+						// The loop bound and the items both come from pLesson. The same StuTeaInLesson
 						// objects are added to each new lesson with LessonID set to -1, not
 						// copied.
-						for (i=0; i<pLesson2.TeacherInLesson.Count;i++)
+						for (i=0; i<pLesson.TeacherInLesson.Count;i++)
 						{
 							pStuTeaInLesson = (StuTeaInLesson)pLesson.TeacherInLesson[i];
 							pStuTeaInLesson.LessonID = -1;
