@@ -131,6 +131,7 @@ namespace ClassManager
 				}
 				if(!Found)
 				{
+					l_RootIphDataEntity_Tree = null;
 					Grupping pGrupping = new Grupping();
 					for(int j=0;j<this.ArClassRoomGroup.Count;j++)
 					{
