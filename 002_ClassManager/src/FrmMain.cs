@@ -319,10 +319,10 @@ namespace ClassManager
             }
             catch(Exception er){
                 // Construction failures are reported only by message text, with no stack trace.
-                // Application.Exit asks the message loop to close; the constructor still returns,
-                // so the caller gets a partly built form.
+                // The process is ended here, because the message loop may not be running yet and
+                // the caller must never get a partly built form.
                 MessageBox.Show("Error!!" + "\n\n" + er.Message);
-                Application.Exit();
+                Environment.Exit(1);
             }
 		}
 
