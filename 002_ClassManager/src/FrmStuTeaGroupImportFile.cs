@@ -779,6 +779,7 @@ namespace ClassManager
                 }
             }
 
+            gDoTerminate = false;
             SaveCount = 0;
             statusBarImport.Text = GetLocText("CommonImport_Importing") + " (" + SaveCount + " / " + ArImportStuTeaGroup.Count +")";
 
@@ -1606,8 +1607,10 @@ namespace ClassManager
             // Index 1 is the multi-group tab while the dummy page still exists, as it does before
             // Load removes it.
             tabControlImport.SelectedIndex = 1;
-            ReadImportFileMulti(ImportFile);
-            gDoImport = true;
+            if (ReadImportFileMulti(ImportFile))
+                gDoImport = true;
+            else
+                gDoTerminate = true;
             gImportSuccess = false;
         }
 
