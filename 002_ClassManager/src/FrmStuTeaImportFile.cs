@@ -428,6 +428,7 @@ namespace ClassManager
 			menuItemValidate.Enabled = false;
 			menuItemExclude.Enabled = false;
 
+			gDoTerminate = false;
 			DoImportAll();
 
 			// Enable Screen functions again
@@ -1168,8 +1169,10 @@ namespace ClassManager
 			menuItemExclude.Enabled = false;
 			// gDoImport is set after the read, and the import itself runs in the Load handler when
 			// the form is shown.
-			ReadImportFile(ImportFile);
-			gDoImport = true;
+			if (ReadImportFile(ImportFile))
+				gDoImport = true;
+			else
+				gDoTerminate = true;
 			gImportSuccess = false;
 		}
 		#endregion External interface
