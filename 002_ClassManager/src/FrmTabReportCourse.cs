@@ -2037,8 +2037,8 @@ namespace ClassManager
 					case "StdInf": Settings.StudentInformation = true; break;
 					case "LesInf": Settings.LessonInformation = true; break;
 					case "EventInf": Settings.EventInformation = true; break;
-					case "SelCrs": Settings.SelectedCourse = true; Settings.SelectedCourseGroup = false; break;
-					case "CrsGr": Settings.SelectedCourse = false; Settings.SelectedCourseGroup = true; break;
+					case "SelCrs": Settings.AllCourse = false; Settings.SelectedCourse = true; Settings.SelectedCourseGroup = false; break;
+					case "CrsGr": Settings.AllCourse = false; Settings.SelectedCourse = false; Settings.SelectedCourseGroup = true; break;
 					case "AllLes": Settings.AllLesson = true; Settings.HeldLesson = false; Settings.NotHeldLesson = false; break;
 					case "HeldLes": Settings.AllLesson = false; Settings.HeldLesson = true; Settings.NotHeldLesson = false; break;
 					case "NHLes": Settings.AllLesson = false; Settings.HeldLesson = false; Settings.NotHeldLesson = true; break;
