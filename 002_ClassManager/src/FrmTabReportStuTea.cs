@@ -1110,14 +1110,19 @@ namespace ClassManager
                     // A lesson counts as held when a teacher row for it has a start time. This
                     // happens whichever screen type is shown, so the teacher view and the student
                     // view use the same held count.
-                    LessonDb.ReadStuTeaInLesson(pLocCourse.ID, ArStuTeaInLesson, StuTeaRecordType.Teacher, -1, false);
                     pLocCourse.LessonHeld = 0;
-                    for (int k = 0; k < ArStuTeaInLesson.Count; k++)
+                    for (int m = 0; m < ArLesson.Count; m++)
                     {
-                        StuTeaInLesson pStuTeaInLesson = (StuTeaInLesson) ArStuTeaInLesson[k];
-                        if (pStuTeaInLesson.TimeFrom.Length > 0)
+                        ArStuTeaInLesson.Clear();
+                        LessonDb.ReadStuTeaInLesson(pLocCourse.ID, ArStuTeaInLesson, StuTeaRecordType.Teacher, ((Lesson) ArLesson[m]).ID, false);
+                        for (int k = 0; k < ArStuTeaInLesson.Count; k++)
                         {
-                            pLocCourse.LessonHeld++;
+                            StuTeaInLesson pStuTeaInLesson = (StuTeaInLesson) ArStuTeaInLesson[k];
+                            if (pStuTeaInLesson.TimeFrom.Length > 0)
+                            {
+                                pLocCourse.LessonHeld++;
+                                break;
+                            }
                         }
                     }
                     
@@ -1785,6 +1790,7 @@ namespace ClassManager
             // against the person passed in. So the export points CurrentStuTea at each exported
             // person in turn, and puts the selection back at the end.
             StuTea                  CurrentStuTeaStore  = this.CurrentStuTea;
+            long                    SelectedCourseID    = (this.CurrentCourse != null) ? this.CurrentCourse.ID : -1;
             Local_Course            Course;
             Local_Lesson            Lesson;
             EventLog                Event;
@@ -1912,7 +1918,7 @@ namespace ClassManager
 
                     if (Settings.SelectedCourse)
                     {
-                        CalculateCourseData(Stu, GListCourse, this.CurrentCourse.ID);
+                        CalculateCourseData(Stu, GListCourse, SelectedCourseID);
                     }
                     else
                     {
