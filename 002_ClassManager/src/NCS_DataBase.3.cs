@@ -51,12 +51,12 @@ namespace ClassManager
 						+ " where StudentID = " + mTeac.ID.ToString() 
 						+ " and CourseID = " + CourseID.ToString();
 					mCount++;
-					// After 50 statements the batch is sent on its own and its status is not
-					// checked; only the status of the last batch decides the return value.
+					// After 50 statements the batch is sent on its own; a failed batch makes the
+					// method return false.
 					if (mCount == 50)
 					{
 						mCount = 0;
-						DoInsertCommand(mCommand);
+						if (DoInsertCommand(mCommand) != RecordStatus.OK) return false;
 						mCommand = "";
 					}
 				}
@@ -78,7 +78,7 @@ namespace ClassManager
 				if (mCount == 50)
 				{
 					mCount = 0;
-					DoInsertCommand(mCommand);
+					if (DoInsertCommand(mCommand) != RecordStatus.OK) return false;
 					mCommand = "";
 				}
 			}
@@ -90,11 +90,13 @@ namespace ClassManager
 		}
 
 		/// <summary>
-		/// Unlike the other writers, this method does not call AllowWrite before it builds and
+		/// Like the other writers, this method calls AllowWrite before it builds and
 		/// sends its command.
 		/// </summary>
 		public bool _UpdateTeacInCourse(ArrayList pArTeacher, long CourseID)
 		{
+
+			if (!AllowWrite()) return false;
 
 			// The delete for all teachers of the course always comes first, so the list passed in
 			// replaces the whole set; an empty list leaves the course with no teachers.
