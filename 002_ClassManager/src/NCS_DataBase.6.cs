@@ -484,20 +484,34 @@ namespace ClassManager
 					for (k=0; k<ArStuTea.Count; k++)
 					{
 						StuTea = (StuTea) ArStuTea[k];
-						// Unlike the copy step, there is no length check here. Date and times must
-						// be exactly 8 and 4 digits, or Substring/Convert will throw.
+						// Unlike the copy step, there is no length check on the date here. The date
+						// must be exactly 8 digits, or Substring/Convert will throw.
 						iYear = Convert.ToInt32(Les.Date.Substring(0,4));
 						iMonth = Convert.ToInt32(Les.Date.Substring(4,2));
 						iDay = Convert.ToInt32(Les.Date.Substring(6,2));
 						LessonDate = (iYear*100+iMonth)*100+iDay;
 
-						iHour = Convert.ToInt32(Les.TimeFrom.Substring(0, 2));
-						iMinute = Convert.ToInt32(Les.TimeFrom.Substring(2, 2));
-						LessonFrom = iHour*100+iMinute;
+						if (Les.TimeFrom.Length==4)
+						{
+							iHour = Convert.ToInt32(Les.TimeFrom.Substring(0, 2));
+							iMinute = Convert.ToInt32(Les.TimeFrom.Substring(2, 2));
+							LessonFrom = iHour*100+iMinute;
+						}
+						else
+						{
+							LessonFrom = 0;
+						}
 
-						iHour = Convert.ToInt32(Les.TimeTo.Substring(0, 2));
-						iMinute = Convert.ToInt32(Les.TimeTo.Substring(2, 2));
-						LessonTo = iHour*100+iMinute;
+						if (Les.TimeTo.Length==4)
+						{
+							iHour = Convert.ToInt32(Les.TimeTo.Substring(0, 2));
+							iMinute = Convert.ToInt32(Les.TimeTo.Substring(2, 2));
+							LessonTo = iHour*100+iMinute;
+						}
+						else
+						{
+							LessonTo = 0;
+						}
 
 						StuTeaInLesson = new StuTeaInLesson();
 						StuTeaInLesson.LessonID    = Les.ID;
