@@ -1118,7 +1118,10 @@ namespace ClassManager
 					// If the inner query fails, the timetable is still added with whatever
 					// elements were read before the error. If ExecuteReader itself threw,
 					// DbDataReader2 still holds the previous reader or null.
-					DbDataReader2.Close();
+					if (DbDataReader2 != null)
+					{
+						DbDataReader2.Close();
+					}
 				}
 				// Timetables are added even when their element query fails, so ArLi gets one entry
 				// per row of the outer query.
