@@ -230,8 +230,8 @@ namespace ClassManager
 		}
 
 		/// <summary>
-		/// Unlike commit, this does not check or clear gInTransaction and needs DbTrans to have
-		/// been set by BeginTransAction.
+		/// Unlike commit, this does not check gInTransaction, though it clears it, and needs
+		/// DbTrans to have been set by BeginTransAction.
 		/// </summary>
 		public	bool		RollbackTransAction(out int RowsAffected)
 		{
@@ -250,6 +250,7 @@ namespace ClassManager
 
 		 	try
 		 	{
+		 		gInTransaction = false;
 		 		DbTrans.Rollback();
 		 	}
 		 	catch(OleDbException eOleDbException)
@@ -945,11 +946,15 @@ namespace ClassManager
 		 					  ;
 				StudentID 	= -1;
 		 		// Only the first teacher entry is used, and the update applies to every teacher
-		 		// row of this lesson.
+		 		// row of this lesson; TeacherID1 is set only when every teacher entry names that
+		 		// teacher, so the rows of different teachers keep their own.
 		 		if((Lesson.TeacherInLesson).Count > 0)
 		 		{
 		 			StuTeaInLesson	tmpStuTeaInLesson=(StuTeaInLesson)Lesson.TeacherInLesson[0];
 					StudentID = tmpStuTeaInLesson.StuTeaID;
+					bool OneTeacher = true;
+					foreach (StuTeaInLesson tmpOther in Lesson.TeacherInLesson)
+						if (tmpOther.StuTeaID != StudentID) OneTeacher = false;
 			 		cmdText = 		 cmdText
 						  	   + "; update "
 						  	   + GetRealTableName(BaseSize.TabTeacInLesson)
@@ -975,9 +980,9 @@ namespace ClassManager
 					  	   	   + "CourseID = "
 					  	   	   + Lesson.CourseID.ToString()
 					  	   	   + " , "
-					  	   	   + "TeacherID1 = "
-					  	   	   + tmpStuTeaInLesson.StuTeaID.ToString()
-					  	   	   + " , "
+					  	   	   + (OneTeacher
+					  	   	      ? "TeacherID1 = " + tmpStuTeaInLesson.StuTeaID.ToString() + " , "
+					  	   	      : "")
 					  	   	   + "TeacherID = "
 					  	   	   + tmpStuTeaInLesson.TeacherID.ToString()
 						  	   + " where LessonID = "
@@ -1067,12 +1072,15 @@ namespace ClassManager
 			 					       + " where StudentID = " + tmpStuTea.ID.ToString()
 			 					       + " and LessonID = "	+ tmpLesson.ID.ToString();
 		 			UpdateCount++;
-		 			// Statements are flushed in batches of 50 to keep each command short; the
-		 			// status of these intermediate batches is not checked.
+		 			// Statements are flushed in batches of 50 to keep each command short; a
+		 			// failed intermediate batch makes the method return false.
 		 			if(UpdateCount == 50)
 		 			{
 		 				UpdateCount = 0;
-		 				DoInsertCommand(cmdText);
+		 				if(DoInsertCommand(cmdText) != RecordStatus.OK)
+		 				{
+		 					return false;
+		 				}
 		 				cmdText = "";
 		 			}
    				}
@@ -1136,14 +1144,16 @@ namespace ClassManager
 		 			if(UpdateCount == 50)
 		 			{
 		 				UpdateCount = 0;
-		 				DoInsertCommand(cmdText);
+		 				if(DoInsertCommand(cmdText) != RecordStatus.OK)
+		 				{
+		 					return false;
+		 				}
 		 				cmdText = "";
 		 			}
    				}
 			}
 
-		 	// Sends whatever is left after the last full batch; an empty string returns OK, and
-		 	// only this last batch decides the result.
+		 	// Sends whatever is left after the last full batch; an empty string returns OK.
 		 	if(DoInsertCommand(cmdText) != RecordStatus.OK)
 		 	{
 		 		return false;
