@@ -9,7 +9,7 @@ namespace cyvoTia
 {
 	/// <summary>
 	/// Gantt events the sink helper and AxphGantXEventMulticaster implement beyond those declared
-	/// in Interop.cyvoTia.5.cs.
+	/// in Interop.cyvoTia.IphGantXEvents.cs.
 	/// </summary>
 	public partial interface IphGantXEvents
 	{
@@ -71,7 +71,7 @@ namespace cyvoTia
 
 	/// <summary>
 	/// Schema events the sink helper and AxphSchemaXEventMulticaster implement beyond those
-	/// declared in Interop.cyvoTia.7.cs.
+	/// declared in Interop.cyvoTia.SchemaXEventsAndEnums.cs.
 	/// </summary>
 	public partial interface IphSchemaXEvents
 	{
@@ -243,7 +243,7 @@ namespace cyvoTia
 	}
 
 	// Handler types of the sink-helper fields, one per event, with the event's parameters. The four
-	// Gantt handlers that pass only the control are declared in Interop.cyvoTia.5.cs.
+	// Gantt handlers that pass only the control are declared in Interop.cyvoTia.IphGantXEvents.cs.
 	[ComVisible(false)]
 	public delegate void IphGantXEvents_OnGetIconIndexEventHandler(phGantX theGant, int x1, int y1, ref int iconIndex);
 
