@@ -756,7 +756,7 @@ namespace ClassManager
 		 	string		cmdText;
 		 	int			i;
 		 	long		Seq;
-		 	long		StudentID;
+		 	long		TeacherID;
 		 	long		lSnooze;
 
 			// Only a four-character Snooze is converted to a number for the entry tables, such as
@@ -818,19 +818,19 @@ namespace ClassManager
 		 					  + 0.ToString ()
 		 					  + ")"
 		 					  ;
-				// StudentID is left holding the last teacher's ID after this loop and is written
-				// as TeacherID on every student row below, or -1 when the lesson has no teacher.
-				StudentID	= -1;
+				// TeacherID is left holding the last teacher's ID after this loop and is written
+				// on every student row below, or -1 when the lesson has no teacher.
+				TeacherID	= -1;
 		 		for(i=0;i<(Lesson.TeacherInLesson).Count;i++)
 		 		{
 		 			StuTeaInLesson	tmpStuTeaInLesson=(StuTeaInLesson)Lesson.TeacherInLesson[i];
 		 			tmpStuTeaInLesson.LessonID = Seq;
-					StudentID = tmpStuTeaInLesson.StuTeaID;
+					TeacherID = tmpStuTeaInLesson.StuTeaID;
 			 		cmdText = 		 cmdText
 			 					      + "; insert into "
 			 					      + GetRealTableName(BaseSize.TabTeacInLesson)
 			 					      + " (TeacherID1, LessonID, LessonDate, LessonFrom, LessonTo, LessonSnooze, LessonStatus, ClassRoomID, CourseID, TeacherID, DTL_Name, TimeFrom, TimeTo) values("
-			 		                                  + StudentID.ToString()
+			 		                                  + TeacherID.ToString()
 			 					      + ", "
 			 					      + Lesson.ID.ToString()
 			 					      + ", "
@@ -848,7 +848,7 @@ namespace ClassManager
 			    		  		      + ", "
 			    		  		      + Lesson.CourseID.ToString()
 			    		  		      + ", "
-			    		  		      + StudentID.ToString()
+			    		  		      + TeacherID.ToString()
 			    		  		      + ", "
 			    		  		      + QuoteStr("")
 			    		  		      + ", "
@@ -883,7 +883,7 @@ namespace ClassManager
 			    		  		      + ", "
 			    		  		      + Lesson.CourseID.ToString()
 			    		  		      + ", "
-			    		  		      + StudentID.ToString()
+			    		  		      + TeacherID.ToString()
 			    		  		      + ", "
 			    		  		      + QuoteStr("")
 			    		  		      + ", "
@@ -944,17 +944,17 @@ namespace ClassManager
 					  	   + " where ID = "
 					  	   + Lesson.ID.ToString()
 		 					  ;
-				StudentID 	= -1;
+				TeacherID 	= -1;
 		 		// Only the first teacher entry is used, and the update applies to every teacher
 		 		// row of this lesson; TeacherID1 is set only when every teacher entry names that
 		 		// teacher, so the rows of different teachers keep their own.
 		 		if((Lesson.TeacherInLesson).Count > 0)
 		 		{
 		 			StuTeaInLesson	tmpStuTeaInLesson=(StuTeaInLesson)Lesson.TeacherInLesson[0];
-					StudentID = tmpStuTeaInLesson.StuTeaID;
+					TeacherID = tmpStuTeaInLesson.StuTeaID;
 					bool OneTeacher = true;
 					foreach (StuTeaInLesson tmpOther in Lesson.TeacherInLesson)
-						if (tmpOther.StuTeaID != StudentID) OneTeacher = false;
+						if (tmpOther.StuTeaID != TeacherID) OneTeacher = false;
 			 		cmdText = 		 cmdText
 						  	   + "; update "
 						  	   + GetRealTableName(BaseSize.TabTeacInLesson)
@@ -989,8 +989,8 @@ namespace ClassManager
 						  	   + Lesson.ID.ToString()
 					 	      ;
    				}
-		 		// StudentID here is the first teacher's ID, or -1 without one, and becomes
-		 		// TeacherID on all student rows of the lesson.
+		 		// TeacherID here is the first teacher's ID, or -1 without one, and is written on
+		 		// all student rows of the lesson.
 		 		if(ArStudentInCourse.Count > 0)
 		 		{
 			 		cmdText = cmdText
@@ -1019,7 +1019,7 @@ namespace ClassManager
 						 	   + Lesson.CourseID.ToString()
 						 	   + " , "
 						  	   + "TeacherID = "
-						  	   + StudentID.ToString()
+						  	   + TeacherID.ToString()
 						   	 + " where LessonID = "
 						  	   + Lesson.ID.ToString()
 					 	      ;
@@ -1052,7 +1052,7 @@ namespace ClassManager
 		 	string	cmdText;
 			int	i,j;
 			long	lSnooze;
-			long	StudentID;
+			long	TeacherID;
 			long	UpdateCount;
 
 			cmdText     = "";
@@ -1095,11 +1095,11 @@ namespace ClassManager
 					{
 						cmdText = cmdText +"; ";
 					}
-		 			StudentID = -1;
+		 			TeacherID = -1;
 		 			if((tmpLesson.TeacherInLesson).Count > 0)
 		 			{
 		 				StuTeaInLesson	tmpStuTeaInLesson=(StuTeaInLesson)tmpLesson.TeacherInLesson[0];
-						StudentID = tmpStuTeaInLesson.StuTeaID;
+						TeacherID = tmpStuTeaInLesson.StuTeaID;
 		 			}
 		 			if(tmpLesson.Snooze.Length == 4)
 		 			{
@@ -1131,7 +1131,7 @@ namespace ClassManager
 			    		  		      + ", "
 			    		  		      + tmpLesson.CourseID.ToString()
 			    		  		      + ", "
-			    		  		      + StudentID.ToString()
+			    		  		      + TeacherID.ToString()
 			    		  		      + ", "
 			    		  		      + QuoteStr("")
 			    		  		      + ", "
