@@ -1,5 +1,5 @@
 // The event members and sink-helper halves that the files of Interop.cyvoTia name but that were
-// missing from the checkout. The event methods are those the sink helpers and the 001
+// missing from the checkout. The event methods are those the sink helpers and the AxcyvoTia
 // multicasters implement; their DispIds (from 101 up) are made up for this build.
 using System;
 using System.Runtime.CompilerServices;
