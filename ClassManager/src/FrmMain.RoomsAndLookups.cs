@@ -27,11 +27,11 @@ namespace ClassManager
 				{
 					if(Found)
 						break;
-					cyvoTia.IphDataList pIphDataList = axphGantX1.DataEntityList2LevTree.get_DataList((Int32)j);
+					cyvoTia.IphDataList pIphDataList = axphGantX1.DataEntityList2LevTree.get_DataList(j);
 
 					for(int k=0;k<pIphDataList.Count();k++)
 					{
-						cyvoTia.IphDataEntity_Tree pIphDataEntity_Tree = (cyvoTia.IphDataEntity_Tree)pIphDataList.get_Items((Int32)k);
+						cyvoTia.IphDataEntity_Tree pIphDataEntity_Tree = (cyvoTia.IphDataEntity_Tree)pIphDataList.get_Items(k);
 						// Rows are matched to groups only by the integer ID on the row. The first
 						// match in any list ends the search for this group.
 						if(pIphDataEntity_Tree.UserIntegerReference == l_Grupping.ID)
@@ -61,11 +61,11 @@ namespace ClassManager
 
 			for(int j=0;j<axphGantX1.DataEntityList2LevTree.Count();j++)
 			{
-				cyvoTia.IphDataList pIphDataList = axphGantX1.DataEntityList2LevTree.get_DataList((Int32)j);
+				cyvoTia.IphDataList pIphDataList = axphGantX1.DataEntityList2LevTree.get_DataList(j);
 				bool Found = false;
 				for(int k=0;k<pIphDataList.Count();k++)
 				{
-					cyvoTia.IphDataEntity_Tree pIphDataEntity_Tree = (cyvoTia.IphDataEntity_Tree)pIphDataList.get_Items((Int32)k);
+					cyvoTia.IphDataEntity_Tree pIphDataEntity_Tree = (cyvoTia.IphDataEntity_Tree)pIphDataList.get_Items(k);
 					Found = false;
 					for(int i=0;i<ArClassRoomGroup.Count;i++)
 					{
@@ -118,10 +118,10 @@ namespace ClassManager
 				{
 					if(Found)
 						break;
-					cyvoTia.IphDataList pIphDataList = this.axphGantX1.DataEntityList2LevTree.get_DataList((Int32)j);
+					cyvoTia.IphDataList pIphDataList = this.axphGantX1.DataEntityList2LevTree.get_DataList(j);
 					for(int k=0;k<pIphDataList.Count();k++)
 					{
-						l_RootIphDataEntity_Tree = (cyvoTia.IphDataEntity_Tree)pIphDataList.get_Items((Int32)k);
+						l_RootIphDataEntity_Tree = (cyvoTia.IphDataEntity_Tree)pIphDataList.get_Items(k);
 						if(l_RootIphDataEntity_Tree.UserIntegerReference == CR.GroupNameID)
 						{
 							Found = true;
@@ -186,11 +186,11 @@ namespace ClassManager
 		{
 			for(int j=0;j<axphGantX1.DataEntityList2LevTree.Count();j++)
 			{
-				cyvoTia.IphDataList pIphDataList = axphGantX1.DataEntityList2LevTree.get_DataList((Int32)j);
+				cyvoTia.IphDataList pIphDataList = axphGantX1.DataEntityList2LevTree.get_DataList(j);
 
 				for(int k=0;k<pIphDataList.Count();k++)
 				{
-					cyvoTia.IphDataEntity_Tree2 l_CurIphDataEntity_Tree2 = (cyvoTia.IphDataEntity_Tree2)pIphDataList.get_Items((Int32)k);
+					cyvoTia.IphDataEntity_Tree2 l_CurIphDataEntity_Tree2 = (cyvoTia.IphDataEntity_Tree2)pIphDataList.get_Items(k);
 					if(l_CurIphDataEntity_Tree2.UserIntegerReference == CR.ID)
 					{
 						l_CurIphDataEntity_Tree2.Text = CR.Name;
@@ -204,11 +204,11 @@ namespace ClassManager
         {
 			for(int j=0;j<axphGantX1.DataEntityList2LevTree.Count();j++)
 			{
-				cyvoTia.IphDataList pIphDataList = axphGantX1.DataEntityList2LevTree.get_DataList((Int32)j);
+				cyvoTia.IphDataList pIphDataList = axphGantX1.DataEntityList2LevTree.get_DataList(j);
 
 				for(int k=0;k<pIphDataList.Count();k++)
 				{
-					cyvoTia.IphDataEntity_Tree2 l_CurIphDataEntity_Tree2 = (cyvoTia.IphDataEntity_Tree2)pIphDataList.get_Items((Int32)k);
+					cyvoTia.IphDataEntity_Tree2 l_CurIphDataEntity_Tree2 = (cyvoTia.IphDataEntity_Tree2)pIphDataList.get_Items(k);
 					if(l_CurIphDataEntity_Tree2.UserIntegerReference == CR.ID)
 					{
                         // Returns right after Delete, so k is never used again on a list whose
@@ -229,11 +229,11 @@ namespace ClassManager
 			ID = -1;
 			for(int j=0;j<axphGantX1.DataEntityList2LevTree.Count();j++)
 			{
-				cyvoTia.IphDataList pIphDataList = axphGantX1.DataEntityList2LevTree.get_DataList((Int32)j);
+				cyvoTia.IphDataList pIphDataList = axphGantX1.DataEntityList2LevTree.get_DataList(j);
 
 				for(int k=0;k<pIphDataList.Count();k++)
 				{
-					cyvoTia.IphDataEntity_Tree2 l_CurIphDataEntity_Tree2 = (cyvoTia.IphDataEntity_Tree2)pIphDataList.get_Items((Int32)k);
+					cyvoTia.IphDataEntity_Tree2 l_CurIphDataEntity_Tree2 = (cyvoTia.IphDataEntity_Tree2)pIphDataList.get_Items(k);
 					if(l_CurIphDataEntity_Tree2.Selected)
 					{
 						ID = l_CurIphDataEntity_Tree2.UserIntegerReference;

@@ -963,7 +963,7 @@ namespace ClassManager
 			if (Event == 1)
 			{
 				Period pPeriod;
-				switch ((ImportType) TypeOfImport)
+				switch (TypeOfImport)
 				{
 					case ImportType.ClassRoom:
 					{
