@@ -464,7 +464,7 @@ namespace ClassManager
 		private void buttonDismiss_Click(object sender, EventArgs e)
 		{
 			gLesson.BaseStatus	= BaseStatus.Changed;
-			gLesson.Status		= (long)LessonStatus.Dismissed;
+			gLesson.Status		= LessonStatus.Dismissed;
 			// Dismiss always passes true as the third argument, regardless of the check box.
 			editLessonHandler (gLesson, gLessonIndex, true);
 			Hide();
@@ -558,7 +558,7 @@ namespace ClassManager
 		private void StateEdit()
 		{
 			// Dismiss is enabled only for a lesson that has not been held yet.
-			if(gLesson.Status == (long)LessonStatus.NotHeld)
+			if(gLesson.Status == LessonStatus.NotHeld)
 			{
 				buttonDismiss.Enabled	= true;
 			}
@@ -783,7 +783,7 @@ namespace ClassManager
 						buttonDelete.Enabled = true;
 					}
 					
-					if(gLesson.Status == (long)LessonStatus.NotHeld)
+					if(gLesson.Status == LessonStatus.NotHeld)
 					{
 						StateEdit();
 						buttonDelete.Enabled = (tmpDismiss == false);
@@ -791,7 +791,7 @@ namespace ClassManager
 				}
 				else
 				{
-					if(gLesson.Status == (long)LessonStatus.NotHeld)
+					if(gLesson.Status == LessonStatus.NotHeld)
 					{
 						textBoxStatus.Text = GetLocText("FrmEditLesson_LessonStatusOnGoing");
 					}
@@ -807,7 +807,7 @@ namespace ClassManager
 				}
 				else
 				{
-					if(gLesson.Status == (long)LessonStatus.NotHeld)
+					if(gLesson.Status == LessonStatus.NotHeld)
 					{
 						if (tmpDismiss == true)
 						{

@@ -989,7 +989,7 @@ namespace ClassManager
                               Teacher.LessonFrom	= Convert.ToInt32(Lesson.TimeFrom);
                               Teacher.LessonTo	   = Convert.ToInt32(Lesson.TimeTo);
                               Teacher.LessonSnooze	= 0;
-                              Teacher.LessonStatus	= 0;
+                              Teacher.LessonStatus	= LessonStatus.NotHeld;
                               Teacher.RecordType	= StuTeaRecordType.Teacher;
                               Teacher.DTL_Name		= "";
                               Teacher.TimeFrom		= "";
@@ -1036,7 +1036,7 @@ namespace ClassManager
                      Teacher.LessonFrom	   = Convert.ToInt32(Lesson.TimeFrom);
                      Teacher.LessonTo	      = Convert.ToInt32(Lesson.TimeTo);
                      Teacher.LessonSnooze	   = 0;
-                     Teacher.LessonStatus	   = 0;
+                     Teacher.LessonStatus	   = LessonStatus.NotHeld;
                      Teacher.RecordType	   = StuTeaRecordType.Teacher;
                      Teacher.DTL_Name		   = "";
                      Teacher.TimeFrom		   = "";

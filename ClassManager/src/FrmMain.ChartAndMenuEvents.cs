@@ -315,7 +315,7 @@ namespace ClassManager
 			pLesson.Date = Cst.DateString(pDateFrom);
 			pLesson.TimeFrom = Cst.TimeString(pDateFrom);
 			pLesson.TimeTo = Cst.TimeString(pDateTo);
-			pLesson.Status = 0;
+			pLesson.Status = LessonStatus.NotHeld;
 			pLesson.Comment = "";
 			pLesson.ClassRoomID = pTreeNode.UserIntegerReference;
 			pLesson.ClassRoomName = pTreeNode.Text;
@@ -336,7 +336,7 @@ namespace ClassManager
 			pTeaInLesson.LessonFrom = Convert.ToInt32(pLesson.TimeFrom);
 			pTeaInLesson.LessonTo = Convert.ToInt32(pLesson.TimeTo);
 			pTeaInLesson.LessonSnooze = 0;
-			pTeaInLesson.LessonStatus = 0;
+			pTeaInLesson.LessonStatus = LessonStatus.NotHeld;
 			pTeaInLesson.RecordType = StuTeaRecordType.Teacher;
 			pTeaInLesson.DTL_Name = "";
 			pTeaInLesson.TimeFrom = "";
@@ -945,9 +945,8 @@ namespace ClassManager
 				if (CheckLesson(pLesson.ID, ref i, BaseStatus.Changed))
 				{
 					pLesson.BaseStatus = BaseStatus.Changed;
-					// Status 4 is the value set when a lesson is dismissed; it is always applied
-					// to the whole series.
-					pLesson.Status = 4;
+					// A dismissal is always applied to the whole series.
+					pLesson.Status = LessonStatus.Dismissed;
 					this.ChangeAllLesson(pLesson, pos, true);
 				}
 			}

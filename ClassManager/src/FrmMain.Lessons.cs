@@ -540,8 +540,8 @@ namespace ClassManager
 				axphGantX1.AddGantTime((cyvoTia.IphDataEntity_Tree)itm, 0);
 			gt.TimeItemsTextAdd();
 
-			// Status 4 shows the "#!" marker in place of the course name.
-			if (pLesson.Status==4)
+			// A dismissed lesson shows the "#!" marker in place of the course name.
+			if (pLesson.Status==LessonStatus.Dismissed)
 				gt.TimeItemsTextSet(0, "#!", (int)cyvoTia.phGantXPicturePositionConstants.phGantXPPRightUp, 0, TxtClr);
 			else
 				gt.TimeItemsTextSet(0, pLesson.CourseName, (int) cyvoTia.phGantXPicturePositionConstants.phGantXPPMiddleLeft, 0, TxtClr);
@@ -881,7 +881,7 @@ namespace ClassManager
 						pLesson3.Date             	= Cst.DateString(StartDate);
 						pLesson3.Comment          	= "";
 						pLesson3.ID               	= -1;
-						pLesson3.Status           	= 0;
+						pLesson3.Status           	= LessonStatus.NotHeld;
 						pLesson3.gte			  	= null;
 						pLesson3.BaseStatus       	= BaseStatus.New;              
 						pLesson3.TeacherInLesson.Clear();

@@ -37,7 +37,7 @@ namespace ClassManager
 			gte = null;
 			ID = -1;
 			Recurring = 0;
-			Status = 0;
+			Status = LessonStatus.NotHeld;
 			TimeFrom = "";
 			TimeTo = "";
 			Snooze = "";

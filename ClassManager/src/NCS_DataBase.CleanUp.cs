@@ -521,7 +521,7 @@ namespace ClassManager
 						StuTeaInLesson.LessonFrom  = LessonFrom;
 						StuTeaInLesson.LessonDate  = LessonDate;
 						StuTeaInLesson.LessonSnooze= 0;
-						StuTeaInLesson.LessonStatus= 0;
+						StuTeaInLesson.LessonStatus= LessonStatus.NotHeld;
 						StuTeaInLesson.TeacherID   = 0;
 						StuTeaInLesson.ClassRoomID = Les.ClassRoomID;
 						StuTeaInLesson.CourseID    = Les.CourseID;

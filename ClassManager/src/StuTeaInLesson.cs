@@ -29,7 +29,7 @@ namespace ClassManager
 			this.LessonFrom = 0;
 			this.LessonTo = 0;
 			this.LessonSnooze = 0;
-			this.LessonStatus = 0;
+			this.LessonStatus = ClassManager.LessonStatus.NotHeld;
 			this.ClassRoomID = 0;
 			this.CourseID = 0;
 			this.TeacherID = 0;
