@@ -1066,7 +1066,7 @@ namespace ClassManager
             {
                 tBase = (ClassManagerTable)LessonDb.BaseSize.TabCourse[i];
                 if (String.Compare(tBase.ColumnName, "AltKey") == 0)
-                    LenAltKey = (int)tBase.ColumnLength;
+                    LenAltKey = tBase.ColumnLength;
             }
 
             statusBarImport.Text = "";

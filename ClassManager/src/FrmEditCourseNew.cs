@@ -1036,7 +1036,7 @@ namespace ClassManager {
 
 			DevExpress.XtraTreeList.Nodes.TreeListNode aNode = null;
 			aNode = pTreeList.AppendNode(str, null);
-			aNode.StateImageIndex = (int)1;
+			aNode.StateImageIndex = 1;
 			aNode.Tag = pStuTeaGroup;
 
 			int i;
@@ -1247,7 +1247,7 @@ namespace ClassManager {
 		/// </summary>
 		void LoadAvStudent() {
 			gAvStudentRootNode = treeListAvStudent.AppendNode(new object[]{GetLocText("FrmEditCourse_ListAllStudents"), "", "", "", "", ""}, null );
-			gAvStudentRootNode.StateImageIndex = (int)1;
+			gAvStudentRootNode.StateImageIndex = 1;
 			gAvStudentRootNode.Tag = null;
 
 			treeListAvStudent.BeginUpdate();
@@ -1347,7 +1347,7 @@ namespace ClassManager {
 		/// </summary>
 		void LoadAvTeacher() {
 			gAvTeacherRootNode = treeListAvTeacher.AppendNode(new object[]{GetLocText("FrmEditCourse_ListAllTeachers"), "", "", "", "", ""}, null );
-			gAvTeacherRootNode.StateImageIndex = (int)1;
+			gAvTeacherRootNode.StateImageIndex = 1;
 			gAvTeacherRootNode.Tag = null;
 
 			treeListAvTeacher.BeginUpdate();
