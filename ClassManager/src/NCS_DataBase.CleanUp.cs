@@ -288,7 +288,7 @@ namespace ClassManager
 			long LessonDate, LessonFrom, LessonTo, LessonSnooze;
 			int iYear, iMonth, iDay;
 			int iHour, iMinute;
-			int SaveOrder;
+			int RowsAffected;
 
 			SaveReadOnly = gReadOnly;
 			gReadOnly = false;
@@ -386,7 +386,7 @@ namespace ClassManager
 							{
 								BeginTransAction();
 								InsertTeacherInLesson(ArList2);
-								CommitTransAction(out SaveOrder);
+								CommitTransAction(out RowsAffected);
 								ArList2.Clear();
 								Application.DoEvents();
 							}
@@ -398,7 +398,7 @@ namespace ClassManager
 			// returns without writing.
 			BeginTransAction();
 			InsertTeacherInLesson(ArList2);
-			CommitTransAction(out SaveOrder);
+			CommitTransAction(out RowsAffected);
 			ArList2.Clear();
 			gReadOnly = SaveReadOnly;
 		}
@@ -410,7 +410,7 @@ namespace ClassManager
 		/// </summary>
 		private void GenerateStudInLesson()
 		{
-			ArrayList ArCou, ArLesson, ArStudent, ArStuTea, ArStuTeaInLesson;
+			ArrayList ArCou, ArLesson, ArCourseLesson, ArStuTea, ArStuTeaInLesson;
 			Course Cou;
 			Lesson Les;
 			StuTea StuTea;
@@ -427,7 +427,7 @@ namespace ClassManager
 
 			ArCou = new ArrayList();
 			ArLesson = new ArrayList();
-			ArStudent = new ArrayList();
+			ArCourseLesson = new ArrayList();
 			ArStuTea = new ArrayList();
 			ArStuTeaInLesson = new ArrayList();
 			_ReadCourse(-1, ArCou);
@@ -461,12 +461,12 @@ namespace ClassManager
 				}
 			}
 
-			int SaveOrder;
+			int RowsAffected;
 
 			for (j=0; j<ArCou.Count; j++)
 			{
 				Cou = (Course) ArCou[j];
-				ArStudent.Clear();
+				ArCourseLesson.Clear();
 				ArStuTea.Clear();
 				// Reads the course's students once, then reuses them for every lesson of that
 				// course.
@@ -475,12 +475,12 @@ namespace ClassManager
 				{
 					Les = (Lesson) ArLesson[i];
 					if (Les.CourseID!=Cou.ID) continue;
-					ArStudent.Add(Les);
+					ArCourseLesson.Add(Les);
 				}
 				ArStuTeaInLesson.Clear();
-				for (i=0; i<ArStudent.Count; i++)
+				for (i=0; i<ArCourseLesson.Count; i++)
 				{
-					Les = (Lesson) ArStudent[i];
+					Les = (Lesson) ArCourseLesson[i];
 					for (k=0; k<ArStuTea.Count; k++)
 					{
 						StuTea = (StuTea) ArStuTea[k];
@@ -539,7 +539,7 @@ namespace ClassManager
 					// first, so rerunning it replaces the rows rather than duplicating them.
 					BeginTransAction();
 					InsertStudentInLesson(Les.ID, ArStuTeaInLesson);
-					CommitTransAction(out SaveOrder);
+					CommitTransAction(out RowsAffected);
 					Application.DoEvents();
 					ArStuTeaInLesson.Clear();
 				}
@@ -551,16 +551,16 @@ namespace ClassManager
 		{
 			BeginTransAction();
 			DoInsertCommandIgnoreError("drop table " + GetRealTableName(BaseSize.TabTeacherInLesson));
-			int SaveOrder;
-			CommitTransAction(out SaveOrder);
+			int RowsAffected;
+			CommitTransAction(out RowsAffected);
 		}
 
 		private void DropStudentInLesson()
 		{
 			BeginTransAction();
 			DoInsertCommandIgnoreError("drop table " + GetRealTableName(BaseSize.TabStudentInLesson));
-			int SaveOrder;
-			CommitTransAction(out SaveOrder);
+			int RowsAffected;
+			CommitTransAction(out RowsAffected);
 		}
 
 		/// <summary>

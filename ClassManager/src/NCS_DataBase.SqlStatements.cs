@@ -717,7 +717,7 @@ namespace ClassManager
 		public bool TestBatchSQL()
 		{
 			string  SQLStat;
-			int     ErrorCount;
+			int     RowsAffected;
 
 			if (DbConn == null)
 			{
@@ -767,9 +767,8 @@ namespace ClassManager
 			SQLStat = "delete from " + GetRealTableName(BaseSize.TabConfiguration) + " where Key_s = 'TEST2'";
 			DoInsertCommandIgnoreError(SQLStat);
 
-			// The number of errors from the commit is not checked; only the batch statement
-			// decides the result.
-			CommitTransAction(out ErrorCount);
+			// The commit's result is not checked; only the batch statement decides the result.
+			CommitTransAction(out RowsAffected);
 
 			gNO_BLOKING_SQL = SaveSetting;
 

@@ -211,12 +211,11 @@ namespace ClassManager
 				return false;
 			}
 		}
-		public ConnectionState GetConnectionState(out bool InProtectedMode, out bool IsBlankDatabase, out bool IsValid)
+		public ConnectionState GetConnectionState(out bool InProtectedMode, out bool IsBlankDatabase, out bool IsReadOnly)
 		{
 			InProtectedMode = gNoAccessAlowed;
 			IsBlankDatabase = gBlankDatabase;
-			// IsValid reports the read-only flag, not a validity check.
-			IsValid = gReadOnly;
+			IsReadOnly = gReadOnly;
 			return DbConn.State;
 		}
 		public ConnectionState GetConnectionState()

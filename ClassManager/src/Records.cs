@@ -160,8 +160,8 @@ namespace ClassManager
                 // CommitTransAction is not used.
                 LessonDb.BeginTransAction();
                 LessonDb.InsertConfiguration(ci.Key, ci.Value);
-                int numStudent;
-                LessonDb.CommitTransAction(out numStudent);
+                int RowsAffected;
+                LessonDb.CommitTransAction(out RowsAffected);
             }
             return true;
         }
@@ -406,14 +406,14 @@ namespace ClassManager
         /// </summary>
         public void WriteUserConfig( string LoginName ) 
         {
-            int numStudent;
+            int RowsAffected;
             LoginName = LoginName.ToUpper();
             NCS_DataBase LessonDb = NCS_DataBase.GetInstance();
             ArrayList OldUserList = new ArrayList();
             LessonDb.ReadUserConfig( LoginName, OldUserList);
             LessonDb.BeginTransAction();
             LessonDb.InsertUserConfig( LoginName, ConfList, OldUserList );
-            LessonDb.CommitTransAction( out numStudent );
+            LessonDb.CommitTransAction( out RowsAffected );
         }
         
         /// <summary>

@@ -850,7 +850,7 @@ namespace ClassManager
 			pArLi.Add (tmp);
 		}
 
-		private bool GetAllTable(System.Collections.ArrayList TableDef)
+		private bool GetAllTable(System.Collections.ArrayList TableNames)
 		{
 			int i;
 			DataRow tRow;
@@ -875,13 +875,13 @@ namespace ClassManager
 				tmp  = GetTableField( tRow,dt.Columns,"TABLE_NAME" );
 				if (tmp.Length > 0)
 				{
-					TableDef.Add(tmp);
+					TableNames.Add(tmp);
 				}
 			}
 			return true;
 		}
 
-		private bool GetAllIndex(System.Collections.ArrayList TableDef)
+		private bool GetAllIndex(System.Collections.ArrayList IndexNames)
 		{
 			int i;
 			DataRow tRow;
@@ -897,7 +897,7 @@ namespace ClassManager
 			string tmp;
 
 			// Errors are shown to the user and swallowed. The method still returns true, so
-			// TableDef may be partial or empty after a failure.
+			// IndexNames may be partial or empty after a failure.
 			try
 			{
 				dt = DbConn.GetOleDbSchemaTable(OleDbSchemaGuid.Indexes,MyRes);
@@ -908,7 +908,7 @@ namespace ClassManager
 					tmp  = GetTableField( tRow,dt.Columns,"INDEX_NAME" );
 					if (tmp.Length > 0)
 					{
-						TableDef.Add(tmp);
+						IndexNames.Add(tmp);
 					}
 				}
 			}
@@ -928,7 +928,7 @@ namespace ClassManager
 			return true;
 		}
 
-		private bool GetAllStoredProcedure(System.Collections.ArrayList TableDef)
+		private bool GetAllStoredProcedure(System.Collections.ArrayList ProcedureNames)
 		{
 			int i;
 			DataRow tRow;
@@ -954,7 +954,7 @@ namespace ClassManager
 					MyDebug.DoDebug("GetAllStoredProcedure:" + tmp);
 					if (tmp.Length > 0)
 					{
-						TableDef.Add(tmp);
+						ProcedureNames.Add(tmp);
 					}
 				}
 			}
