@@ -809,8 +809,8 @@ namespace ClassManager {
 		private void menuItemAvTeacherAdd_Click(object sender, System.EventArgs e) {
 			int i;
 			DevExpress.XtraTreeList.Nodes.TreeListNode aNode;
-			StuTea aStudent;
-			StuTeaGroup aStudentGroup;
+			StuTea aTeacher;
+			StuTeaGroup aTeacherGroup;
 
 			bool checkTopLevel = false;
 			for (i = treeListAvTeacher.Selection.Count - 1;i >= 0;i--) {
@@ -819,19 +819,19 @@ namespace ClassManager {
 					checkTopLevel = true;
 				if (aNode.Tag != null) {
 					if (aNode.Tag.GetType() == typeof(StuTea)) {
-						aStudent = (StuTea)aNode.Tag;
-						if (NewStudentInCourse(aStudent, lArTeacherCourse)) {
-							lArTeacherCourse.Add(aStudent);
-							AddStudentToList(treeListTeacherInCourse, aStudent, null);
-							RemoveFromList(aStudent, gAvTeacherRootNode);
+						aTeacher = (StuTea)aNode.Tag;
+						if (NewStudentInCourse(aTeacher, lArTeacherCourse)) {
+							lArTeacherCourse.Add(aTeacher);
+							AddStudentToList(treeListTeacherInCourse, aTeacher, null);
+							RemoveFromList(aTeacher, gAvTeacherRootNode);
 						}
 					}
 					if (aNode.Tag.GetType() == typeof(StuTeaGroup)) {
-						aStudentGroup = (StuTeaGroup)aNode.Tag;
-						if (lArTeacherGroupCourse.Contains(aStudentGroup) == false) {
-							lArTeacherGroupCourse.Add(aStudentGroup);
-							AddStudentGroupToList(treeListTeacherInCourse, aStudentGroup, StuTeaRecordType.Teacher);
-							RemoveFromList(aStudentGroup, treeListAvTeacher);
+						aTeacherGroup = (StuTeaGroup)aNode.Tag;
+						if (lArTeacherGroupCourse.Contains(aTeacherGroup) == false) {
+							lArTeacherGroupCourse.Add(aTeacherGroup);
+							AddStudentGroupToList(treeListTeacherInCourse, aTeacherGroup, StuTeaRecordType.Teacher);
+							RemoveFromList(aTeacherGroup, treeListAvTeacher);
 						}
 					}
 				}
@@ -842,11 +842,11 @@ namespace ClassManager {
 					aNode = gAvTeacherRootNode.Nodes[i];
 					if (aNode.Tag != null) {
 						if (aNode.Tag.GetType() == typeof(StuTea)) {
-							aStudent = (StuTea)aNode.Tag;
-							if (NewStudentInCourse(aStudent, lArTeacherCourse)) {
-								lArTeacherCourse.Add(aStudent);
-								AddStudentToList(treeListTeacherInCourse, aStudent, null);
-								RemoveFromList(aStudent, gAvTeacherRootNode);
+							aTeacher = (StuTea)aNode.Tag;
+							if (NewStudentInCourse(aTeacher, lArTeacherCourse)) {
+								lArTeacherCourse.Add(aTeacher);
+								AddStudentToList(treeListTeacherInCourse, aTeacher, null);
+								RemoveFromList(aTeacher, gAvTeacherRootNode);
 							}
 						}
 					}
@@ -859,8 +859,8 @@ namespace ClassManager {
 		private void menuItemTeacherInCourseDelete_Click(object sender, System.EventArgs e) {
 			int i;
 			DevExpress.XtraTreeList.Nodes.TreeListNode aNode;
-			StuTea aStudent;
-			StuTeaGroup aStudentGroup;
+			StuTea aTeacher;
+			StuTeaGroup aTeacherGroup;
 
 			bool messageDone = false;
 			for (i = treeListTeacherInCourse.Selection.Count - 1;i >= 0;i--) {
@@ -875,18 +875,18 @@ namespace ClassManager {
 								MessageBox.Show(GetLocText("FrmEditCourse_Mesg_CantChangeGroupTeac"), GetLocText("FrmEditCourse_Mesg_Mesg_Error"));
 								continue;
 							}
-							aStudent = (StuTea)aNode.Tag;
-							if (NewStudentInCourse(aStudent, lArTeacherCourse) == false) {
-								RemoveFromCourse(aStudent, lArTeacherCourse);
+							aTeacher = (StuTea)aNode.Tag;
+							if (NewStudentInCourse(aTeacher, lArTeacherCourse) == false) {
+								RemoveFromCourse(aTeacher, lArTeacherCourse);
 								treeListTeacherInCourse.Nodes.Remove(aNode);
-								AddStudentToList(treeListAvTeacher, aStudent, gAvTeacherRootNode);
+								AddStudentToList(treeListAvTeacher, aTeacher, gAvTeacherRootNode);
 							}
 						}
 						if (aNode.Tag.GetType() == typeof(StuTeaGroup)) {
-							aStudentGroup = (StuTeaGroup)aNode.Tag;
-							RemoveFromList(aStudentGroup, treeListTeacherInCourse);
-							AddStudentGroupToList(treeListAvTeacher, aStudentGroup, StuTeaRecordType.Teacher);
-							RemoveFromCourse(aStudentGroup, lArTeacherGroupCourse);
+							aTeacherGroup = (StuTeaGroup)aNode.Tag;
+							RemoveFromList(aTeacherGroup, treeListTeacherInCourse);
+							AddStudentGroupToList(treeListAvTeacher, aTeacherGroup, StuTeaRecordType.Teacher);
+							RemoveFromCourse(aTeacherGroup, lArTeacherGroupCourse);
 						}
 					}
 				}
@@ -1354,36 +1354,36 @@ namespace ClassManager {
 			treeListTeacherInCourse.BeginUpdate();
 			int i, j;
 			bool exists;
-			StuTea aListStudent;
-			StuTea aCourseStudent;
+			StuTea aListTeacher;
+			StuTea aCourseTeacher;
 			for (i = 0;i < ArTeacher.Count;i++) {
-				aListStudent = (StuTea)ArTeacher[i];
+				aListTeacher = (StuTea)ArTeacher[i];
 				exists = false;
 				for (j = 0;j < lArTeacherCourse.Count;j++) {
-					aCourseStudent = (StuTea)lArTeacherCourse[j];
-					if (aListStudent.ID == aCourseStudent.ID) {
+					aCourseTeacher = (StuTea)lArTeacherCourse[j];
+					if (aListTeacher.ID == aCourseTeacher.ID) {
 						exists = true;
-						AddStudentToList(treeListTeacherInCourse, aListStudent, null);
+						AddStudentToList(treeListTeacherInCourse, aListTeacher, null);
 						break;
 					}
 				}
 				if (exists == false)
-					AddStudentToList(treeListAvTeacher, aListStudent, gAvTeacherRootNode);
+					AddStudentToList(treeListAvTeacher, aListTeacher, gAvTeacherRootNode);
 			}
-			StuTeaGroup aListStudentGroup, aCourseStudentGroup;
+			StuTeaGroup aListTeacherGroup, aCourseTeacherGroup;
 			for (i = 0;i < lArTeacherGroup.Count;i++) {
-				aListStudentGroup = (StuTeaGroup)lArTeacherGroup[i];
+				aListTeacherGroup = (StuTeaGroup)lArTeacherGroup[i];
 				exists = false;
 				for (j = 0;j < lArTeacherGroupCourse.Count;j++) {
-					aCourseStudentGroup = (StuTeaGroup)lArTeacherGroupCourse[j];
-					if (aListStudentGroup.ID == aCourseStudentGroup.ID) {
+					aCourseTeacherGroup = (StuTeaGroup)lArTeacherGroupCourse[j];
+					if (aListTeacherGroup.ID == aCourseTeacherGroup.ID) {
 						exists = true;
-						AddStudentGroupToList(treeListTeacherInCourse, aListStudentGroup, StuTeaRecordType.Teacher);
+						AddStudentGroupToList(treeListTeacherInCourse, aListTeacherGroup, StuTeaRecordType.Teacher);
 						break;
 					}
 				}
 				if (exists == false)
-					AddStudentGroupToList(treeListAvTeacher, aListStudentGroup, StuTeaRecordType.Teacher);
+					AddStudentGroupToList(treeListAvTeacher, aListTeacherGroup, StuTeaRecordType.Teacher);
 			}
 			treeListAvTeacher.EndUpdate();
 			treeListTeacherInCourse.EndUpdate();
@@ -1528,7 +1528,7 @@ namespace ClassManager {
 		/// default teacher is tried.
 		/// </summary>
 		void FillTeacherCombo() {
-			StuTea oStudent;
+			StuTea oTeacher;
 			long CurrentTeacherID;
 			ComboItem comboItem;
 			int i;
@@ -1537,8 +1537,8 @@ namespace ClassManager {
 			CurrentTeacherID = -1;
 			if (comboBoxTeacher.SelectedIndex >= 0) {
 				comboItem = (ComboItem)comboBoxTeacher.Items[comboBoxTeacher.SelectedIndex];
-				oStudent = (StuTea)comboItem.GetData();
-				CurrentTeacherID = oStudent.ID;
+				oTeacher = (StuTea)comboItem.GetData();
+				CurrentTeacherID = oTeacher.ID;
 			}
 			if (CurrentTeacherID == -1)
 				CurrentTeacherID = gCourse.DefaultTeacherID;
@@ -1549,15 +1549,15 @@ namespace ClassManager {
 			comboBoxTeacher.Items.Clear();
 
 			for (i = 0;i < arTeacherInTree.Count;i++) {
-				oStudent = (StuTea)arTeacherInTree[i];
-				comboItem = new ComboItem(oStudent.Name, oStudent);
+				oTeacher = (StuTea)arTeacherInTree[i];
+				comboItem = new ComboItem(oTeacher.Name, oTeacher);
 				comboBoxTeacher.Items.Add(comboItem);
 			}
 			comboBoxTeacher.EndUpdate();
 			for (i = 0;i < comboBoxTeacher.Items.Count;i++) {
 				comboItem = (ComboItem)comboBoxTeacher.Items[i];
-				oStudent = (StuTea)comboItem.GetData();
-				if (oStudent.ID == CurrentTeacherID) {
+				oTeacher = (StuTea)comboItem.GetData();
+				if (oTeacher.ID == CurrentTeacherID) {
 					comboBoxTeacher.SelectedIndex = i;
 					break;
 				}

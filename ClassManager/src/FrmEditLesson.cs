@@ -624,12 +624,12 @@ namespace ClassManager
 			int				tmpIndex;
 			int				tmpTmpIndex;
 			// -1 means that no teacher is to be matched.
-			long			tmpStuID		= -1;
+			long			tmpTeacherID		= -1;
 
 			if(ArTeacherInLesson.Count >0)
 			{
 				tmpTIL						= (StuTeaInLesson) ArTeacherInLesson[0];
-				tmpStuID					= tmpTIL.StuTeaID;
+				tmpTeacherID					= tmpTIL.StuTeaID;
 			}
 
 			comboBoxTeacher.Items.Clear();
@@ -641,7 +641,7 @@ namespace ClassManager
 				tmpTea						= (StuTea) tmpArTea[tmpIndex];
 				tmpCI						= new ComboItem(tmpTea.Name, tmpTea);
 				comboBoxTeacher.Items.Add(tmpCI);
-				if(tmpTea.ID				== tmpStuID)
+				if(tmpTea.ID				== tmpTeacherID)
 				{
 					tmpTmpIndex		= tmpIndex;
 				}

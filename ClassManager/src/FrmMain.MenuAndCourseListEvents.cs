@@ -772,8 +772,8 @@ namespace ClassManager
         {
             try
             {
-                String vTime;
-                vTime = Cst.DateString(monthCalendar1.SelectionStart);
+                String vDate;
+                vDate = Cst.DateString(monthCalendar1.SelectionStart);
 
                 // Nothing is drawn while the form is hidden.
                 if (this.Visible)
@@ -791,7 +791,7 @@ namespace ClassManager
                     {
                         vLesson = (Lesson)ArLesson[i];
                         // Only lessons whose date string equals the selected day are placed.
-                        if (String.Compare(vTime, vLesson.Date) == 0)
+                        if (String.Compare(vDate, vLesson.Date) == 0)
                         {
                             PutLesson(vLesson);
                         }
