@@ -1459,9 +1459,9 @@ namespace ClassManager
 					{
 						this.SortStudentGrMember.Get(inx, out object ob);
 
-						StuTea _tea = (StuTea)ob;
+						StuTea _stu = (StuTea)ob;
 
-						if (_tea.ID == StuTea.ID)
+						if (_stu.ID == StuTea.ID)
 						{
 							this.SortStudentGrMember.RemoveAt(inx);
 						}
@@ -1471,9 +1471,9 @@ namespace ClassManager
 					{
 						this.SortStudentCourseMem.Get(inx, out object ob);
 
-						StuTea _tea = (StuTea)ob;
+						StuTea _stu = (StuTea)ob;
 
-						if (_tea.ID == StuTea.ID)
+						if (_stu.ID == StuTea.ID)
 						{
 							this.SortStudentCourseMem.RemoveAt(inx);
 						}

@@ -35,23 +35,23 @@ namespace ClassManager
         public DebugToTile()
         {
             LogInitiated = false;
-            string DebugFile1;
+            string DebugFolder;
 
-            DebugFile1 = System.IO.Path.Combine(System.Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Lanlevik Data");
+            DebugFolder = System.IO.Path.Combine(System.Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Lanlevik Data");
             try
             {
-                if (!System.IO.Directory.Exists(DebugFile1))
+                if (!System.IO.Directory.Exists(DebugFolder))
                 {
-                    System.IO.Directory.CreateDirectory(DebugFile1);
+                    System.IO.Directory.CreateDirectory(DebugFolder);
                 }
 
-                DebugFile1 = System.IO.Path.Combine(DebugFile1, "SCLS");
-                if (!System.IO.Directory.Exists(DebugFile1))
+                DebugFolder = System.IO.Path.Combine(DebugFolder, "SCLS");
+                if (!System.IO.Directory.Exists(DebugFolder))
                 {
-                    System.IO.Directory.CreateDirectory(DebugFile1);
+                    System.IO.Directory.CreateDirectory(DebugFolder);
                 }
 
-                DebugFile = System.IO.Path.Combine(DebugFile1,"ClassManager.Log");
+                DebugFile = System.IO.Path.Combine(DebugFolder,"ClassManager.Log");
             }
             catch (Exception e)
             {

@@ -869,9 +869,9 @@ namespace ClassManager
 			Grupping grNew;
 			Grupping grDefGr;
 			bool bDupl;
-			bool bFound;
+			bool bHaveInserts;
 			bool bHaveBase=false;
-			bool bChanged;
+			bool bHaveReplaces;
 			BaseStatus bs;
 			DialogResult resDlg;
 			int num3;
@@ -898,12 +898,12 @@ namespace ClassManager
 			}
 
 			// check if we will replace data ?
-			bChanged=false;
-			bFound=false;
+			bHaveReplaces=false;
+			bHaveInserts=false;
 			gProtectExistingData=false;
 			num=0;
 			// A leftover ReplacePostponed status from an earlier run is reset, so on a second run
-			// the user is asked again. bFound marks new rows and bChanged marks replace rows.
+			// the user is asked again.
 			while (num<ArImpList.Count)
 			{
 				li=(ImpClassRoom) ArImpList[num];
@@ -913,16 +913,16 @@ namespace ClassManager
 				if (li.ErrorNo==ImpError.NoError)
 				{
 					if (li.ID==-1)
-						bFound=true;
+						bHaveInserts=true;
 					else
-						bChanged=true;
+						bHaveReplaces=true;
 				}
 				num++;
 			}
 			// The question is asked only when the batch mixes new and replacing rows and the
 			// import is interactive. No protects existing rooms by postponing every replace row.
 			// In the DoImport path no question is asked and replacements go ahead.
-			if ((bChanged) && (bFound) && (!gDoImport))
+			if ((bHaveReplaces) && (bHaveInserts) && (!gDoImport))
 			{
 				// ask if we really will replace data
 				resDlg=MessageBox.Show(GetLocText("CommonImport_Mesg_ReplaceWarning"),
