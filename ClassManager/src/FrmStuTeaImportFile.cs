@@ -592,15 +592,15 @@ namespace ClassManager
 				// DoImport(string) always replaces.
 				if (IdentifyPossible && !gDoImport)
 				{
-					DialogResult Action3Silent;
-					Action3Silent = MessageBox.Show(GetLocText("CommonImport_Mesg_ReplaceWarning"),GetLocText("Global_Warning"),MessageBoxButtons.YesNoCancel);
+					DialogResult ReplaceAnswer;
+					ReplaceAnswer = MessageBox.Show(GetLocText("CommonImport_Mesg_ReplaceWarning"),GetLocText("Global_Warning"),MessageBoxButtons.YesNoCancel);
 					// Cancel returns before any transaction is opened, so nothing is written.
-					if (Action3Silent == DialogResult.Cancel)
+					if (ReplaceAnswer == DialogResult.Cancel)
 						// exit
 						return;
 					// No keeps existing records untouched. Their rows are marked ReplacePostponed
 					// in Pass 2, and only new rows are inserted.
-					if (Action3Silent == DialogResult.No)
+					if (ReplaceAnswer == DialogResult.No)
 						// proceed
 						gProtectExistingData = true;
 				}

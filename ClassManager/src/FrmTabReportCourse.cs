@@ -1464,7 +1464,7 @@ namespace ClassManager
 			string Seperator = Settings.Seperator;
 			string MyBuf, MyBufC, MyBufCL, MyBufCLS;
 			int vCntr, vCntr1, vCntrCor, vCntrLes, vCntrStu;
-			ArrayList ArBackCourse, ArCourseMod, ArCourseMod2, ArStuInLesson;
+			ArrayList ArCourseLesson, ArCourseMod, ArCourseMod2, ArStuInLesson;
 			Course vCor;
 			Local_Course vMod;
 			Local_Lesson vLes;
@@ -1551,7 +1551,7 @@ namespace ClassManager
 			ArCourseMod2 = new ArrayList();
 			
 			// Calculating Data
-			ArBackCourse = new ArrayList();
+			ArCourseLesson = new ArrayList();
 			ArCourseMod = new ArrayList();
 			ArCourseMod2.Clear();
 			ArStuInLesson = new ArrayList();
@@ -1637,11 +1637,11 @@ namespace ClassManager
 				
 				if (Settings.LessonInformation)
 				{
-					CalculateLessonData(vMod.ID, ArBackCourse);
+					CalculateLessonData(vMod.ID, ArCourseLesson);
 					vCntrLes = 0;
-					for (vCntr = 0; vCntr < ArBackCourse.Count; vCntr++)
+					for (vCntr = 0; vCntr < ArCourseLesson.Count; vCntr++)
 					{
-						vLes = (Local_Lesson)ArBackCourse[vCntr];
+						vLes = (Local_Lesson)ArCourseLesson[vCntr];
 						// WithTeacher doubles as "held": a lesson counts as held only when a
 						// teacher found in the cache has a start time.
 						if (Settings.AllLesson

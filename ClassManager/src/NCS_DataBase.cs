@@ -188,8 +188,8 @@ namespace ClassManager
 				// the Jet engine is in use, which marks the sample database and turns on
 				// no-blocking SQL. Only Jet and MSDAORA providers set gNO_BLOKING_SQL, and it is
 				// never reset here.
-				string Test2 = pDbConn.Provider.ToUpper().Replace(".JET.", "");
-				if (Test2.Length != pDbConn.Provider.Length)
+				string StrippedProvider = pDbConn.Provider.ToUpper().Replace(".JET.", "");
+				if (StrippedProvider.Length != pDbConn.Provider.Length)
 				{
 					gUSING_TEST_DB = true;
 					gNO_BLOKING_SQL = true;
@@ -197,8 +197,8 @@ namespace ClassManager
 
 				// The same length test, run on "MSDAORA.", sets only gNO_BLOKING_SQL and leaves
 				// gUSING_TEST_DB false.
-				Test2 = pDbConn.Provider.ToUpper().Replace("MSDAORA.", "");
-				if (Test2.Length != pDbConn.Provider.Length)
+				StrippedProvider = pDbConn.Provider.ToUpper().Replace("MSDAORA.", "");
+				if (StrippedProvider.Length != pDbConn.Provider.Length)
 				{
 					// SQL Databases
 					gNO_BLOKING_SQL = true;
@@ -370,8 +370,8 @@ namespace ClassManager
 		public bool CanCreateDatabase()
 		{
 			// Only the SQL Server provider can create a database
-			string Test2 = DbConn.Provider.Replace("SQLOLEDB", "");
-			if (Test2.Length != DbConn.Provider.Length)
+			string StrippedProvider = DbConn.Provider.Replace("SQLOLEDB", "");
+			if (StrippedProvider.Length != DbConn.Provider.Length)
 			{
 				return true;
 			}
