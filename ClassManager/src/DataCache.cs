@@ -576,10 +576,7 @@ namespace ClassManager
 		// reread a lesson
 		public bool RefreshLesson(Lesson pLesson)
 		{
-			bool RtCode;
-
-			RtCode = this.LessonDb._ReadLesson(pLesson);					   
-			return RtCode;
+			return this.LessonDb._ReadLesson(pLesson);
 		}
 
 		// read course lesson
@@ -980,11 +977,7 @@ namespace ClassManager
 		// CommitTransAction
 		public bool CommitTransAction()
 		{
-			bool RtCode;
-			int OUTVAL;
-
-			RtCode = this.LessonDb.CommitTransAction(out OUTVAL);
-			return RtCode;
+			return this.LessonDb.CommitTransAction(out int OUTVAL);
 		}
 
 	  
@@ -1009,9 +1002,7 @@ namespace ClassManager
 			// CommitTransAction.
 			this.LessonDb.BeginTransAction();
 
-			bool RtCode = this.LessonDb._InsertLesson(pLesson, this.ArLastCourseMember);	 
-
-			return RtCode;
+			return this.LessonDb._InsertLesson(pLesson, this.ArLastCourseMember);
 		}
 
 		// insert StudentCourse

@@ -815,9 +815,7 @@ namespace ClassManager
 
 			// Only the first entry of the definition list is read; it must be a ClassManagerTable
 			// or the cast throws.
-			ClassManagerTable TabDef = (ClassManagerTable) TableDef[0];
-
-			return TabDef.RealTableName;
+			return ((ClassManagerTable) TableDef[0]).RealTableName;
 		}
 
 		// pobierz oryginalna nazwe tabeli pierwotnej
@@ -830,9 +828,7 @@ namespace ClassManager
 				return "";
 			}
 
-			ClassManagerTable TabDef = (ClassManagerTable) TableDef[0];
-
-			return TabDef.TableName;
+			return ((ClassManagerTable) TableDef[0]).TableName;
 		}
 	}
 }

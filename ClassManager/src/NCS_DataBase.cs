@@ -804,15 +804,13 @@ namespace ClassManager
 
 			Course BaseObj;
 
-			long nFALSEVALUE = FALSEVALUE;
-
 			string Query;
 
 			
 			try
 			{
 				Query = "Select C.ID, C.aName, C.PeriodID, C.AltInfo, C.CourseGroupID, C.BackColor, C.TextColor, C.DefaultTeacher, C.AltKey " // 0-8
-					  + "from " + GetRealTableName(BaseSize.TabCourse) + " C where C.Deleted = " + nFALSEVALUE.ToString();
+					  + "from " + GetRealTableName(BaseSize.TabCourse) + " C where C.Deleted = " + FALSEVALUE.ToString();
 				if (PeriodID != -1)
 				{
 					Query = Query + " and PeriodID = " + PeriodID.ToString() + " order by C.ID";
