@@ -1109,16 +1109,15 @@ namespace ClassManager
                     ArStuTeaInLesson.Clear();
                     // A lesson counts as held when a teacher row for it has a start time. This
                     // happens whichever screen type is shown, so the teacher view and the student
-                    // view use the same held count.
+                    // view use the same held count. A lesson with several such rows counts once.
+                    LessonDb.ReadStuTeaInLesson(pLocCourse.ID, ArStuTeaInLesson, StuTeaRecordType.Teacher, -1, false);
                     pLocCourse.LessonHeld = 0;
                     for (int m = 0; m < ArLesson.Count; m++)
                     {
-                        ArStuTeaInLesson.Clear();
-                        LessonDb.ReadStuTeaInLesson(pLocCourse.ID, ArStuTeaInLesson, StuTeaRecordType.Teacher, ((Lesson) ArLesson[m]).ID, false);
                         for (int k = 0; k < ArStuTeaInLesson.Count; k++)
                         {
                             StuTeaInLesson pStuTeaInLesson = (StuTeaInLesson) ArStuTeaInLesson[k];
-                            if (pStuTeaInLesson.TimeFrom.Length > 0)
+                            if (pStuTeaInLesson.LessonID == ((Lesson) ArLesson[m]).ID && pStuTeaInLesson.TimeFrom.Length > 0)
                             {
                                 pLocCourse.LessonHeld++;
                                 break;
