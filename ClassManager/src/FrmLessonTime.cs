@@ -747,10 +747,10 @@ namespace ClassManager
             TimeTables TimeTablesDummy = new TimeTables();
 
 			ArLocalTimeTable = new ArrayList();
-            // The dialog edits a copy of the list. The element objects are shared with
-            // pTimeTables, so field edits reach them before OK, but additions and deletions do
-            // not.
-            ArLocalTimeTable.AddRange(pTimeTables.TimeElemets);
+            // The dialog edits copies of the elements, so Cancel leaves pTimeTables as it was. OK
+            // puts the copies in place of its elements.
+            foreach (TimeTableElement Element in pTimeTables.TimeElemets)
+                ArLocalTimeTable.Add(new TimeTableElement(Element));
 			// Setting some initial GantParameters
 
 			axphGantX1.DrawShortLines = true;

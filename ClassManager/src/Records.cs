@@ -558,6 +558,20 @@ namespace ClassManager
             gte          = null;
             BaseStatus     = BaseStatus.New;
         }
+
+        /// <summary>
+        /// A copy of an element, without its bar.
+        /// </summary>
+        public TimeTableElement(TimeTableElement pElement)
+        {
+            TimeTableID  = pElement.TimeTableID;
+            Number       = pElement.Number;
+            LessonName   = pElement.LessonName;
+            TimeFrom     = pElement.TimeFrom;
+            TimeTo       = pElement.TimeTo;
+            gte          = null;
+            BaseStatus     = pElement.BaseStatus;
+        }
         #endregion constructors
     }
 

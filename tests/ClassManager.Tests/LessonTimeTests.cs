@@ -123,7 +123,7 @@ namespace ClassManager.Tests
 		/// <summary>
 		/// The slots follow their bars: a time typed for a clicked slot is kept when another bar is
 		/// clicked, which leaves the first bar where it is; a bar dragged on the chart gives its slot
-		/// the new time. OK stores the edited table.
+		/// the new time. OK stores the edited table; Cancel leaves it as it was.
 		/// </summary>
 		[Fact]
 		public void SlotsFollowTheirBarsOnTheChart()
@@ -149,6 +149,18 @@ namespace ClassManager.Tests
 				Assert.Equal("0800-0830", firstBar);
 				TimeTables stored = Stored(main.Db, plain);
 				Assert.Equal(new string[] { "0800-0830", "1000-1045" }, stored.TimeElemets.Cast<TimeTableElement>().Select(Times).ToArray());
+
+				TestForms.Select(man, plain);
+				Assert.Empty(Press(man, "buttonEdit", delegate(Form f)
+				{
+					TimeTableElement first = Slot(f, 0);
+					Mouse(f, first.gte, "OnMouseDown", "0820", "OnMouseMove", "0920", "OnMouseUp", "0920");
+					TestForms.Fill(f, "textBoxName", "Moved");
+					TestForms.ClickButton(f, "buttonCancel");
+				}));
+				TimeTables kept = ((ArrayList)main.Field("ArTimeTables")).Cast<TimeTables>().Single(t => t.Name == plain);
+				TimeTableElement slot = (TimeTableElement)kept.TimeElemets[0];
+				Assert.Equal("-0800-0830", slot.LessonName + "-" + Times(slot));
 			}
 		}
 	}
