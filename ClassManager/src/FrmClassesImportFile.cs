@@ -879,9 +879,19 @@ namespace ClassManager
                     }
                     DC.InsertStudentCourse(CourseRec.ID, ArStuTea, ArStuGrp, ArCourseStu, ArCourseLesson);
                     DC.InsertTeacherCourse(CourseRec.ID, ArStuTea1, ArStuGrp1);
-                    // ComitRetVal is not read, so a failed commit still counts its rows as
-                    // imported and removes them below.
-                    LessonDb.CommitTransAction(out ComitRetVal);
+                    // A failed commit leaves the course's rows in the list as errors.
+                    if (!LessonDb.CommitTransAction(out ComitRetVal))
+                    {
+                        for (ImpNdx = 0; ImpNdx < ArImpList.Count; ImpNdx++)
+                        {
+                            ImpRec = (ImpClasses)ArImpList[ImpNdx];
+                            if (ImpRec.CourseID == CourseRec.ID && ImpRec.ErrorNo == ImpError.OK_InDatabase)
+                            {
+                                ImpRec.ErrorNo = ImpError.UnknownError;
+                                importCount--;
+                            }
+                        }
+                    }
                     statusBarImport.Text = GetLocText("CommonImport_Importing") + " (" + importCount.ToString() + " / " + ArImpList.Count.ToString() + ")";
                     Application.DoEvents();
                 }
