@@ -502,7 +502,7 @@ namespace ClassManager
 			}
 			if (Success)
 			{
-				LessonDb.DoCleanUp(CleanUpList);
+				Success = LessonDb.DoCleanUp(CleanUpList);
 			}
 			Cursor = Cursors.Default;
 			DatabaseChanged();

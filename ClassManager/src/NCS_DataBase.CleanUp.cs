@@ -81,9 +81,10 @@ namespace ClassManager
 		/// Runs each requested clean-up step in list order. The order matters.
 		/// CopyOldTeacherInLesson must run before DropTeacherInLesson, because the drop removes its
 		/// source table. GenerateStudInLesson reads the teacher rows the copy writes. Values not
-		/// handled by the switch are skipped.
+		/// handled by the switch are skipped. A failed copy stops the run before the drop and
+		/// returns false.
 		/// </summary>
-		public void DoCleanUp(ArrayList CleanUpList)
+		public bool DoCleanUp(ArrayList CleanUpList)
 		{
 			for (int i=0; i<CleanUpList.Count; i++)
 			{
@@ -91,7 +92,7 @@ namespace ClassManager
 				switch (Fn)
 				{
 					case CleanUpFunction.CopyOldTeacherInLesson:
-							CopyOldTeacherInLesson();
+							if (!CopyOldTeacherInLesson()) return false;
 							break;
 
 					case CleanUpFunction.GenerateStudInLesson:
@@ -115,6 +116,7 @@ namespace ClassManager
 							break;
 				}
 			}
+			return true;
 		}
 
 		/// <summary>
@@ -225,8 +227,8 @@ namespace ClassManager
 		
 		/// <summary>
 		/// Appends teacher rows with no prior delete, so running it twice can duplicate rows.
-		/// Failures of the batch are ignored. An empty list returns early without touching the
-		/// database.
+		/// A failed batch is reported and returns false. An empty list returns early without
+		/// touching the database.
 		/// </summary>
 		private bool InsertTeacherInLesson(ArrayList pArLi)
 		{
@@ -262,16 +264,16 @@ namespace ClassManager
 					QuoteStr(AnStuTeaInLesson.DTL_Name) + " " +
 					")";
 			}
-			DoInsertCommandIgnoreError(cmd);
-			return true;
+			return DoInsertCommand(cmd) == RecordStatus.OK;
 		}
 
 		/// <summary>
 		/// Converts old teacher-in-lesson rows to the new table. Rows whose lesson or course is
 		/// missing are dropped. Rows with a lesson date that is not 8 characters long are also
-		/// dropped. The read-only flag is lifted for the run and restored at the end.
+		/// dropped. The read-only flag is lifted for the run and restored at the end. A batch
+		/// that fails is rolled back and the copy returns false.
 		/// </summary>
-		private void CopyOldTeacherInLesson()
+		private bool CopyOldTeacherInLesson()
 		{
 			ArrayList ArList0 = new ArrayList();
 			ArrayList ArList1 = new ArrayList();
@@ -385,7 +387,12 @@ namespace ClassManager
 							if (ArList2.Count>20)
 							{
 								BeginTransAction();
-								InsertTeacherInLesson(ArList2);
+								if (!InsertTeacherInLesson(ArList2))
+								{
+									RollbackTransAction(out RowsAffected);
+									gReadOnly = SaveReadOnly;
+									return false;
+								}
 								CommitTransAction(out RowsAffected);
 								ArList2.Clear();
 								Application.DoEvents();
@@ -397,10 +404,12 @@ namespace ClassManager
 			// Flushes the remainder. This may be empty, in which case InsertTeacherInLesson
 			// returns without writing.
 			BeginTransAction();
-			InsertTeacherInLesson(ArList2);
-			CommitTransAction(out RowsAffected);
+			bool Copied = InsertTeacherInLesson(ArList2);
+			if (Copied) CommitTransAction(out RowsAffected);
+			else RollbackTransAction(out RowsAffected);
 			ArList2.Clear();
 			gReadOnly = SaveReadOnly;
+			return Copied;
 		}
 		
 		/// <summary>

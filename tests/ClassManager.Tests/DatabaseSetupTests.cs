@@ -111,6 +111,38 @@ namespace ClassManager.Tests
 		}
 
 		/// <summary>
+		/// Execute SQL copies an old database's teacher rows into the new table, then drops the old
+		/// one. A row the new table refuses stops the upgrade with an error, and the old rows stay.
+		/// </summary>
+		[Fact]
+		public void UpgradeThatCannotCopyTheOldTeacherRowsKeepsThem()
+		{
+			using (MainWindow main = new MainWindow())
+			{
+				foreach (string statement in new string[] {
+					"insert into ClassRoom (ID, AltKey, aName, ClassRoomGrID, Deleted) select 9000, 'R', 'R', min(ID), 0 from ClassRoomGroup",
+					"insert into Course (ID, AltKey, PeriodID, CourseGroupID, DefaultTeacher, aName, AltInfo, BackColor, TextColor, Deleted) select 9001, 'C', min(ID), (select min(ID) from CourseGroup), -1, 'C', '', 0, 0, 0 from Period",
+					"insert into Lesson (ID, CourseID, ClassRoomID, AltKey, aDate, TimeFrom, TimeTo, Snooze, Status, aComment, Recurring, Deleted) values (9100, 9001, 9000, '', '20261217', '0800', '0845', '', 0, '', 0, 0)",
+					"drop table TeacInLesson",
+					"create table TeacherInLesson (TeacherID int not null, LessonID int not null, TimeFrom char(4) not null, TimeTo char(4) not null, DTL_Name char(64) not null)",
+					"insert into TeacherInLesson values (7, 9100, '0800', '0845', ''), (7, 9100, '0800', '0845', '')" })
+					Assert.True(main.Db.ExecuteSQLStatement(statement, true), statement);
+				// The database error window (shown for the first errors of a run) is closed.
+				List<string> messages = main.Click("menuItemConfigDatabase", delegate(Form f)
+				{
+					if (f is FrmDatabaseConfig)
+						foreach (string button in new string[] { "buttonConfigExecSQL", "buttonOK" })
+							TestForms.ClickButton(f, button);
+					else
+						f.Close();
+					return true;
+				});
+				Assert.Equal(new string[] { Language.GetInstance().Get("FrmDatabaseConfig_MesgError") }, messages.ToArray());
+				Assert.True(main.Db.ExecuteSQLStatement("select count(*) from TeacherInLesson", false));
+			}
+		}
+
+		/// <summary>
 		/// A wrong password is refused: the database stays closed and Execute SQL asks to connect
 		/// first; Reconnect asks again and the right password opens it. A data source that cannot
 		/// be opened ends the program when the window closes.
